@@ -1,8 +1,5 @@
 namespace WelnoTix
 {
-    using WelnoTix.Properties;
-    using DataGridViewNumericUpDownElements;
-    using KG3300C_CPS.Structure;
     using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
@@ -67,13 +64,13 @@ namespace WelnoTix
             // Each date and time part is converted to BCD separately, and the year is split into
             // its century and its last two digits. For example, hour 23 is stored as 0x23. Byte 7
             // stays zero, so this part is always 8 bytes.
-            buffer[0] = (byte) this.Decimal2BCD(DateTime.Now.Year / 100);
-            buffer[1] = (byte) this.Decimal2BCD(DateTime.Now.Year % 100);
-            buffer[2] = (byte) this.Decimal2BCD(DateTime.Now.Month);
-            buffer[3] = (byte) this.Decimal2BCD(DateTime.Now.Day);
-            buffer[4] = (byte) this.Decimal2BCD(DateTime.Now.Hour);
-            buffer[5] = (byte) this.Decimal2BCD(DateTime.Now.Minute);
-            buffer[6] = (byte) this.Decimal2BCD(DateTime.Now.Second);
+            buffer[0] = (byte) Decimal2BCD(DateTime.Now.Year / 100);
+            buffer[1] = (byte) Decimal2BCD(DateTime.Now.Year % 100);
+            buffer[2] = (byte) Decimal2BCD(DateTime.Now.Month);
+            buffer[3] = (byte) Decimal2BCD(DateTime.Now.Day);
+            buffer[4] = (byte) Decimal2BCD(DateTime.Now.Hour);
+            buffer[5] = (byte) Decimal2BCD(DateTime.Now.Minute);
+            buffer[6] = (byte) Decimal2BCD(DateTime.Now.Second);
             buffer[7] = 0;
             headerBytes.AddRange(buffer);
             // Each ASCII field is zero-padded to a fixed width (8 or 16 bytes). A string longer
@@ -203,7 +200,7 @@ namespace WelnoTix
             }
             // The BCD radio ID is written most significant byte first, the opposite order to the
             // 16-bit little-endian fields elsewhere in this block.
-            int radioIdBcd = this.Decimal2BCD(this.dataApp.GeneralSetInfo.RadioID);
+            int radioIdBcd = Decimal2BCD(this.dataApp.GeneralSetInfo.RadioID);
             generalBytes.Add((byte) (radioIdBcd >> 0x18));
             generalBytes.Add((byte) (radioIdBcd >> 0x10));
             generalBytes.Add((byte) (radioIdBcd >> 8));
@@ -266,7 +263,7 @@ namespace WelnoTix
             bits = (byte) (bits | this.dataApp.GeneralSetInfo.RecordEn);
             generalBytes.Add(bits);
             // Takes the currently selected zone from the form, not from dataApp.
-            generalBytes.Add((byte) this.Current_ZoneIdx);
+            generalBytes.Add((byte) Current_ZoneIdx);
             // MainCH is a 16-bit little-endian field.
             generalBytes.Add((byte) this.dataApp.GeneralSetInfo.MainCH);
             generalBytes.Add((byte) (this.dataApp.GeneralSetInfo.MainCH >> 8));
@@ -429,7 +426,7 @@ namespace WelnoTix
                 contactBytes.Add(this.dataApp.ContactsList[itemIdx].Type);
                 int contactIdBcd = 0;
                 // The BCD contact ID is written most significant byte first, as the radio ID is.
-                contactIdBcd = this.Decimal2BCD(this.dataApp.ContactsList[itemIdx].Id);
+                contactIdBcd = Decimal2BCD(this.dataApp.ContactsList[itemIdx].Id);
                 contactBytes.Add((byte) (contactIdBcd >> 0x18));
                 contactBytes.Add((byte) (contactIdBcd >> 0x10));
                 contactBytes.Add((byte) (contactIdBcd >> 8));
@@ -770,7 +767,7 @@ namespace WelnoTix
                 bits = 0;
                 // When MsgFuncFlg is off, bit 7 is forced to 1 whatever MessageFormat holds.
                 // KeyList fills the low bits in either case.
-                if (!this.MsgFuncFlg)
+                if (!MsgFuncFlg)
                 {
                     bits = 0x80;
                 }
@@ -1090,7 +1087,7 @@ namespace WelnoTix
             Protocol.AppDataStringBufArray.Add(messageRow);
             // The key block is built only when isWriteAlgorithmList is set. Otherwise the lists
             // end after the message block with 11 entries.
-            if (this.isWriteAlgorithmList)
+            if (isWriteAlgorithmList)
             {
                 algorithmRow[0] = Protocol.sct_cmd_string_tab[11, 0];
                 algorithmRow[1] = Protocol.sct_cmd_string_tab[11, 1];

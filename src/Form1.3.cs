@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
 using System.Diagnostics.Contracts;
-using PritatroHMP;
 using System.Linq;
 
 namespace WelnoTix
@@ -1151,10 +1150,10 @@ namespace WelnoTix
                 }
                 // These four groups are copied field by field into the objects dataApp already
                 // holds, so anything that keeps a reference to them sees the new values.
-                FormTune.EntityToEntity(data1.RadioInfo, dataApp.RadioInfo, new string[] { "" });
-                FormTune.EntityToEntity(data1.GeneralSetInfo, dataApp.GeneralSetInfo, new string[] { "" });
-                FormTune.EntityToEntity(data1.FunctionKeyInfo, dataApp.FunctionKeyInfo, new string[] { "" });
-                FormTune.EntityToEntity(data1.DigitalEmergencySysBaseInfo, dataApp.DigitalEmergencySysBaseInfo, new string[] { "" });
+                GeneralFunction.TypePropertyCopy(data1.RadioInfo, dataApp.RadioInfo);
+                GeneralFunction.TypePropertyCopy(data1.GeneralSetInfo, dataApp.GeneralSetInfo);
+                GeneralFunction.TypePropertyCopy(data1.FunctionKeyInfo, dataApp.FunctionKeyInfo);
+                GeneralFunction.TypePropertyCopy(data1.DigitalEmergencySysBaseInfo, dataApp.DigitalEmergencySysBaseInfo);
 
                 // The lists are given fresh copies, but ChList, the DTMF lists, the messages and
                 // the key-slot lists pass on data1's own objects.

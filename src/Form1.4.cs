@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Management;
 using System.Globalization;
 using System.Threading;
-using System.Deployment.Application;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 using System.Linq;
@@ -47,14 +46,14 @@ namespace WelnoTix
                 // is reset to 0.
                 if (data.ScanList[i].PriorityCh1 > 2)
                 {
-                    if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)ChType.CHTYPE_RX)) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)ChType.CHTYPE_RXTX))))
+                    if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_AM)) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_COMM_AM))))
                     {
                         data.ScanList[i].PriorityCh1 = 0;
                     }
                 }
                 if (data.ScanList[i].PriorityCh2 > 2)
                 {
-                    if ((data.ScanList[i].PriorityCh2 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)ChType.CHTYPE_RX)) && (data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)ChType.CHTYPE_RXTX))))
+                    if ((data.ScanList[i].PriorityCh2 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_AM)) && (data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_COMM_AM))))
                     {
                         data.ScanList[i].PriorityCh2 = 0;
                     }
@@ -63,7 +62,7 @@ namespace WelnoTix
                 // Otherwise it is reset to 0.
                 if (data.ScanList[i].TxDesignatedChannel > 2)
                 {
-                    if ((data.ScanList[i].TxDesignatedChannel - 2 >= data.ChList.Length) || (!(data.ChList[data.ScanList[i].TxDesignatedChannel - 2].ChType < (int)(ChType.CHTYPE_SCAN))))
+                    if ((data.ScanList[i].TxDesignatedChannel - 2 >= data.ChList.Length) || (!(data.ChList[data.ScanList[i].TxDesignatedChannel - 2].ChType < (int)(CHANNELTYPE.CH_NONE))))
                     {
                         data.ScanList[i].TxDesignatedChannel = 0;
                     }
@@ -287,7 +286,7 @@ namespace WelnoTix
             int i;
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == (int)ChType.CHTYPE_SCAN)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == (int)CHANNELTYPE.CH_NONE)
                 {
                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] = 0xFFFF;
                 }
@@ -297,7 +296,7 @@ namespace WelnoTix
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
                 dataGridView_Zone_ChMember.Rows[i].Cells[0].Value = i + 1;
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != (int)ChType.CHTYPE_SCAN)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != (int)CHANNELTYPE.CH_NONE)
                 {
                     // A stored index outside ChList throws here, and the slot is then cleared
                     // rather than shown. The condition above it indexes ChList too, outside the
@@ -328,7 +327,7 @@ namespace WelnoTix
             int j;
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == (int)ChType.CHTYPE_SCAN)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == (int)CHANNELTYPE.CH_NONE)
                 {
                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] = 0xFFFF;
                     for (j = i; j < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; j++)
@@ -350,7 +349,7 @@ namespace WelnoTix
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
                 dataGridView_Zone_ChMember.Rows[i].Cells[0].Value = i + 1;
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != (int)ChType.CHTYPE_SCAN)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != (int)CHANNELTYPE.CH_NONE)
                 {
                     try
                     {
@@ -396,7 +395,7 @@ namespace WelnoTix
                                 // MAX_CHANNEL_LIST_CNT, is not already in this zone, and is not a
                                 // scan channel. Entering 0 gives index -1, and the ChList lookup
                                 // throws, which the catch below handles.
-                                if (Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) <= MAX_CHANNEL_LIST_CNT && (!dataApp.ZoneList[Current_ZoneIdx].ChInfo.Contains((Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1))) && dataApp.ChList[(Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1)].ChType != (int)ChType.CHTYPE_SCAN)
+                                if (Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) <= MAX_CHANNEL_LIST_CNT && (!dataApp.ZoneList[Current_ZoneIdx].ChInfo.Contains((Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1))) && dataApp.ChList[(Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1)].ChType != (int)CHANNELTYPE.CH_NONE)
                                 {
                                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[e.RowIndex] = Convert.ToInt32(this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) - 1;
                                     this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[2].Value = dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[e.RowIndex]].ChAlias;
@@ -777,7 +776,7 @@ namespace WelnoTix
                     if (FormProgressBar.Result == PROGRAM_RESULT.SUCCESS)
                     {
                         FormProgressBar.Result = PROGRAM_RESULT.FAILURE;
-                        ReadDataProcess(Protocol.AppDataStringBufArray, (uint)READFLAG.READPRO_ALL);
+                        ReadDataProcess(Protocol.AppDataStringBufArray, (int)READFLAG.READPRO_ALL);
                         FormControlInit();
                         RadioInfobingDing();
                         dataGridView_CHDataRefresh();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Management;
 using System.Windows.Forms;
-using DataGridViewNumericUpDownElements;
 
 namespace WelnoTix {
     public partial class Form1 : Form {
@@ -78,6 +77,5 @@ namespace WelnoTix {
         /// <summary>
         /// Lets a port search running off the UI thread hand its results back to the form.
         /// </summary>
-        private delegate void delegateSearchDFUPort(List<PnPEntityInfo> portTab);
     }
 }

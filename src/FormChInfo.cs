@@ -134,8 +134,8 @@ namespace WelnoTix
                     // A revert channel is kept only when the referenced channel is TYPE_ANALOG or
                     // TYPE_OVERCAST, has a contact, and that contact's Type is 0. Any other case
                     // resets it to 0.
-                    if (dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)ZoneChange.TYPE_ANALOG &&
-                        dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)ZoneChange.TYPE_OVERCAST)
+                    if (dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_FM &&
+                        dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_COMM_AM)
                     {
                         bufEmergencySystemReCHList[i] = 0;
                     }
@@ -169,8 +169,8 @@ namespace WelnoTix
                 List<Int32> bufchInfo = new List<int>();
                 for (int j = 0; j < bufScanCHList[i].ChInfo.Count; j++)
                 {
-                    if (dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)ZoneChange.TYPE_DIGITAL && 
-                        dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)ZoneChange.TYPE_OVERCAST)
+                    if (dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_AM && 
+                        dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_COMM_AM)
                     {
                         bufchInfo.Add(bufScanCHList[i].ChInfo[j]);
                     }
@@ -205,7 +205,7 @@ namespace WelnoTix
                 // when the referenced channel has type TYPE_NONE.
                 if (bufScanCHList[i].TxDesignatedChannel > 1) 
                 {
-                    if (dataApp.ChList[bufScanCHList[i].TxDesignatedChannel - 2].ChType == (int)ZoneChange.TYPE_NONE ||
+                    if (dataApp.ChList[bufScanCHList[i].TxDesignatedChannel - 2].ChType == (int)CHANNELTYPE.CH_NONE ||
                         (dataApp.ScanList[i].TxDesignatedChannel - 2) > dataApp.ChList.Length) 
                     {
                         bufScanCHList[i].TxDesignatedChannel = 0;
@@ -305,17 +305,17 @@ namespace WelnoTix
             {
                 
                 //语言处理:
-                if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)ZoneChange.TYPE_ANALOG) 
+                if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_FM) 
                 {
                     comboBox_TxAdmit.Items.Clear();   
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_ch_1);
                 }
-                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)ZoneChange.TYPE_DIGITAL)
+                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_AM)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_ch_2);
                 }
-                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)ZoneChange.TYPE_OVERCAST)
+                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_COMM_AM)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_ch_3);
@@ -324,17 +324,17 @@ namespace WelnoTix
             else
             {
                 //语言处理:
-                if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)ZoneChange.TYPE_ANALOG)
+                if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_FM)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_en_1);
                 }
-                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)ZoneChange.TYPE_DIGITAL)
+                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_AM)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_en_2);
                 }
-                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)ZoneChange.TYPE_OVERCAST)
+                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_COMM_AM)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_en_3);
@@ -515,7 +515,7 @@ namespace WelnoTix
                 // Channel index 0 cannot be switched to TYPE_NONE here. The selection is put back
                 // to the stored type, and setting the index re-enters this handler with the
                 // restored value before the rest runs.
-                if ((comboBox_CHMode.SelectedIndex + chMode) == (int)ZoneChange.TYPE_NONE)
+                if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_NONE)
                 {
                     comboBox_CHMode.SelectedIndex = CHData[CHOptionInfoData.CurrentIdx].ChType - chMode;
                 }
@@ -533,7 +533,7 @@ namespace WelnoTix
                 checkBox_ReverseBurst.Enabled = false;
             }
             
-            if ((comboBox_CHMode.SelectedIndex + chMode) == (int)ZoneChange.TYPE_ANALOG)
+            if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_FM)
             {
                 groupBox_AnaData.Enabled = true;
                 groupBox_DigitalData.Enabled = true;
@@ -579,7 +579,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = true;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)ZoneChange.TYPE_DIGITAL)
+            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_AM)
             {
                 groupBox_AnaData.Enabled = true;
                 groupBox_DigitalData.Enabled = false;
@@ -619,7 +619,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = false;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)ZoneChange.TYPE_OVERCAST)
+            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_COMM_AM)
             {
                 groupBox_AnaData.Enabled = false;
                 groupBox_DigitalData.Enabled = true;
@@ -661,7 +661,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = true;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)ZoneChange.TYPE_NONE)
+            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_NONE)
             {
                 // TYPE_NONE disables editing but leaves the admit and bandwidth lists from the
                 // previous type.
@@ -1458,7 +1458,7 @@ namespace WelnoTix
 						label_CC.Text			 = "RAN码";	
 						
                         numericUpDown_CC.KeyValueRulers = new Dictionary<decimal, string>() { {numericUpDown_CC.Minimum,"无"} };
-                      	FormBaseInfo.colorCodeNum = 63;
+                      	Form1.colorCodeNum = 63;
 						grp_Encryption.Visible	= false;		
 						chMode = 1;
 					}
@@ -1466,7 +1466,7 @@ namespace WelnoTix
 					{
 						comboBox_CHMode.Items[2] = "数字DMR";
 						label_CC.Text			= "彩色码";
-						FormBaseInfo.colorCodeNum = 15;
+						Form1.colorCodeNum = 15;
 						grp_Encryption.Visible = true;
 						chMode = 0;
 					}
@@ -1481,7 +1481,7 @@ namespace WelnoTix
 						comboBox_CHMode.Items.Remove("Auto");
 						label_CC.Text	  =	"RAN Code";
                         numericUpDown_CC.KeyValueRulers = new Dictionary<decimal, string>() { { numericUpDown_CC.Minimum, "None" } };
-                      	FormBaseInfo.colorCodeNum = 63;
+                      	Form1.colorCodeNum = 63;
 						grp_Encryption.Visible = false;
 						chMode = 1;
 					}
@@ -1489,7 +1489,7 @@ namespace WelnoTix
 					{
 						comboBox_CHMode.Items[2] = "Digital DMR";
 						label_CC.Text		= "Color Code";
-						FormBaseInfo.colorCodeNum = 15;
+						Form1.colorCodeNum = 15;
 						grp_Encryption.Visible = true;
 						chMode = 0;
 					}
@@ -1515,7 +1515,7 @@ namespace WelnoTix
 
 			// Value is set to 1 before Maximum changes, and 1 lies within both limits (15 and 63).
 			numericUpDown_CC.Value = 1;
-						numericUpDown_CC.Maximum = (decimal)FormBaseInfo.colorCodeNum;
+						numericUpDown_CC.Maximum = (decimal)Form1.colorCodeNum;
 		}
 
     }

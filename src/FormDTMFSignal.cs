@@ -1,4 +1,3 @@
-using DataGridViewNumericUpDownElements;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@ using System.Management;
 using System.Text;
 using System.Timers;
 using System.Media;
-using DataGridViewNumericUpDownElements;
 
 namespace WelnoTix
 {
