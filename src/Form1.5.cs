@@ -73,9 +73,5 @@ namespace WelnoTix {
         public static ClassUpgradeFileInfo DSPFile = new ClassUpgradeFileInfo();
         public static int colorCodeNum = 15;
         public static int LanguageFlg = 0;
-
-        /// <summary>
-        /// Lets a port search running off the UI thread hand its results back to the form.
-        /// </summary>
     }
 }
