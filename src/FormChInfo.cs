@@ -21,12 +21,12 @@ namespace WelnoTix
         /// </summary>
         private string[] comboBoxBandWidthItems2 = { "12.5 kHz" };
 
-        private string[] comboBoxTxAdmitItems_ch_1 = { "始终", "信道空闲" };
-        private string[] comboBoxTxAdmitItems_ch_2 = { "始终", "信道空闲", "正确的CTCSS/DCS" };
-        private string[] comboBoxTxAdmitItems_ch_3 = { "始终", "信道空闲", "可用的彩色码" };
-        private string[] comboBoxTxAdmitItems_en_1 = { "Always", "Channel Free" };
-        private string[] comboBoxTxAdmitItems_en_2 = { "Always", "Channel Free", "Correct CTCSS/DCS" };
-        private string[] comboBoxTxAdmitItems_en_3 = { "Always", "Channel Free", "Color Code" };
+        internal static readonly string[] comboBoxTxAdmitItems_ch_1 = { "始终", "信道空闲" };
+        internal static readonly string[] comboBoxTxAdmitItems_ch_2 = { "始终", "信道空闲", "正确的CTCSS/DCS" };
+        internal static readonly string[] comboBoxTxAdmitItems_ch_3 = { "始终", "信道空闲", "可用的彩色码" };
+        internal static readonly string[] comboBoxTxAdmitItems_en_1 = { "Always", "Channel Free" };
+        internal static readonly string[] comboBoxTxAdmitItems_en_2 = { "Always", "Channel Free", "Correct CTCSS/DCS" };
+        internal static readonly string[] comboBoxTxAdmitItems_en_3 = { "Always", "Channel Free", "Color Code" };
 
         private string[] comboBoxEncryptionType_ch = { "无", "ARC4", "AES128", "AES256", "DES" };
         private string[] comboBoxEncryptionType_en = { "None", "ARC4", "AES128", "AES256", "DES" };

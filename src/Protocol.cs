@@ -3525,6 +3525,15 @@ namespace WelnoTix
             }
           else
             {
+                InitCmdTab();
+            }
+        }
+
+        /// <summary>
+        /// Restores the full 12-row command tables.
+        /// </summary>
+        public static void InitCmdTab()
+        {
                 sct_cmd_tab = new int[,] { 
             //cmd     line_con   app_Len  baseaddr
             { 0x90  , 0     , 0x50  , 0      },
@@ -3554,7 +3563,6 @@ namespace WelnoTix
             { "MESSAGEINFO"                 , "MessageInfo"},
             { "ALGORITHM"                   , "Algorithm" }
             };
-            }
         }
     }
 }
