@@ -486,7 +486,7 @@ namespace WelnoTix
         #region
         private void comboBox_Freqrange_SelectedIndexChanged(object sender, EventArgs e)
         {
-            label_FreqRangeState.Text = DataApplicationInfo.MIN_FREQ.ToString() + "-" + DataApplicationInfo.MAX_FREQ.ToString() + "MHz";
+            updateFreqRange(comboBox_Freqrange.Text);
         }
         #endregion
         /// <summary>

@@ -229,9 +229,90 @@ namespace WelnoTix
             }
         }
 
+        /// <summary>
+        /// Rebuilds the data from the sections of a .dat file, the inverse of SaveDataProcess. The
+        /// file starts with a MODEL entry; three of its sections differ from the radio image that
+        /// ReadDataProcess reads: the model info holds text fields, the general block is the
+        /// radio's 98 bytes followed by the 32-byte sales city, and the keys are stored whole.
+        /// Returns false, leaving the data as it was, when the file is not a configuration file.
+        /// </summary>
         private bool OpenDataProcess(List<string[]> list, int offset)
         {
-            return false;
+            if (list.Count == 0 || list[0][0] != "MODEL")
+            {
+                return false;
+            }
+            string model = Encoding.ASCII.GetString(HexToBytes(list[0][2])).Replace("\0", "");
+            if (!MODELLIST.Contains(model))
+            {
+                return false;
+            }
+            NewMODEL = model;
+            NewMODELFlg = model.TrimEnd('i') != MODEL.TrimEnd('i');
+            List<string[]> sections = new List<string[]>();
+            byte[] info = null, keys = null;
+            foreach (string[] section in list.Skip(1))
+            {
+                if (section[0] == "MODEIINFO")
+                {
+                    info = HexToBytes(section[2]);
+                }
+                else if (section[0] == "ALGORITHM")
+                {
+                    keys = HexToBytes(section[2]);
+                }
+                else if (section[0] == "GENERALSETTINGINFO")
+                {
+                    // The radio keeps the sales city at byte 700 of its general block.
+                    byte[] general = HexToBytes(section[2]);
+                    byte[] radio = new byte[offset + 732];
+                    Array.Copy(general, 0, radio, offset, 98);
+                    Array.Copy(general, 98, radio, offset + 700, 32);
+                    sections.Add(new string[] { section[0], section[1], BitConverter.ToString(radio).Replace('-', ' ') });
+                }
+                else
+                {
+                    sections.Add(section);
+                }
+            }
+            if (info == null || keys == null || !ReadDataProcess(sections, offset))
+            {
+                NewMODELFlg = false;
+                return false;
+            }
+            if (NewMODELFlg)
+            {
+                MODEL = NewMODEL;
+            }
+            dataApp.RadioInfo.LastProgramDate = Encoding.ASCII.GetString(info, 0, 24).Replace("\0", "");
+            dataApp.RadioInfo.SerialNumber = Encoding.ASCII.GetString(info, 32, 16).Replace("\0", "");
+            dataApp.RadioInfo.HardwareVer = Encoding.ASCII.GetString(info, 48, 8).Replace("\0", "");
+            dataApp.RadioInfo.HostVer = Encoding.ASCII.GetString(info, 56, 8).Replace("\0", "");
+            dataApp.RadioInfo.BasebandVer = Encoding.ASCII.GetString(info, 64, 16).Replace("\0", "");
+            dataApp.RadioInfo.MachInfo = Encoding.ASCII.GetString(info, 80, 8).Replace("\0", "");
+            for (int i = 0; i < 16; i++)
+            {
+                OpenKey(dataApp.ARCAlgorithmList[i], keys, i * 8, i * 8 + 1, 5);
+                OpenKey(dataApp.DESAlgorithmList[i], keys, 128 + i * 8, 128 + i * 8 + 1, 7);
+                OpenKey(dataApp.AES128AlgorithmList[i], keys, 256 + i * 18, 256 + i * 18 + 2, 16);
+                OpenKey(dataApp.AES256AlgorithmList[i], keys, 544 + i * 34, 544 + i * 34 + 2, 32);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A key slot of the file: its digit count, then the key right-aligned in size bytes.
+        /// </summary>
+        private static void OpenKey(AlgorithmInfoData key, byte[] keys, int lengthPos, int keyPos, int size)
+        {
+            string hex = BitConverter.ToString(keys, keyPos, size).Replace("-", "");
+            key.Length = (byte)Math.Min(keys[lengthPos], hex.Length);
+            key.Id = hex.Substring(hex.Length - key.Length);
+        }
+
+        private static byte[] HexToBytes(string hex)
+        {
+            return hex.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray();
         }
 
         private void InitProtocolCmdTab()

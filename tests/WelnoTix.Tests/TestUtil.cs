@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -39,6 +41,33 @@ namespace WelnoTix.Tests
         {
             Message m = Message.Create(form.Handle, 0x0112, (IntPtr)0xF060, IntPtr.Zero);
             typeof(Form).GetMethod("WndProc", All).Invoke(form, new object[] { m });
+        }
+
+        /// <summary>
+        /// Runs action and answers every message box it opens; returns the boxes' texts.
+        /// </summary>
+        public static List<string> AnswerMessageBoxes(Action action, DialogResult answer = DialogResult.OK)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(Get<string>(box, "msgbox_text"));
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return texts;
         }
 
         /// <summary>

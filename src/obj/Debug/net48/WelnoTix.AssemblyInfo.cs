@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("WelnoTix")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+c1d5c7ed8d41daaa9092d9cfd80c3e1bce64b5f2")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+37a5d21a871ae39b6d3051a3634b61c02e243131")]
 [assembly: System.Reflection.AssemblyProductAttribute("WelnoTix")]
 [assembly: System.Reflection.AssemblyTitleAttribute("WelnoTix")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
