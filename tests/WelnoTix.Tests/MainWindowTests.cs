@@ -28,7 +28,7 @@ namespace WelnoTix.Tests
             Assert.Equal("North", data.ZoneList[1].ZoneAlias);
 
             name.Text = data.ZoneList[0].ZoneAlias;
-            var boxes = TestUtil.AnswerMessageBoxes(() => TestUtil.Call(form, "textBox_ZoneName_Leave", null, null));
+            var boxes = TestUtil.AnswerDialogs(() => TestUtil.Call(form, "textBox_ZoneName_Leave", null, null));
             Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[9] }, boxes);
             Assert.Equal("North", data.ZoneList[1].ZoneAlias);
             Assert.Equal("North", name.Text);

@@ -30,8 +30,12 @@ namespace WelnoTix.Tests
 
         public static object Call(object obj, string name, params object[] args)
         {
-            Type t = obj as Type ?? obj.GetType();
-            return t.GetMethod(name, All).Invoke(obj is Type ? null : obj, args);
+            for (Type t = obj as Type ?? obj.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, All);
+                if (m != null) return m.Invoke(obj is Type ? null : obj, args);
+            }
+            throw new MissingMemberException(name);
         }
 
         /// <summary>
@@ -44,18 +48,28 @@ namespace WelnoTix.Tests
         }
 
         /// <summary>
-        /// Runs action and answers every message box it opens; returns the boxes' texts.
+        /// Runs action and answers the dialogs it opens: a file dialog gets fileName, a message
+        /// box gets answer. Returns the message boxes' texts.
         /// </summary>
-        public static List<string> AnswerMessageBoxes(Action action, DialogResult answer = DialogResult.OK)
+        public static List<string> AnswerDialogs(Action action, DialogResult answer = DialogResult.OK, string fileName = null)
         {
             List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    texts.Add(Get<string>(box, "msgbox_text"));
-                    box.DialogResult = answer;
+                    if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add(Get<string>(open, "msgbox_text"));
+                        open.DialogResult = answer;
+                    }
+                    else if (open.GetType().Name == "DialogForm" && open.Visible)
+                    {
+                        FileDialog dialog = Get<FileDialog>(open, "owner");
+                        Get<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
+                        open.BeginInvoke((Action)(() => Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
+                    }
                 }
             };
             timer.Start();
