@@ -41,7 +41,12 @@ static const char *env_or(const char *name, const char *def)
 int radio_present(void) { return strcmp(env_or("STANDIN_RADIO_ABSENT", "0"), "1") != 0; }
 int radio_is_st(void) { return strcasecmp(env_or("STANDIN_RADIO_CHIP", "GD"), "ST") == 0; }
 
-/* Opens the memory file, creating a factory radio when there is none. */
+/*
+ * Opens the memory file, creating a factory radio when there is none. The radio-owned info
+ * block is cmd 0x90 bytes 0x10-0x4F, laid out as Form1.3.cs reads it: serial @0x10 (16),
+ * hardware @0x20 (8), firmware @0x28 (8), baseband @0x30 (16), model @0x40 (8). The
+ * general block's password is 0x90 @0x60 (8 bytes, all zeros: none).
+ */
 static FILE *mem_open(void)
 {
     const char *path = env_or("STANDIN_RADIO_MEMORY", "standin-radio.mem");
