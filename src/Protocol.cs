@@ -1568,9 +1568,10 @@ namespace WelnoTix
                             {
                                 return PROGRAM_RESULT.SUCCESS;
                             }
-                            dnLoad_state = DNLOAD_STATE.DNLOAD_STATE_DNFINISH;
+                            dnLoad_state = DNLOAD_STATE.DNLOAD_STATE_DNDATALEN;
                             break;
                         case DNLOAD_STATE.DNLOAD_STATE_DNDATALEN:
+                            dnLoad_state = DNLOAD_STATE.DNLOAD_STATE_GETVER;
                             break;
                         case DNLOAD_STATE.DNLOAD_STATE_DNCODETABLENUM:
                             break;
