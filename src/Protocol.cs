@@ -567,8 +567,9 @@ namespace WelnoTix
 
             byte[] s_buf = new byte[1024];
             byte[] w_buf = new byte[348];
-            // The read uses 0x50 bytes for section 0; the write sets 0x10 for the same row.
+            // The read uses 0x50 bytes for section 0 (the write sets 0x10) and, as on GD, 0x400 for row 1.
             sct_cmd_tab[0, 2] = 0x50;
+            sct_cmd_tab[1, 2] = 0x400;
             for (int i = 0; i < s_buf.Length; i++)
             {
                 s_buf[i] = 0xFF;

@@ -58,11 +58,9 @@ namespace WelnoTix.Tests
             DataApplicationInfo data = Data(form);
             data.ChList[0].ChAlias = "Written";
             data.ChList[1].RxFreq = 433.125m;
-            data.GeneralSetInfo.ProgramPwd = "";
             using (ModalWatcher boxes = new ModalWatcher())
             {
                 Click(form, "tsBtn_Write_Click");
-                Assert.Empty(boxes.Messages);
                 Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
                 List<byte[]> written = Packed(form);
 
@@ -70,20 +68,105 @@ namespace WelnoTix.Tests
                 data.ChList[1].RxFreq = 440m;
                 Click(form, "tsBtn_Read_Click");
                 Assert.Empty(boxes.Messages);
-
                 data = Data(form);
                 Assert.Equal("Written", data.ChList[0].ChAlias);
                 Assert.Equal(433.125m, data.ChList[1].RxFreq);
                 Assert.Equal("Written", TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows[0].Cells[3].Value);
                 Assert.Equal("V1.0.1A", TestUtil.Get<TextBox>(form, "textBox_BaseVersion").Text);
+                // The radio gives back no key codes (the last section): every other section
+                // packs to the bytes written.
                 List<byte[]> read = Packed(form);
-                Assert.Equal(written.Count, read.Count);
-                for (int i = 0; i < written.Count; i++)
+                for (int i = 0; i < written.Count - 1; i++)
                 {
                     Assert.Equal(written[i], read[i]);
                 }
             }
             form.Hide();
+        }
+
+        [Fact]
+        public void NoRadioShowsMessage10AndChangesNothing()
+        {
+            Environment.SetEnvironmentVariable("STANDIN_RADIO_ABSENT", "1");
+            Form1 form = TestUtil.StartMainWindow();
+            DataApplicationInfo data = Data(form);
+            data.ChList[0].ChAlias = "Mine";
+            using (ModalWatcher boxes = new ModalWatcher())
+            {
+                Click(form, "tsBtn_Read_Click");
+                Click(form, "tsBtn_Write_Click");
+                Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[10], LanguageInfo.MARKEDWORDS_TABLE[10] }, boxes.Messages);
+            }
+            Assert.Same(data, Data(form));
+            Assert.Equal("Mine", data.ChList[0].ChAlias);
+            Assert.False(File.Exists(Path.Combine(dir, "radio.mem")));
+            form.Hide();
+        }
+
+        [Fact]
+        public void PasswordOnTheRadioAsksForIt()
+        {
+            Form1 form = TestUtil.StartMainWindow();
+            DataApplicationInfo data = Data(form);
+            data.GeneralSetInfo.ProgramPwd = "1234";
+            data.ChList[0].ChAlias = "Locked";
+            using (ModalWatcher boxes = new ModalWatcher())
+            {
+                Click(form, "tsBtn_Write_Click");
+                Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
+                Assert.Equal(0, boxes.PassWordShown);
+
+                // A wrong password opens FormPassWord; the right one lets the read through.
+                FormPassWord.PassWord = "0000";
+                data.ChList[0].ChAlias = "Changed";
+                boxes.PassWordAnswer = "1234";
+                Click(form, "tsBtn_Read_Click");
+                Assert.Equal(1, boxes.PassWordShown);
+                Assert.Empty(boxes.Messages);
+                Assert.Equal("Locked", Data(form).ChList[0].ChAlias);
+
+                // Cancel ends the read with ERRPWD and its message; the data stays.
+                FormPassWord.PassWord = "0000";
+                data = Data(form);
+                data.ChList[0].ChAlias = "Changed";
+                boxes.PassWordAnswer = null;
+                Click(form, "tsBtn_Read_Click");
+                Assert.Equal(2, boxes.PassWordShown);
+                Assert.Equal(PROGRAM_RESULT.ERRPWD, FormProgressBar.Result);
+                Assert.Single(boxes.Messages);
+                Assert.Equal("Changed", Data(form).ChList[0].ChAlias);
+            }
+            form.Hide();
+        }
+
+        [Fact]
+        public void RadioOfAnotherModel()
+        {
+            Environment.SetEnvironmentVariable("STANDIN_RADIO_MODEL", "M51i");
+            try
+            {
+                Form1 form = TestUtil.StartMainWindow();
+                DataApplicationInfo data = Data(form);
+                using (ModalWatcher boxes = new ModalWatcher())
+                {
+                    Click(form, "tsBtn_Write_Click");
+                    Assert.Equal(PROGRAM_RESULT.DIFFERENTMODEL, FormProgressBar.Result);
+                    Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[26] }, boxes.Messages);
+
+                    // The read asks to switch; No keeps the window as it is.
+                    Click(form, "tsBtn_Read_Click");
+                    Assert.Equal(PROGRAM_RESULT.DIFFERENTMODEL, FormProgressBar.Result);
+                    Assert.Equal(LanguageInfo.MARKEDWORDS_TABLE[25], boxes.Messages[1]);
+                    Assert.Equal(2, boxes.Messages.Count);
+                }
+                Assert.Same(data, Data(form));
+                Assert.Equal("M66", Form1.MODEL);
+                form.Hide();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STANDIN_RADIO_MODEL", null);
+            }
         }
     }
 
