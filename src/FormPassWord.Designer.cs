@@ -68,7 +68,7 @@ namespace WelnoTix
             this.MinimizeBox = false;
             this.Name = "FormPassWord";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
             this.PerformLayout();
 
