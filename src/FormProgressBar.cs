@@ -29,7 +29,6 @@ namespace WelnoTix
         private void FormProgressBar_Shown(object sender, EventArgs e)
         {
             Result = PROGRAM_RESULT.FAILURE;
-            FormPassWord.PwdWritedFlg = false;
             if (programType == PROGRAMTYPE.DSP || programType == PROGRAMTYPE.FW)
             {
                 dspUpdate = new ClassDSPUpdate(programType == PROGRAMTYPE.DSP ? Form1.DSPFile.data : Form1.FWFile.data);

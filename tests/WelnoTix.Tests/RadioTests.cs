@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +23,7 @@ namespace WelnoTix.Tests
             Environment.SetEnvironmentVariable("STANDIN_RADIO_ABSENT", null);
             Environment.SetEnvironmentVariable("STANDIN_RADIO_CHIP", null);
             FormPassWord.PassWord = "";
+            FormPassWord.PwdWritedFlg = false;
         }
 
         public void Dispose()
@@ -48,6 +48,35 @@ namespace WelnoTix.Tests
             TestUtil.Call(form, handler, null, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Runs action, answering FormPassWord with answer (null: Cancel) and every message box
+        /// with box; returns the texts of the message boxes.
+        /// </summary>
+        static List<string> Run(Action action, string answer = null, DialogResult box = DialogResult.OK)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (FormPassWord dlg in Application.OpenForms.OfType<FormPassWord>().Where(f => f.Visible).ToList())
+                {
+                    passWordShown++;
+                    dlg.Controls["textBox_PassWord"].Text = answer ?? "";
+                    ((Button)dlg.Controls[answer == null ? "button_Cancel" : "button_OK"]).PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                return TestUtil.AnswerMessageBoxes(action, box);
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
+
+        static int passWordShown;
+
         [Theory]
         [InlineData("GD")]
         [InlineData("ST")]
@@ -58,28 +87,24 @@ namespace WelnoTix.Tests
             DataApplicationInfo data = Data(form);
             data.ChList[0].ChAlias = "Written";
             data.ChList[1].RxFreq = 433.125m;
-            using (ModalWatcher boxes = new ModalWatcher())
-            {
-                Click(form, "tsBtn_Write_Click");
-                Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
-                List<byte[]> written = Packed(form);
+            Assert.Empty(Run(() => Click(form, "tsBtn_Write_Click")));
+            Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
+            List<byte[]> written = Packed(form);
 
-                data.ChList[0].ChAlias = "Changed";
-                data.ChList[1].RxFreq = 440m;
-                Click(form, "tsBtn_Read_Click");
-                Assert.Empty(boxes.Messages);
-                data = Data(form);
-                Assert.Equal("Written", data.ChList[0].ChAlias);
-                Assert.Equal(433.125m, data.ChList[1].RxFreq);
-                Assert.Equal("Written", TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows[0].Cells[3].Value);
-                Assert.Equal("V1.0.1A", TestUtil.Get<TextBox>(form, "textBox_BaseVersion").Text);
-                // The radio gives back no key codes (the last section): every other section
-                // packs to the bytes written.
-                List<byte[]> read = Packed(form);
-                for (int i = 0; i < written.Count - 1; i++)
-                {
-                    Assert.Equal(written[i], read[i]);
-                }
+            data.ChList[0].ChAlias = "Changed";
+            data.ChList[1].RxFreq = 440m;
+            Assert.Empty(Run(() => Click(form, "tsBtn_Read_Click")));
+            data = Data(form);
+            Assert.Equal("Written", data.ChList[0].ChAlias);
+            Assert.Equal(433.125m, data.ChList[1].RxFreq);
+            Assert.Equal("Written", TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows[0].Cells[3].Value);
+            Assert.Equal("V1.0.1A", TestUtil.Get<TextBox>(form, "textBox_BaseVersion").Text);
+            // The radio gives back no key codes (the last section): every other section packs
+            // to the bytes written.
+            List<byte[]> read = Packed(form);
+            for (int i = 0; i < written.Count - 1; i++)
+            {
+                Assert.Equal(written[i], read[i]);
             }
             form.Hide();
         }
@@ -91,12 +116,12 @@ namespace WelnoTix.Tests
             Form1 form = TestUtil.StartMainWindow();
             DataApplicationInfo data = Data(form);
             data.ChList[0].ChAlias = "Mine";
-            using (ModalWatcher boxes = new ModalWatcher())
+            List<string> texts = Run(() =>
             {
                 Click(form, "tsBtn_Read_Click");
                 Click(form, "tsBtn_Write_Click");
-                Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[10], LanguageInfo.MARKEDWORDS_TABLE[10] }, boxes.Messages);
-            }
+            });
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[10], LanguageInfo.MARKEDWORDS_TABLE[10] }, texts);
             Assert.Same(data, Data(form));
             Assert.Equal("Mine", data.ChList[0].ChAlias);
             Assert.False(File.Exists(Path.Combine(dir, "radio.mem")));
@@ -110,138 +135,59 @@ namespace WelnoTix.Tests
             DataApplicationInfo data = Data(form);
             data.GeneralSetInfo.ProgramPwd = "1234";
             data.ChList[0].ChAlias = "Locked";
-            using (ModalWatcher boxes = new ModalWatcher())
-            {
-                Click(form, "tsBtn_Write_Click");
-                Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
-                Assert.Equal(0, boxes.PassWordShown);
+            passWordShown = 0;
+            Assert.Empty(Run(() => Click(form, "tsBtn_Write_Click")));
+            Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
+            Assert.Equal(0, passWordShown);
 
-                // A wrong password opens FormPassWord; the right one lets the read through.
-                FormPassWord.PassWord = "0000";
-                data.ChList[0].ChAlias = "Changed";
-                boxes.PassWordAnswer = "1234";
-                Click(form, "tsBtn_Read_Click");
-                Assert.Equal(1, boxes.PassWordShown);
-                Assert.Empty(boxes.Messages);
-                Assert.Equal("Locked", Data(form).ChList[0].ChAlias);
+            // A wrong password opens FormPassWord: Cancel ends the read with ERRPWD and its
+            // message, and the data stays.
+            FormPassWord.PassWord = "0000";
+            data.ChList[0].ChAlias = "Changed";
+            Assert.Single(Run(() => Click(form, "tsBtn_Read_Click")));
+            Assert.Equal(1, passWordShown);
+            Assert.Equal(PROGRAM_RESULT.ERRPWD, FormProgressBar.Result);
+            Assert.Same(data, Data(form));
 
-                // Cancel ends the read with ERRPWD and its message; the data stays.
-                FormPassWord.PassWord = "0000";
-                data = Data(form);
-                data.ChList[0].ChAlias = "Changed";
-                boxes.PassWordAnswer = null;
-                Click(form, "tsBtn_Read_Click");
-                Assert.Equal(2, boxes.PassWordShown);
-                Assert.Equal(PROGRAM_RESULT.ERRPWD, FormProgressBar.Result);
-                Assert.Single(boxes.Messages);
-                Assert.Equal("Changed", Data(form).ChList[0].ChAlias);
-            }
+            // The right one lets the read through.
+            Assert.Empty(Run(() => Click(form, "tsBtn_Read_Click"), "1234"));
+            Assert.Equal(2, passWordShown);
+            Assert.Equal("Locked", Data(form).ChList[0].ChAlias);
+
+            // Once a password has been entered, a refused one ends the read without asking.
+            FormPassWord.PassWord = "0000";
+            Assert.Single(Run(() => Click(form, "tsBtn_Read_Click"), "1234"));
+            Assert.Equal(2, passWordShown);
+            Assert.Equal(PROGRAM_RESULT.ERRPWD, FormProgressBar.Result);
             form.Hide();
         }
 
         [Fact]
         public void RadioOfAnotherModel()
         {
+            Form1 form = TestUtil.StartMainWindow();
+            Assert.Empty(Run(() => Click(form, "tsBtn_Write_Click")));
             Environment.SetEnvironmentVariable("STANDIN_RADIO_MODEL", "M51i");
             try
             {
-                Form1 form = TestUtil.StartMainWindow();
                 DataApplicationInfo data = Data(form);
-                using (ModalWatcher boxes = new ModalWatcher())
-                {
-                    Click(form, "tsBtn_Write_Click");
-                    Assert.Equal(PROGRAM_RESULT.DIFFERENTMODEL, FormProgressBar.Result);
-                    Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[26] }, boxes.Messages);
+                Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[26] }, Run(() => Click(form, "tsBtn_Write_Click")));
+                Assert.Equal(PROGRAM_RESULT.DIFFERENTMODEL, FormProgressBar.Result);
 
-                    // The read asks to switch; No keeps the window as it is.
-                    Click(form, "tsBtn_Read_Click");
-                    Assert.Equal(PROGRAM_RESULT.DIFFERENTMODEL, FormProgressBar.Result);
-                    Assert.Equal(LanguageInfo.MARKEDWORDS_TABLE[25], boxes.Messages[1]);
-                    Assert.Equal(2, boxes.Messages.Count);
-                }
+                // The read asks to switch: No keeps the window as it is, Yes takes the radio's model.
+                Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[25] }, Run(() => Click(form, "tsBtn_Read_Click"), null, DialogResult.No));
+                Assert.Equal(PROGRAM_RESULT.DIFFERENTMODEL, FormProgressBar.Result);
                 Assert.Same(data, Data(form));
                 Assert.Equal("M66", Form1.MODEL);
-                form.Hide();
+                Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[25] }, Run(() => Click(form, "tsBtn_Read_Click"), null, DialogResult.Yes));
+                Assert.Equal("M51i", Form1.MODEL);
+                Assert.Equal(Form1.MAX_CHANNEL_LIST_CNT, TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows.Count);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("STANDIN_RADIO_MODEL", null);
             }
-        }
-    }
-
-    /// <summary>
-    /// Answers the modal boxes the program opens while a job runs on the test thread (the timer
-    /// ticks inside their message loops) and keeps the texts of the message boxes.
-    /// </summary>
-    sealed class ModalWatcher : IDisposable
-    {
-        public readonly List<string> Messages = new List<string>();
-        public int PassWordShown;
-        public string PassWordAnswer;   // null: Cancel
-        readonly HashSet<Form> seen = new HashSet<Form>();
-        readonly Timer timer = new Timer();
-
-        public ModalWatcher()
-        {
-            timer.Interval = 100;
-            timer.Tick += Tick;
-            timer.Start();
-        }
-
-        void Tick(object sender, EventArgs e)
-        {
-            Form[] forms = new Form[Application.OpenForms.Count];
-            ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
-            foreach (Form f in forms)
-            {
-                if (!f.Visible || seen.Contains(f))
-                {
-                    continue;
-                }
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    seen.Add(f);
-                    Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    Answer(f, DialogResult.OK);
-                }
-                else if (f is FormPassWord)
-                {
-                    seen.Add(f);
-                    PassWordShown++;
-                    f.Controls["textBox_PassWord"].Text = PassWordAnswer ?? "";
-                    Answer(f, PassWordAnswer == null ? DialogResult.Cancel : DialogResult.OK);
-                }
-            }
-        }
-
-        static void Answer(Form f, DialogResult result)
-        {
-            Action a = () =>
-            {
-                if (result == DialogResult.OK && f is FormPassWord)
-                {
-                    ((Button)f.Controls["button_OK"]).PerformClick();
-                }
-                else
-                {
-                    f.DialogResult = result;
-                }
-            };
-            if (f.InvokeRequired)
-            {
-                f.BeginInvoke(a);
-            }
-            else
-            {
-                a();
-            }
-        }
-
-        public void Dispose()
-        {
-            timer.Stop();
-            timer.Dispose();
+            form.Hide();
         }
     }
 }
