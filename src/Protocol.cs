@@ -567,7 +567,7 @@ namespace WelnoTix
 
             byte[] s_buf = new byte[1024];
             byte[] w_buf = new byte[348];
-            // The read uses 0x50 bytes for section 0 (the write sets 0x10) and, as on GD, 0x400 for row 1.
+            // Section 0 is read as 0x50 bytes (the write sets 0x10), row 1 as 0x400 as on GD.
             sct_cmd_tab[0, 2] = 0x50;
             sct_cmd_tab[1, 2] = 0x400;
             for (int i = 0; i < s_buf.Length; i++)
