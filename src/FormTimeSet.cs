@@ -70,6 +70,7 @@ namespace WelnoTix
             {
                 receive_data = protocol.GDDFUUpgradeFirmware();
             }
+            this.Invoke(new delegateReadTimeResultHandle(WriteTimeResultHandle), receive_data);
         }
         private void WriteTimeResultHandle(PROGRAM_RESULT result)
         {
@@ -121,9 +122,9 @@ namespace WelnoTix
             else
             {
                 MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                button_Read.Enabled = true;
+                button_Write.Enabled = true;
             }
-            button_Read.Enabled = true;
-            button_Write.Enabled = true;
         }
 
         private void FormTimeSet_FormClosing(object sender, FormClosingEventArgs e)

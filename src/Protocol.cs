@@ -1188,14 +1188,17 @@ namespace WelnoTix
             // As with reads, a retry rewinds write_addr to resend the chunk that failed.
             write_addr -= write_len;
             write_data_idx = 0;
-            // Requires AppDataByteBufArray to hold at least 9 entries. The lengths written here
-            // decide how many bytes are sent for each section.
-            sct_cmd_tab[7, 2] = AppDataByteBufArray[7].Length;
-            sct_cmd_tab[3, 2] = AppDataByteBufArray[3].Length;
-            sct_cmd_tab[4, 2] = AppDataByteBufArray[4].Length;
-            sct_cmd_tab[5, 2] = AppDataByteBufArray[5].Length;
-            sct_cmd_tab[8, 2] = AppDataByteBufArray[8].Length;
-            sct_cmd_tab[0, 2] = 0x10;
+            // A data write sizes the sections from AppDataByteBufArray (at least 9 entries); a
+            // time write leaves it empty and sends no sections.
+            if (ProgramType == PROGRAMTYPE.CPS_WRITE)
+            {
+                sct_cmd_tab[7, 2] = AppDataByteBufArray[7].Length;
+                sct_cmd_tab[3, 2] = AppDataByteBufArray[3].Length;
+                sct_cmd_tab[4, 2] = AppDataByteBufArray[4].Length;
+                sct_cmd_tab[5, 2] = AppDataByteBufArray[5].Length;
+                sct_cmd_tab[8, 2] = AppDataByteBufArray[8].Length;
+                sct_cmd_tab[0, 2] = 0x10;
+            }
             if (false == CheckDFUStatus(dnLoad_state, DNLOAD_STATE.DNLOAD_STATE_UPDAT, hDle, DFUStatus, 0))
             {
                 return PROGRAM_RESULT.FAILURE;
