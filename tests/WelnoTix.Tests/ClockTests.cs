@@ -1,59 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace WelnoTix.Tests
 {
-    /// <summary>
-    /// Answers the message boxes the program shows, as a user would, and keeps their texts.
-    /// </summary>
-    sealed class MessageBoxes : IDisposable
-    {
-        public readonly List<string> Texts = new List<string>();
-        readonly HashSet<Form> seen = new HashSet<Form>();
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-
-        public MessageBoxes(DialogResult answer)
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm" && seen.Add(f))
-                    {
-                        Texts.Add(TestUtil.Get<string>(f, "msgbox_text"));
-                        f.DialogResult = answer;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
-        /// <summary>
-        /// Lets the window run until the condition holds (at most 60 s).
-        /// </summary>
-        public static void PumpUntil(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
-        public void Dispose()
-        {
-            timer.Stop();
-            timer.Dispose();
-        }
-    }
-
     /// <summary>
     /// The radio clock (FormTimeSet) against the stand-in radio, clicked as the user does.
     /// </summary>
@@ -64,6 +17,7 @@ namespace WelnoTix.Tests
         public ClockTests()
         {
             Environment.SetEnvironmentVariable("STANDIN_RADIO_MEMORY", memory);
+            FormPassWord.PassWord = "";
             Form1.LanguageFlg = 0;
             LanguageInfo.MARKEDWORDS_TABLE = LanguageInfo.CH_MARKEDWORDS_TABLE;
         }
@@ -76,11 +30,28 @@ namespace WelnoTix.Tests
             File.Delete(memory);
         }
 
+        /// <summary>
+        /// Lets the window run until the condition holds (at most 60 s).
+        /// </summary>
+        static void PumpUntil(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>
+        /// Clicks the button and waits until the transfer it starts has ended.
+        /// </summary>
         static void Click(FormTimeSet form, string button)
         {
             Button b = TestUtil.Get<Button>(form, button);
             b.PerformClick();
-            MessageBoxes.PumpUntil(() => b.Enabled);
+            PumpUntil(() => b.Enabled);
         }
 
         static DateTime Shown(FormTimeSet form, string box)
@@ -96,7 +67,7 @@ namespace WelnoTix.Tests
             Environment.SetEnvironmentVariable("STANDIN_RADIO_CHIP", chip);
             FormTimeSet form = new FormTimeSet();
             form.Show();
-            using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
+            List<string> texts = TestUtil.AnswerMessageBoxes(() =>
             {
                 Click(form, "button_Read");
                 // The radio's clock runs three hours ahead of the computer's.
@@ -112,13 +83,12 @@ namespace WelnoTix.Tests
                 TestUtil.Get<Button>(form, "button_Write").PerformClick();
                 // Nothing else may use the radio until the write has ended.
                 Assert.False(read.Enabled);
-                MessageBoxes.PumpUntil(() => read.Enabled);
-                Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[15] }, boxes.Texts);
+                PumpUntil(() => read.Enabled);
 
                 Click(form, "button_Read");
                 Assert.InRange((Shown(form, "textBox_TimeSet") - Shown(form, "textBox_CurrentTime")).TotalSeconds, -3, 3);
-                Assert.Single(boxes.Texts);
-            }
+            });
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[15] }, texts);
             form.Close();
         }
 
@@ -128,13 +98,13 @@ namespace WelnoTix.Tests
             Environment.SetEnvironmentVariable("STANDIN_RADIO_ABSENT", "1");
             FormTimeSet form = new FormTimeSet();
             form.Show();
-            using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
+            List<string> texts = TestUtil.AnswerMessageBoxes(() =>
             {
                 Click(form, "button_Read");
                 Click(form, "button_Write");
-                Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[10], LanguageInfo.MARKEDWORDS_TABLE[10] }, boxes.Texts);
-                Assert.Equal("", TestUtil.Get<TextBox>(form, "textBox_TimeSet").Text);
-            }
+            });
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[10], LanguageInfo.MARKEDWORDS_TABLE[10] }, texts);
+            Assert.Equal("", TestUtil.Get<TextBox>(form, "textBox_TimeSet").Text);
             form.Close();
         }
     }
