@@ -88,6 +88,7 @@ namespace WelnoTix
             // 确认按钮,取消按钮Visible设置为false
             button_OK.Visible = false;
             button_Cancel.Visible = false;
+            DealNXDNData();
             FormInit();
             
             BufDataInit(data);
@@ -363,7 +364,7 @@ namespace WelnoTix
             comboBox_CHNo.SelectedIndex = CHOptionInfoData.CurrentIdx;
             // Mode is selected before bandwidth and admit criteria because the mode handler
             // rebuilds those two lists. That handler only runs when the index changes.
-            comboBox_CHMode.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ChType;
+            comboBox_CHMode.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ChType - chMode;
             // Bandwidth index 1 is valid in the two-item lists but not in the single-item
             // TYPE_OVERCAST list, hence the reset to 0.
             if (CHData[CHOptionInfoData.CurrentIdx].Bandwidth >= comboBox_BandWidth.Items.Count)
