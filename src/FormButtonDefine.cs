@@ -819,6 +819,14 @@ namespace WelnoTix
             Array.Copy(bufOneKeyFunckeyInfoList, FunctionKeyInfo.OneKeyFunckeyList, FunctionKeyInfo.OneKeyFunckeyList.Length);
         }
 
+        // Fills a cell's own item list. Mono's combo cell lists nothing from a DataSource of plain
+        // strings (it needs a ValueMember), so the lists are copied into Items instead.
+        private void SetCellItems(DataGridViewComboBoxCell cell, IEnumerable<String> items)
+        {
+            cell.Items.Clear();
+            cell.Items.AddRange(items.ToArray());
+        }
+
         //不使能
         private void DisableStateCellSet(DataGridViewCell cell)
         {
@@ -851,7 +859,7 @@ namespace WelnoTix
                 if (bufOneKeyFunckeyInfoList[i].CallMode == 0)
                 {
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[2];
-                    cbb.DataSource = ContactItems;
+                    SetCellItems(cbb, ContactItems);
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[3];
                     // Contact Type 1 gets CallTypeItems1_Ind, Type 2 gets CallTypeItems1_All, and
@@ -860,19 +868,19 @@ namespace WelnoTix
                     // loop.
                     if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 1)
                     {
-                        cbb.DataSource = CallTypeItems1_Ind;
+                        SetCellItems(cbb, CallTypeItems1_Ind);
                     }
                     else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 2)
                     {
-                        cbb.DataSource = CallTypeItems1_All;
+                        SetCellItems(cbb, CallTypeItems1_All);
                     }
                     else
                     {
-                        cbb.DataSource = CallTypeItems1_Grp;
+                        SetCellItems(cbb, CallTypeItems1_Grp);
                     }
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[4];
-                    cbb.DataSource = MsgItems;
+                    SetCellItems(cbb, MsgItems);
 
                     //禁用 电台呼叫对象、类型、短信
                     DisableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[i].Cells[2]);
@@ -882,24 +890,24 @@ namespace WelnoTix
                 else if (bufOneKeyFunckeyInfoList[i].CallMode == 1)
                 {
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[2];
-                    cbb.DataSource = ContactItems;
+                    SetCellItems(cbb, ContactItems);
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[3];
                     if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 1)
                     {
-                        cbb.DataSource = CallTypeItems1_Ind;
+                        SetCellItems(cbb, CallTypeItems1_Ind);
                     }
                     else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 2)
                     {
-                        cbb.DataSource = CallTypeItems1_All;
+                        SetCellItems(cbb, CallTypeItems1_All);
                     }
                     else
                     {
-                        cbb.DataSource = CallTypeItems1_Grp;
+                        SetCellItems(cbb, CallTypeItems1_Grp);
                     }
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[4];
-                    cbb.DataSource = MsgItems;
+                    SetCellItems(cbb, MsgItems);
 
                     DisableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[i].Cells[4]);
                 }
@@ -910,13 +918,13 @@ namespace WelnoTix
                     DisableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[i].Cells[2]);
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[2];
-                    cbb.DataSource = ContactItems;
+                    SetCellItems(cbb, ContactItems);
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[3];
-                    cbb.DataSource = CallTypeItems2;
+                    SetCellItems(cbb, CallTypeItems2);
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[4];
-                    cbb.DataSource = EncodeItems;
+                    SetCellItems(cbb, EncodeItems);
                 }
             }
 
@@ -985,7 +993,7 @@ namespace WelnoTix
                 if((bufOneKeyFunckeyInfoList[i].CallMode == 1) && (bufOneKeyFunckeyInfoList[i].CallType == 1))
                 {
                     EnableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[i].Cells[4]);
-                    cbb.DataSource = MessageItems;
+                    SetCellItems(cbb, MessageItems);
                 }
                 if (bufOneKeyFunckeyInfoList[i].CallMode == 2)
                 {
@@ -1105,21 +1113,21 @@ namespace WelnoTix
                         // read-only.
                         cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[2];
                         //联系人
-                        cbb.DataSource = ContactItems; 
+                        SetCellItems(cbb, ContactItems); 
                         cbb.Value = cbb.Items[0];
                         this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx = 0;
                         cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3];
                         if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == 1)
                         {
-                            cbb.DataSource = CallTypeItems1_Ind;
+                            SetCellItems(cbb, CallTypeItems1_Ind);
                         }
                         else if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == 2)
                         {
-                            cbb.DataSource = CallTypeItems1_All;
+                            SetCellItems(cbb, CallTypeItems1_All);
                         }
                         else
                         {
-                            cbb.DataSource = CallTypeItems1_Grp;
+                            SetCellItems(cbb, CallTypeItems1_Grp);
                         }
                         
                         cbb.Value = cbb.Items[0];
@@ -1141,13 +1149,13 @@ namespace WelnoTix
                         dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[2].Value = cbb.Items[0];
 
                         cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3];
-                        cbb.DataSource = CallTypeItems2;    //呼叫类型
+                        SetCellItems(cbb, CallTypeItems2);    //呼叫类型
                         cbb.Value = cbb.Items[0];
                         bufOneKeyFunckeyInfoList[idx_R].CallType = 0;
                         dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3].Value = cbb.Items[0];
 
                         cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[4];
-                        cbb.DataSource = EncodeItems;       //编码
+                        SetCellItems(cbb, EncodeItems);       //编码
                         cbb.Value = cbb.Items[0];
                         bufOneKeyFunckeyInfoList[idx_R].MsgIdx = (byte)Array.IndexOf(DTMFEncodeAliasList, cbb.Items[0]);
                         dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[4].Value = cbb.Items[0];
@@ -1172,15 +1180,15 @@ namespace WelnoTix
                         DataGridViewComboBoxCell tempCell = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3];
                         if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == 1)
                         {
-                            tempCell.DataSource = CallTypeItems1_Ind;
+                            SetCellItems(tempCell, CallTypeItems1_Ind);
                         }
                         else if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == 2)
                         {
-                            tempCell.DataSource = CallTypeItems1_All;
+                            SetCellItems(tempCell, CallTypeItems1_All);
                         }
                         else
                         {
-                            tempCell.DataSource = CallTypeItems1_Grp;
+                            SetCellItems(tempCell, CallTypeItems1_Grp);
                         }
                         // After a Type change, a call type missing from the new list falls back to
                         // item 0, "Call". "Call" does not use the message cell.
@@ -1204,7 +1212,7 @@ namespace WelnoTix
                             EnableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[4]);
 
                             cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[4];
-                            cbb.DataSource = MessageItems;        //短信
+                            SetCellItems(cbb, MessageItems);        //短信
 
                             // If MessageItems is empty, the cell keeps its value and MsgIdx is
                             // left unchanged.
