@@ -140,8 +140,8 @@ namespace WelnoTix
         /// </summary>
         private void ShowDTMFDecodeData()
         {
-            // Values above the item count are reset to 0 before being used as SelectedIndex.
-            if (bufDecode[CurrentDecodeTabPageIdx].Type > comboBox_ResponeType.Items.Count) bufDecode[CurrentDecodeTabPageIdx].Type = 0;
+            // Values past the last item are reset to 0 before being used as SelectedIndex.
+            if (bufDecode[CurrentDecodeTabPageIdx].Type >= comboBox_ResponeType.Items.Count) bufDecode[CurrentDecodeTabPageIdx].Type = 0;
             comboBox_ResponeType.SelectedIndex = (int)bufDecode[CurrentDecodeTabPageIdx].Type;
             // Setting Text fires TextChanged, which stores the uppercased ID back into the buffer.
             textBox_DTMFID.Text = bufDecode[CurrentDecodeTabPageIdx].Id.ToUpper();
@@ -160,10 +160,10 @@ namespace WelnoTix
             tabControlSys.SelectedTab.Controls.Add(panel1);
             // The index must be updated before ShowDTMFSysData. Otherwise the change handlers
             // fired while filling the controls would write this tab's values into the previous
-            // tab's buffer.
+            // tab's buffer. The buffer is clamped before it is shown, as in FormInit.
             CurrentSysTabPageIdx = tabControlSys.SelectedIndex;
-            ShowDTMFSysData();
             ChangeNumericUpDownMaxValue();
+            ShowDTMFSysData();
         }
 
         /// <summary>
