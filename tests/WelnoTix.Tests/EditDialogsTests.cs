@@ -72,6 +72,7 @@ namespace WelnoTix.Tests
             Form1 main = TestUtil.StartMainWindow();
             DataApplicationInfo data = Data(main);
             data.ContactsList.Add(new ContactInfoData { Name = "Contact2", Type = 1, Id = 2 });
+            data.MessageInfoList.Add(new MessageInfoData { MessageInfo = "Meet", MessageLen = 8 });
             InDialog<FormButtonDefine>(main, "可编程按键ToolStripMenuItem", d =>
             {
                 C<ComboBox>(d, "comboBox_SideButton1Short").SelectedItem = "监听";
@@ -83,8 +84,10 @@ namespace WelnoTix.Tests
                 DataGridView grid = C<DataGridView>(d, "dataGridView_QuicklyCallSetting");
                 Edit(d, grid, 0, 1, "模拟");
                 Edit(d, grid, 1, 2, "Contact2");
-                Edit(d, grid, 1, 3, "遥毙");
+                Edit(d, grid, 1, 3, "短信");
+                Edit(d, grid, 1, 4, "Meet");
                 Edit(d, grid, 2, 1, "无");
+                C<DataGridView>(d, "dataGridView_KeyNumQuickCallContacts").Rows[2].Cells[1].Value = "Contact2";
             });
 
             FunctionKeyInfoData keys = data.FunctionKeyInfo;
@@ -97,8 +100,10 @@ namespace WelnoTix.Tests
             Assert.Equal(0, keys.OneKeyFunckeyList[0].MsgIdx);
             Assert.Equal(1, keys.OneKeyFunckeyList[1].CallMode);
             Assert.Equal(1, keys.OneKeyFunckeyList[1].ContactIdx);
-            Assert.Equal(2, keys.OneKeyFunckeyList[1].CallType);
+            Assert.Equal(1, keys.OneKeyFunckeyList[1].CallType);
+            Assert.Equal(1, keys.OneKeyFunckeyList[1].MsgIdx);
             Assert.Equal(0, keys.OneKeyFunckeyList[2].CallMode);
+            Assert.Equal(0x8001, data.GeneralSetInfo.MenuItem_KeyNumberContacts[2]);
 
             InDialog<FormButtonDefine>(main, "可编程按键ToolStripMenuItem", d =>
             {
@@ -109,8 +114,10 @@ namespace WelnoTix.Tests
                 Assert.Equal("模拟", grid.Rows[0].Cells[1].Value);
                 Assert.Equal("编码 1", grid.Rows[0].Cells[4].Value);
                 Assert.Equal("Contact2", grid.Rows[1].Cells[2].Value);
-                Assert.Equal("遥毙", grid.Rows[1].Cells[3].Value);
+                Assert.Equal("短信", grid.Rows[1].Cells[3].Value);
+                Assert.Equal("Meet", grid.Rows[1].Cells[4].Value);
                 Assert.Equal("无", grid.Rows[2].Cells[1].Value);
+                Assert.Equal("Contact2", C<DataGridView>(d, "dataGridView_KeyNumQuickCallContacts").Rows[2].Cells[1].Value);
             });
         }
 
@@ -218,7 +225,10 @@ namespace WelnoTix.Tests
                 Edit(d, grid, 3, 2, "单呼");
                 Edit(d, grid, 3, 3, "500");
                 grid.CurrentCell = grid.Rows[1].Cells[1];
-                C<Button>(d, "button_ListDelete").PerformClick();
+                // A click moves the focus to the button first, which ends the cell's edit.
+                Button delete = C<Button>(d, "button_ListDelete");
+                delete.Focus();
+                delete.PerformClick();
             });
 
             Assert.Equal(new[] { "Contact1", "Contact3", "Base" }, data.ContactsList.Select(c => c.Name));
