@@ -853,9 +853,15 @@ namespace WelnoTix
             for (int i = 0; i < bufOneKeyFunckeyInfoList.Length; i++)
             {
                 this.dataGridView_QuicklyCallSetting.Rows.Add(1);
+                // Deleting contacts renumbers only rows in call mode 1, so another row's index may
+                // point past the list; it falls back to the first contact.
+                if (bufOneKeyFunckeyInfoList[i].ContactIdx >= dataApp.ContactsList.Count)
+                {
+                    bufOneKeyFunckeyInfoList[i].ContactIdx = 0;
+                }
 
                 // CallMode is an index into CallModeItems: 0 None, 1 Digital, 2 Analog. Mode 0
-                // still binds the lists, so its greyed cells can show values.
+                // still fills the lists, so its greyed cells can show values.
                 if (bufOneKeyFunckeyInfoList[i].CallMode == 0)
                 {
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[2];
@@ -863,9 +869,7 @@ namespace WelnoTix
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[3];
                     // Contact Type 1 gets CallTypeItems1_Ind, Type 2 gets CallTypeItems1_All, and
-                    // any other Type gets CallTypeItems1_Grp. ContactsList must have an entry at
-                    // ContactIdx here, because ContactIdx is only range-checked in the second
-                    // loop.
+                    // any other Type gets CallTypeItems1_Grp.
                     if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 1)
                     {
                         SetCellItems(cbb, CallTypeItems1_Ind);
@@ -914,7 +918,7 @@ namespace WelnoTix
                 else if (bufOneKeyFunckeyInfoList[i].CallMode == 2)
                 {
                     // Analog rows do not use a contact, so the contact cell is read-only. It is
-                    // still bound so that a value can be shown.
+                    // still filled so that a value can be shown.
                     DisableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[i].Cells[2]);
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[2];
@@ -928,7 +932,7 @@ namespace WelnoTix
                 }
             }
 
-            // The second pass picks each cell's value from the lists bound above, and resets to 0
+            // The second pass picks each cell's value from the lists filled above, and resets to 0
             // any stored index that has no matching item.
             for (int i = 0; i < bufOneKeyFunckeyInfoList.Length; i++)
             {
@@ -989,7 +993,7 @@ namespace WelnoTix
 
                 cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[4];
                 // Only a digital Message call uses the message cell, which is then enabled and
-                // bound to MessageItems. Other digital rows keep the single empty MsgItems entry.
+                // filled from MessageItems. Other digital rows keep the single empty MsgItems entry.
                 if((bufOneKeyFunckeyInfoList[i].CallMode == 1) && (bufOneKeyFunckeyInfoList[i].CallType == 1))
                 {
                     EnableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[i].Cells[4]);

@@ -249,6 +249,30 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void KeysOpenAfterTheContactOfAnUnusedOneTouchRowIsDeleted()
+        {
+            Form1 main = TestUtil.StartMainWindow();
+            DataApplicationInfo data = Data(main);
+            data.ContactsList.Add(new ContactInfoData { Name = "Contact2", Type = 1, Id = 2 });
+            InDialog<FormButtonDefine>(main, "可编程按键ToolStripMenuItem", d =>
+            {
+                DataGridView grid = C<DataGridView>(d, "dataGridView_QuicklyCallSetting");
+                Edit(d, grid, 0, 2, "Contact2");
+                Edit(d, grid, 0, 1, "无");
+            });
+            InDialog<FormDigitalContact>(main, "数字联系人ToolStripMenuItem", d =>
+            {
+                C<DataGridView>(d, "dataGridView_ContactsList").CurrentCell = C<DataGridView>(d, "dataGridView_ContactsList").Rows[1].Cells[0];
+                C<Button>(d, "button_ListDelete").PerformClick();
+            });
+            InDialog<FormButtonDefine>(main, "可编程按键ToolStripMenuItem", d =>
+            {
+                Assert.Equal("Contact1", C<DataGridView>(d, "dataGridView_QuicklyCallSetting").Rows[0].Cells[2].Value);
+            });
+            Assert.Equal(0, data.FunctionKeyInfo.OneKeyFunckeyList[0].ContactIdx);
+        }
+
+        [Fact]
         public void ContactRulesRefuseDuplicatesASecondAllCallAndIdsOutOfRange()
         {
             Form1 main = TestUtil.StartMainWindow();
