@@ -111,7 +111,7 @@ namespace WelnoTix
             numericUpDown_PoliteRetries.Value = s.PoliteRetries;
             numericUpDown_HotMicDuration.Value = s.HotMicDuration;
             int r = s.RevertCh < 2 ? s.RevertCh : revertChIdx.IndexOf(s.RevertCh - 2) + 2;
-            if (r < 0)
+            if (r == 1 && s.RevertCh != 1)
             {
                 // The channel no longer qualifies: 'None', as FormChInfo does.
                 r = 0;

@@ -111,7 +111,7 @@ namespace WelnoTix
             numericUpDown_SignalingHoldTime.Value = s.SignalingHoldTime;
             numericUpDown_PrioritySampleTime.Value = s.PrioritySampleTime;
             int t = s.TxDesignatedChannel < 2 ? s.TxDesignatedChannel : txChIdx.IndexOf(s.TxDesignatedChannel - 2) + 2;
-            if (t < 0 || t >= comboBox_TxDesignatedCh.Items.Count)
+            if (t == 1 && s.TxDesignatedChannel != 1)
             {
                 // The channel has become empty: 'None', as FormChInfo does.
                 t = 0;

@@ -84,6 +84,8 @@ namespace WelnoTix.Tests
             data.ChList[0].ChType = 3; // none
             data.ChList[1].ChType = 0; // mixed
             data.ScanList[0].ChInfo.Add(1);
+            // The TX channel may be any channel but an empty one.
+            data.ScanList[0].TxDesignatedChannel = 0 + 2;
             FormScanList form = Show(new FormScanList(data));
             CheckedListBox members = TestUtil.Get<CheckedListBox>(form, "checkedListBox_Channel");
             // Only analog and digital channels are offered, and a member of another type is dropped.
@@ -105,6 +107,7 @@ namespace WelnoTix.Tests
             Assert.DoesNotContain(1, list.ChInfo);
             Assert.Equal(0, list.PriorityCh1);
             Assert.Equal(0, list.PriorityCh2);
+            Assert.Equal(0, list.TxDesignatedChannel);
         }
 
         [Fact]
@@ -136,6 +139,7 @@ namespace WelnoTix.Tests
             // A revert channel must be digital or mixed with a group-call contact.
             data.ChList[3].ChType = 2; // digital
             data.ChList[3].ContactIdx = 1;
+            data.DigitalEmergencySysBaseInfo.EmergencySysList[0].RevertCh = 5 + 2;
             FormDigitalEmergencySys form = Show(new FormDigitalEmergencySys(data));
             ComboBox revert = TestUtil.Get<ComboBox>(form, "comboBox_RevertCh");
             Assert.Equal(3, revert.Items.Count);
@@ -155,6 +159,7 @@ namespace WelnoTix.Tests
             Assert.Equal(375, info.TxSyncWakeupTOT);
             Assert.Equal(1, info.RemoteMonitorDecode);
             Assert.Equal(2, info.EmergencySysList.Count);
+            Assert.Equal(0, info.EmergencySysList[0].RevertCh);
             DigitalEmergencySysInfoData sys = info.EmergencySysList[1];
             Assert.Equal("Station", sys.SystemName);
             Assert.Equal(3, sys.AlarmType);
