@@ -25,6 +25,7 @@ namespace WelnoTix.CustomControls
             string text;
             if (keyValueRulers != null && keyValueRulers.TryGetValue(Value, out text))
             {
+                ChangingText = true;
                 Text = text;
             }
             else
@@ -41,6 +42,7 @@ namespace WelnoTix.CustomControls
                 {
                     if (pair.Value == Text)
                     {
+                        UserEdit = false;
                         Value = pair.Key;
                         UpdateEditText();
                         return;

@@ -67,7 +67,7 @@ namespace WelnoTix.Tests
             Environment.SetEnvironmentVariable("STANDIN_RADIO_CHIP", chip);
             FormTimeSet form = new FormTimeSet();
             form.Show();
-            List<string> texts = TestUtil.AnswerMessageBoxes(() =>
+            List<string> texts = TestUtil.AnswerDialogs(() =>
             {
                 Click(form, "button_Read");
                 // The radio's clock runs three hours ahead of the computer's.
@@ -98,7 +98,7 @@ namespace WelnoTix.Tests
             Environment.SetEnvironmentVariable("STANDIN_RADIO_ABSENT", "1");
             FormTimeSet form = new FormTimeSet();
             form.Show();
-            List<string> texts = TestUtil.AnswerMessageBoxes(() =>
+            List<string> texts = TestUtil.AnswerDialogs(() =>
             {
                 Click(form, "button_Read");
                 Click(form, "button_Write");

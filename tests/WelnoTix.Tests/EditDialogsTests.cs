@@ -283,18 +283,18 @@ namespace WelnoTix.Tests
             InDialog<FormDigitalContact>(main, "数字联系人ToolStripMenuItem", d =>
             {
                 DataGridView grid = C<DataGridView>(d, "dataGridView_ContactsList");
-                Assert.Equal(new[] { "Contact1" + words[1] }, TestUtil.AnswerMessageBoxes(() => Edit(d, grid, 1, 1, "Contact1")));
+                Assert.Equal(new[] { "Contact1" + words[1] }, TestUtil.AnswerDialogs(() => Edit(d, grid, 1, 1, "Contact1")));
                 Assert.Equal("Contact2", grid.Rows[1].Cells[1].Value);
                 // IDs must differ among contacts of one type only.
-                Assert.Equal(new[] { "1" + words[1] }, TestUtil.AnswerMessageBoxes(() => Edit(d, grid, 2, 3, "1")));
-                Assert.Empty(TestUtil.AnswerMessageBoxes(() => Edit(d, grid, 1, 3, "3")));
+                Assert.Equal(new[] { "1" + words[1] }, TestUtil.AnswerDialogs(() => Edit(d, grid, 2, 3, "1")));
+                Assert.Empty(TestUtil.AnswerDialogs(() => Edit(d, grid, 1, 3, "3")));
 
-                Assert.Empty(TestUtil.AnswerMessageBoxes(() => Edit(d, grid, 0, 2, "全呼")));
-                Assert.Equal(new[] { words[2] }, TestUtil.AnswerMessageBoxes(() => Edit(d, grid, 2, 2, "全呼")));
+                Assert.Empty(TestUtil.AnswerDialogs(() => Edit(d, grid, 0, 2, "全呼")));
+                Assert.Equal(new[] { words[2] }, TestUtil.AnswerDialogs(() => Edit(d, grid, 2, 2, "全呼")));
                 Assert.Equal("组呼", grid.Rows[2].Cells[2].Value);
 
-                Assert.Equal(new[] { words[3] }, TestUtil.AnswerMessageBoxes(() => Edit(d, grid, 2, 3, "16776416")));
-                Assert.Equal(new[] { words[3] }, TestUtil.AnswerMessageBoxes(() => Edit(d, grid, 2, 3, "0")));
+                Assert.Equal(new[] { words[3] }, TestUtil.AnswerDialogs(() => Edit(d, grid, 2, 3, "16776416")));
+                Assert.Equal(new[] { words[3] }, TestUtil.AnswerDialogs(() => Edit(d, grid, 2, 3, "0")));
                 Assert.Equal(3, grid.Rows[2].Cells[3].Value);
             });
 
@@ -318,7 +318,7 @@ namespace WelnoTix.Tests
                 add.PerformClick();
                 Assert.False(add.Enabled);
                 Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[0] },
-                    TestUtil.AnswerMessageBoxes(() => TestUtil.Call(d, "button_ListAdd_Click", add, EventArgs.Empty)));
+                    TestUtil.AnswerDialogs(() => TestUtil.Call(d, "button_ListAdd_Click", add, EventArgs.Empty)));
                 Assert.Equal(1000, C<DataGridView>(d, "dataGridView_ContactsList").Rows.Count);
             });
             Assert.Equal(1000, data.ContactsList.Count);

@@ -67,7 +67,7 @@ namespace WelnoTix.Tests
             timer.Start();
             try
             {
-                return TestUtil.AnswerMessageBoxes(action, box);
+                return TestUtil.AnswerDialogs(action, box);
             }
             finally
             {

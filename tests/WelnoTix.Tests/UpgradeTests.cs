@@ -96,7 +96,7 @@ namespace WelnoTix.Tests
         {
             byte[] sent = MakeUpgradeFile(pathField, "V1.0.2");
             Form1 form = TestUtil.StartMainWindow();
-            List<string> texts = TestUtil.AnswerMessageBoxes(() => TestUtil.Call(form, handler, form, EventArgs.Empty), DialogResult.Yes);
+            List<string> texts = TestUtil.AnswerDialogs(() => TestUtil.Call(form, handler, form, EventArgs.Empty), DialogResult.Yes);
             Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[notice], "当前" + what + "版本为 V1.0.2,是否升级？" }, texts);
             Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
             Assert.Equal(sent, File.ReadAllBytes(image));
@@ -107,7 +107,7 @@ namespace WelnoTix.Tests
         public void WithoutTheFileTheUpgradeSaysSo()
         {
             Form1 form = TestUtil.StartMainWindow();
-            List<string> texts = TestUtil.AnswerMessageBoxes(() => TestUtil.Call(form, "dSP升级ToolStripMenuItem_Click", form, EventArgs.Empty), DialogResult.Yes);
+            List<string> texts = TestUtil.AnswerDialogs(() => TestUtil.Call(form, "dSP升级ToolStripMenuItem_Click", form, EventArgs.Empty), DialogResult.Yes);
             Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[36], LanguageInfo.MARKEDWORDS_TABLE[34] }, texts);
             Assert.Null(Form1.DSPFile.data);
             Assert.False(File.Exists(image));
@@ -120,7 +120,7 @@ namespace WelnoTix.Tests
             MakeUpgradeFile("f_Encrypt_FWFile_M66i_path", "V1.0.2");
             Environment.SetEnvironmentVariable("STANDIN_RADIO_ABSENT", "1");
             Form1 form = TestUtil.StartMainWindow();
-            List<string> texts = TestUtil.AnswerMessageBoxes(() => TestUtil.Call(form, "固件升级ToolStripMenuItem_Click", form, EventArgs.Empty), DialogResult.Yes);
+            List<string> texts = TestUtil.AnswerDialogs(() => TestUtil.Call(form, "固件升级ToolStripMenuItem_Click", form, EventArgs.Empty), DialogResult.Yes);
             Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[35], LanguageInfo.MARKEDWORDS_TABLE[10] }, texts);
             Assert.False(File.Exists(image));
             form.Hide();
