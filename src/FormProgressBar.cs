@@ -72,6 +72,11 @@ namespace WelnoTix
             Result = workResult;
             if (Result == PROGRAM_RESULT.SUCCESS)
             {
+                // A read or a write shows its result in the main window; an upgrade only here.
+                if (dspUpdate != null)
+                {
+                    MessageBox.Show(Form1.LanguageFlg == 0 ? "升级成功!" : "Upgrade succeeded!");
+                }
                 DialogResult = DialogResult.OK;
                 return;
             }

@@ -53,5 +53,65 @@ namespace WelnoTix.Tests
             Assert.Equal("Repeater", TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows[2].Cells[3].Value);
             form.Hide();
         }
+    
+        [Fact]
+        public void SaveAsFileOpensLikeASavedOne()
+        {
+            Form1 form = TestUtil.StartMainWindow();
+            DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(form, "dataApp");
+            data.ChList[5].ChAlias = "Ferry";
+            data.MessageInfoList[0].MessageInfo = "On my way";
+            string path = TempFile("saveas.dat");
+            TestUtil.AnswerDialogs(() => TestUtil.Call(form, "MenuItem_FSaveAs_Click", null, null), DialogResult.OK, path);
+
+            Form1 other = TestUtil.StartMainWindow();
+            var boxes = TestUtil.AnswerDialogs(() => TestUtil.Call(other, "tsBtn_Open_Click", null, null), DialogResult.OK, path);
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.FileSavedSuccess] }, boxes);
+            data = TestUtil.Get<DataApplicationInfo>(other, "dataApp");
+            Assert.Equal("Ferry", data.ChList[5].ChAlias);
+            Assert.Equal("On my way", data.MessageInfoList[0].MessageInfo);
+            form.Hide();
+            other.Hide();
+        }
+
+        [Fact]
+        public void OpenSwitchesToTheFilesModel()
+        {
+            Form1 form = TestUtil.StartMainWindow("M51");
+            Assert.Equal(64, TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows.Count);
+            string path = TempFile("m51.dat");
+            TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Save_Click", null, null), DialogResult.OK, path);
+
+            form = TestUtil.StartMainWindow("M66");
+            TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Open_Click", null, null), DialogResult.OK, path);
+            Assert.Equal("M51i", Form1.MODEL);
+            Assert.Equal(64, TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows.Count);
+            Assert.Equal(64, TestUtil.Get<DataApplicationInfo>(form, "dataApp").ChList.Length);
+            form.Hide();
+        }
+
+        [Fact]
+        public void WrongFileNoAndUnknownKeyLeaveEverythingAsItWas()
+        {
+            Form1 form = TestUtil.StartMainWindow();
+            DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(form, "dataApp");
+            data.ChList[0].ChAlias = "Kept";
+            string text = TempFile("notes.dat");
+            File.WriteAllText(text, "shopping list\r\nmilk\r\n");
+            var boxes = TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Open_Click", null, null), DialogResult.OK, text);
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorofSaveFile] }, boxes);
+
+            TestUtil.AnswerDialogs(() => TestUtil.Call(form, "MenuItem_FNew_Click", null, null), DialogResult.No);
+            Assert.Same(data, TestUtil.Get<DataApplicationInfo>(form, "dataApp"));
+            Assert.Equal("Kept", data.ChList[0].ChAlias);
+
+            data.AES128AlgorithmList[1].Id = "∅";
+            string path = TempFile("blocked.dat");
+            boxes = TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Save_Click", null, null), DialogResult.OK, path);
+            Assert.Single(boxes);
+            Assert.Contains("AES128", boxes[0]);
+            Assert.False(File.Exists(path));
+            form.Hide();
+        }
     }
 }

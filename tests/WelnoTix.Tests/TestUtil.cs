@@ -87,9 +87,10 @@ namespace WelnoTix.Tests
         /// <summary>
         /// Starts the main window as Program.Main does, with the default model and Chinese.
         /// </summary>
-        public static Form1 StartMainWindow()
+        public static Form1 StartMainWindow(string model = "M66")
         {
-            Form1.MODEL = "M66";
+            System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, "Setting.ini"));
+            Form1.MODEL = model;
             Form1.LanguageFlg = 0;
             Form1.Current_ZoneIdx = 0;
             Form1 form = new Form1();

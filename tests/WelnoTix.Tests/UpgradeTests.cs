@@ -97,7 +97,7 @@ namespace WelnoTix.Tests
             byte[] sent = MakeUpgradeFile(pathField, "V1.0.2");
             Form1 form = TestUtil.StartMainWindow();
             List<string> texts = TestUtil.AnswerDialogs(() => TestUtil.Call(form, handler, form, EventArgs.Empty), DialogResult.Yes);
-            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[notice], "当前" + what + "版本为 V1.0.2,是否升级？" }, texts);
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[notice], "当前" + what + "版本为 V1.0.2,是否升级？", "升级成功!" }, texts);
             Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
             Assert.Equal(sent, File.ReadAllBytes(image));
             form.Hide();
