@@ -129,6 +129,20 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void UnknownKeysBesideSetOnesStopTheWrite()
+        {
+            Form1 form = TestUtil.StartMainWindow();
+            DataApplicationInfo data = Data(form);
+            data.ARCAlgorithmList[0].Id = "∅";
+            data.ARCAlgorithmList[0].Length = 10;
+            data.AES128AlgorithmList[2].Id = "00112233445566778899AABBCCDDEEFF";
+            data.AES128AlgorithmList[2].Length = 32;
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[50] }, Run(() => Click(form, "tsBtn_Write_Click")));
+            Assert.False(File.Exists(Path.Combine(dir, "radio.mem")));
+            form.Hide();
+        }
+
+        [Fact]
         public void PasswordOnTheRadioAsksForIt()
         {
             Form1 form = TestUtil.StartMainWindow();
