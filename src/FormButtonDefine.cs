@@ -1275,12 +1275,12 @@ namespace WelnoTix
             if (Form1.LanguageFlg == 0)
             {
                 strPath = Application.StartupPath + "/" + Form1.HelpFilePathch;
-                Help.ShowHelp(this, strPath, HelpNavigator.Topic, "编辑\\可编程按键.htm");
+                Help.ShowHelp(this, strPath, "编辑\\可编程按键.htm");
             }
             else
             {
                 strPath = Application.StartupPath + "/" + Form1.HelpFilePathen;
-                Help.ShowHelp(this, strPath, HelpNavigator.Topic, "Edit\\Buttons Definitions.htm");
+                Help.ShowHelp(this, strPath, "Edit\\Buttons Definitions.htm");
             }
         }
 

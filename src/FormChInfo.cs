@@ -1301,12 +1301,12 @@ namespace WelnoTix
                 // The help file path comes from the startup folder plus the language-specific file
                 // name. The topic path is relative to that help file.
                 windowText = Application.StartupPath + "/" + Form1.HelpFilePathch;
-                Help.ShowHelp(this, windowText, HelpNavigator.Topic, "编辑\\信道信息.htm");
+                Help.ShowHelp(this, windowText, "编辑\\信道信息.htm");
             }
             else
             {
                 windowText = Application.StartupPath + "/" + Form1.HelpFilePathen;
-                Help.ShowHelp(this, windowText, HelpNavigator.Topic, "Edit\\Channel Information.htm");
+                Help.ShowHelp(this, windowText, "Edit\\Channel Information.htm");
             }
         }
 

@@ -592,12 +592,12 @@ namespace WelnoTix
             {
                 HelpPath = Application.StartupPath + "/" + Form1.HelpFilePathch;
                 // Each language has its own help file and topic path.
-                Help.ShowHelp(this, HelpPath, HelpNavigator.Topic, "编辑\\DTMF.htm"); //链接到指定的主题
+                Help.ShowHelp(this, HelpPath, "编辑\\DTMF.htm"); //链接到指定的主题
             }
             else
             {
                 HelpPath = Application.StartupPath + "/" + Form1.HelpFilePathen;
-                Help.ShowHelp(this, HelpPath, HelpNavigator.Topic, "Edit\\DTMF.htm"); //链接到指定的主题
+                Help.ShowHelp(this, HelpPath, "Edit\\DTMF.htm"); //链接到指定的主题
             }
         }
 

@@ -687,12 +687,12 @@ namespace WelnoTix
             if (Form1.LanguageFlg == 0)
             {
                 helpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathch;
-                Help.ShowHelp(this, helpFilePath, HelpNavigator.Topic, "编辑\\数字联系人.htm");
+                Help.ShowHelp(this, helpFilePath, "编辑\\数字联系人.htm");
             }
             else
             {
                 helpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathen;
-                Help.ShowHelp(this, helpFilePath, HelpNavigator.Topic, "Edit\\Digital Contact.htm");
+                Help.ShowHelp(this, helpFilePath, "Edit\\Digital Contact.htm");
             }
         }
 

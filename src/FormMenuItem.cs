@@ -279,13 +279,13 @@ namespace WelnoTix
                 // then picks the page inside that help file.
                 sHelpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathch;
 
-                Help.ShowHelp(this, sHelpFilePath, HelpNavigator.Topic, @"编辑\菜单选项.htm");
+                Help.ShowHelp(this, sHelpFilePath, @"编辑\菜单选项.htm");
             }
             else
             {
                 sHelpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathen;
 
-                Help.ShowHelp(this, sHelpFilePath, HelpNavigator.Topic, @"Edit\Text Message.htm");
+                Help.ShowHelp(this, sHelpFilePath, @"Edit\Text Message.htm");
             }
         }
 
