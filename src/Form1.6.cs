@@ -301,13 +301,14 @@ namespace WelnoTix
         }
 
         /// <summary>
-        /// A key slot of the file: its digit count, then the key right-aligned in size bytes.
+        /// A key slot of the file: its digit count, then the key right-aligned in size bytes. An
+        /// empty slot (count 0) keeps the digits it was saved with.
         /// </summary>
         private static void OpenKey(AlgorithmInfoData key, byte[] keys, int lengthPos, int keyPos, int size)
         {
             string hex = BitConverter.ToString(keys, keyPos, size).Replace("-", "");
             key.Length = (byte)Math.Min(keys[lengthPos], hex.Length);
-            key.Id = hex.Substring(hex.Length - key.Length);
+            key.Id = key.Length == 0 ? hex : hex.Substring(hex.Length - key.Length);
         }
 
         private static byte[] HexToBytes(string hex)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,11 +31,20 @@ namespace WelnoTix.Tests
             data.AES256AlgorithmList[0].Length = 16;
             data.RadioInfo.SalesCity = "Hangzhou";
             data.GeneralSetInfo.RadioAlias = "Base";
+            data.GeneralSetInfo.RadioID = 4321;
+            data.ContactsList[0].Name = "Dispatch";
+            data.ScanList[0].ChInfo.Add(7);
+            data.RxGroupList[0].RxGroupAlias = "Crew";
+            data.DTMFSystemList[1].KeyUpEncode = "12A#";
+            data.MessageInfoList[0].MessageInfo = "Back soon";
+            data.FunctionKeyInfo.SideButton1Long = 5;
+            data.DigitalEmergencySysBaseInfo.EmergencySysList[0].SystemName = "Alarm";
             string path = TempFile("roundtrip.dat");
 
             var boxes = TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Save_Click", null, null), DialogResult.OK, path);
             Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.FileSavedSuccess] }, boxes);
             Assert.StartsWith("[MODEL]", File.ReadAllText(path));
+            var saved = Protocol.AppDataStringBufArray.Select(section => section[2]).ToList();
 
             TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_New_Click", null, null), DialogResult.Yes);
             data = TestUtil.Get<DataApplicationInfo>(form, "dataApp");
@@ -51,6 +61,9 @@ namespace WelnoTix.Tests
             Assert.Equal("Hangzhou", data.RadioInfo.SalesCity);
             Assert.Equal("Base", data.GeneralSetInfo.RadioAlias);
             Assert.Equal("Repeater", TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows[2].Cells[3].Value);
+            // Every other value comes back too: the opened data saves to the same sections.
+            TestUtil.Call(form, "SaveDataProcess");
+            Assert.Equal(saved, Protocol.AppDataStringBufArray.Select(section => section[2]).ToList());
             form.Hide();
         }
     
