@@ -111,16 +111,16 @@ namespace WelnoTix
             try
             {
                 GetPrivateProfileString("Setting", "Language", LanguageFlg.ToString(), sb, sb.Capacity, SettingFilePath);
-                LanguageFlg = int.Parse(sb.ToString()) == 1 ? 1 : 0;
+                LanguageFlg = sb.ToString() == "1" ? 1 : 0;
                 GetPrivateProfileString("Setting", "Model", MODEL, sb, sb.Capacity, SettingFilePath);
                 if (MODELLIST.Contains(sb.ToString()))
                 {
                     MODEL = sb.ToString();
                 }
             }
-            catch (Exception)
+            catch (DllNotFoundException)
             {
-                // No INI support or an unreadable value: the defaults stay.
+                // Without the INI functions the defaults stay.
             }
             LanguageInfo.MARKEDWORDS_TABLE = LanguageFlg == 0 ? LanguageInfo.CH_MARKEDWORDS_TABLE : LanguageInfo.EN_MARKEDWORDS_TABLE;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(LanguageFlg == 0 ? "zh-CN" : "en-US");
@@ -133,9 +133,9 @@ namespace WelnoTix
                 WritePrivateProfileString("Setting", "Language", LanguageFlg.ToString(), SettingFilePath);
                 WritePrivateProfileString("Setting", "Model", MODEL, SettingFilePath);
             }
-            catch (Exception)
+            catch (DllNotFoundException)
             {
-                // The settings are not kept when the INI functions are missing.
+                // Without the INI functions the settings are not kept.
             }
         }
 
