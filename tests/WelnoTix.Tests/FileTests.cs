@@ -66,7 +66,7 @@ namespace WelnoTix.Tests
             Assert.Equal(saved, Protocol.AppDataStringBufArray.Select(section => section[2]).ToList());
             form.Hide();
         }
-    
+
         [Fact]
         public void SaveAsFileOpensLikeASavedOne()
         {
