@@ -108,19 +108,12 @@ namespace WelnoTix
         private void ReadSettingFileData()
         {
             StringBuilder sb = new StringBuilder(64);
-            try
+            GetPrivateProfileString("Setting", "Language", LanguageFlg.ToString(), sb, sb.Capacity, SettingFilePath);
+            LanguageFlg = sb.ToString() == "1" ? 1 : 0;
+            GetPrivateProfileString("Setting", "Model", MODEL, sb, sb.Capacity, SettingFilePath);
+            if (MODELLIST.Contains(sb.ToString()))
             {
-                GetPrivateProfileString("Setting", "Language", LanguageFlg.ToString(), sb, sb.Capacity, SettingFilePath);
-                LanguageFlg = sb.ToString() == "1" ? 1 : 0;
-                GetPrivateProfileString("Setting", "Model", MODEL, sb, sb.Capacity, SettingFilePath);
-                if (MODELLIST.Contains(sb.ToString()))
-                {
-                    MODEL = sb.ToString();
-                }
-            }
-            catch (DllNotFoundException)
-            {
-                // Without the INI functions the defaults stay.
+                MODEL = sb.ToString();
             }
             LanguageInfo.MARKEDWORDS_TABLE = LanguageFlg == 0 ? LanguageInfo.CH_MARKEDWORDS_TABLE : LanguageInfo.EN_MARKEDWORDS_TABLE;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(LanguageFlg == 0 ? "zh-CN" : "en-US");
@@ -128,15 +121,8 @@ namespace WelnoTix
 
         private void WriteSettingFileData()
         {
-            try
-            {
-                WritePrivateProfileString("Setting", "Language", LanguageFlg.ToString(), SettingFilePath);
-                WritePrivateProfileString("Setting", "Model", MODEL, SettingFilePath);
-            }
-            catch (DllNotFoundException)
-            {
-                // Without the INI functions the settings are not kept.
-            }
+            WritePrivateProfileString("Setting", "Language", LanguageFlg.ToString(), SettingFilePath);
+            WritePrivateProfileString("Setting", "Model", MODEL, SettingFilePath);
         }
 
         /// <summary>
@@ -306,7 +292,7 @@ namespace WelnoTix
         /// </summary>
         private static void OpenKey(AlgorithmInfoData key, byte[] keys, int lengthPos, int keyPos, int size)
         {
-            string hex = BitConverter.ToString(keys, keyPos, size).Replace("-", "");
+            string hex = ToHexString(keys.Skip(keyPos).Take(size).ToArray());
             key.Length = (byte)Math.Min(keys[lengthPos], hex.Length);
             key.Id = key.Length == 0 ? hex : hex.Substring(hex.Length - key.Length);
         }

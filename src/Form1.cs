@@ -466,8 +466,6 @@ namespace WelnoTix
                     }
                     else
                     {
-                        // Unlike the read path, MODEL is not assigned from NewMODEL here before
-                        // LoadMODELSetting.
                         if(NewMODELFlg)
                         {
                             LoadMODELSetting();

@@ -82,15 +82,7 @@ namespace WelnoTix
         /// </summary>
         public static bool SearchPort()
         {
-            IntPtr devs;
-            try
-            {
-                devs = SetupDiGetClassDevs(ref GUID_DFU, null, IntPtr.Zero, DIGCF_PRESENT | DIGCF_DEVICEINTERFACE);
-            }
-            catch (DllNotFoundException)
-            {
-                return false;
-            }
+            IntPtr devs = SetupDiGetClassDevs(ref GUID_DFU, null, IntPtr.Zero, DIGCF_PRESENT | DIGCF_DEVICEINTERFACE);
             if (devs == IntPtr.Zero || devs == new IntPtr(-1))
             {
                 return false;

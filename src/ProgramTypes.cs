@@ -98,56 +98,18 @@ namespace WelnoTix
         public byte iString;
     }
 
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct USB_DEVICE_DESCRIPTOR
-    {
-        public byte bLength;
-        public byte bDescriptorType;
-        public ushort bcdUSB;
-        public byte bDeviceClass;
-        public byte bDeviceSubClass;
-        public byte bDeviceProtocol;
-        public byte bMaxPacketSize0;
-        public ushort idVendor;
-        public ushort idProduct;
-        public ushort bcdDevice;
-        public byte iManufacturer;
-        public byte iProduct;
-        public byte iSerialNumber;
-        public byte bNumConfigurations;
-    }
-
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct DFU_FUNCTIONAL_DESCRIPTOR
-    {
-        public byte bLength;
-        public byte bDescriptorType;
-        public byte bmAttributes;
-        public ushort wDetachTimeOut;
-        public ushort wTransferSize;
-        public ushort bcdDFUVersion;
-    }
-
     /// <summary>
-    /// SetupAPI device-installation function codes (SP_CLASSINSTALL_HEADER.InstallFunction).
+    /// Named by DFU imports that nothing calls, and by WinUsb's SP_PROPCHANGE_PARAMS.
     /// </summary>
-    public enum DIF : uint
-    {
-        DIF_PROPERTYCHANGE = 0x12
-    }
+    public struct USB_DEVICE_DESCRIPTOR { }
 
-    public enum DICS : uint
-    {
-        DICS_ENABLE = 1,
-        DICS_DISABLE = 2,
-        DICS_PROPCHANGE = 3
-    }
+    public struct DFU_FUNCTIONAL_DESCRIPTOR { }
 
-    public enum DICS_FLAG : uint
-    {
-        DICS_FLAG_GLOBAL = 1,
-        DICS_FLAG_CONFIGSPECIFIC = 2
-    }
+    public enum DIF : uint { }
+
+    public enum DICS : uint { }
+
+    public enum DICS_FLAG : uint { }
 
     /// <summary>
     /// An upgrade file loaded from disk: its descrambled bytes and the version line it carries.

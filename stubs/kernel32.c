@@ -1,7 +1,7 @@
 /*
  * Stand-in for kernel32.dll's INI file functions WritePrivateProfileString and
  * GetPrivateProfileString, as the program declares them. Sections and keys match without
- * regard to case; '\' in a path is read as '/'. Lines are written with CRLF, as Windows does.
+ * regard to case. Lines are written with CRLF, as Windows does.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -11,22 +11,10 @@
 
 typedef struct { char *text; size_t len; } FILEBUF;
 
-static FILE *open_ini(const char *path, const char *mode)
-{
-    char *p = strdup(path), *c;
-    FILE *f;
-    for (c = p; *c; c++)
-        if (*c == '\\')
-            *c = '/';
-    f = fopen(p, mode);
-    free(p);
-    return f;
-}
-
 static FILEBUF load(const char *path)
 {
     FILEBUF fb = {malloc(1), 0};
-    FILE *f = open_ini(path, "rb");
+    FILE *f = fopen(path, "rb");
     char chunk[4096];
     size_t n;
     while (f && (n = fread(chunk, 1, sizeof chunk, f)) > 0) {
@@ -55,15 +43,15 @@ static int same(const char *s, const char *e, const char *name)
 }
 
 /*
- * Finds the key (or, with key NULL, the section header) in the text. Sets *start and *end to the
- * line found (end past its line break), and *sec_end to the end of the section's last non-empty
- * line (NULL when the section is absent). Returns the value's bounds through *vs and *ve.
+ * Finds the key in the text. Sets *start and *end to the line found (end past its line break),
+ * and *sec_end to the end of the section's last non-empty line (NULL when the section is
+ * absent). Returns the value's bounds through *vs and *ve.
  */
 static int find(const char *text, const char *section, const char *key, const char **start,
                 const char **end, const char **sec_end, const char **vs, const char **ve)
 {
     const char *line = text;
-    int in = 0, found = 0;
+    int in = 0;
     *sec_end = NULL;
     while (*line) {
         const char *nl = strchr(line, '\n'), *next = nl ? nl + 1 : line + strlen(line);
@@ -71,25 +59,20 @@ static int find(const char *text, const char *section, const char *key, const ch
         trim(&s, &e);
         if (s < e && *s == '[') {
             const char *cs = s + 1, *ce = memchr(s, ']', e - s);
-            if (in || found)
+            if (in)
                 break;
             ce = ce ? ce : e;
             trim(&cs, &ce);
             in = same(cs, ce, section);
-            if (in) {
+            if (in)
                 *sec_end = next;
-                if (!key) {
-                    *start = line;
-                    found = 1;
-                }
-            }
         } else if (in && s < e) {
             *sec_end = next;
             eq = memchr(s, '=', e - s);
-            if (key && eq) {
+            if (eq) {
                 const char *ks = s, *ke = eq;
                 trim(&ks, &ke);
-                if (!found && same(ks, ke, key)) {
+                if (same(ks, ke, key)) {
                     *start = line;
                     *end = next;
                     *vs = eq + 1;
@@ -101,9 +84,7 @@ static int find(const char *text, const char *section, const char *key, const ch
         }
         line = next;
     }
-    if (found)
-        *end = *sec_end;
-    return found;
+    return 0;
 }
 
 long WritePrivateProfileString(const char *section, const char *key, const char *val, const char *path)
@@ -112,31 +93,27 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
     const char *start, *end, *sec_end, *vs, *ve, *cut_from, *cut_to;
     FILE *f;
     int ok;
-    if (!section || !path)
-        return 0;
     fb = load(path);
     if (find(fb.text, section, key, &start, &end, &sec_end, &vs, &ve)) {
-        cut_from = start;                   /* replace (or, with val/key NULL, delete) */
+        cut_from = start;                   /* replace */
         cut_to = end;
     } else {
         cut_from = cut_to = sec_end ? sec_end : fb.text + fb.len;
     }
-    f = open_ini(path, "wb");
+    f = fopen(path, "wb");
     if (!f) {
         free(fb.text);
         return 0;
     }
     fwrite(fb.text, 1, cut_from - fb.text, f);
-    if (key && val) {
-        if (!sec_end) {
-            if (fb.len && fb.text[fb.len - 1] != '\n')
-                fputs("\r\n", f);
-            fprintf(f, "[%s]\r\n", section);
-        } else if (cut_from > fb.text && cut_from[-1] != '\n') {
+    if (!sec_end) {
+        if (fb.len && fb.text[fb.len - 1] != '\n')
             fputs("\r\n", f);
-        }
-        fprintf(f, "%s=%s\r\n", key, val);
+        fprintf(f, "[%s]\r\n", section);
+    } else if (cut_from > fb.text && cut_from[-1] != '\n') {
+        fputs("\r\n", f);
     }
+    fprintf(f, "%s=%s\r\n", key, val);
     fwrite(cut_to, 1, fb.text + fb.len - cut_to, f);
     ok = fclose(f) == 0;
     free(fb.text);
@@ -149,11 +126,9 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     FILEBUF fb;
     const char *start, *end, *sec_end, *vs, *ve;
     int n;
-    if (!ret || size <= 0)
-        return 0;
-    fb = load(path ? path : "");
-    if (!(section && key && find(fb.text, section, key, &start, &end, &sec_end, &vs, &ve))) {
-        vs = def ? def : "";
+    fb = load(path);
+    if (!find(fb.text, section, key, &start, &end, &sec_end, &vs, &ve)) {
+        vs = def;
         ve = vs + strlen(vs);
     }
     n = ve - vs < size - 1 ? (int)(ve - vs) : size - 1;
