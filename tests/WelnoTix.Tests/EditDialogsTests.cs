@@ -18,7 +18,7 @@ namespace WelnoTix.Tests
         /// Clicks the main window's menu item, runs work in the modal dialog it opens, then closes
         /// the dialog with the system-menu close command.
         /// </summary>
-        static void InDialog<T>(Form1 main, string menuItem, Action<T> work) where T : Form
+        internal static void InDialog<T>(Form1 main, string menuItem, Action<T> work) where T : Form
         {
             Exception error = null;
             Timer timer = new Timer { Interval = 50 };

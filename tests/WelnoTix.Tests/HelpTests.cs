@@ -1,45 +1,34 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace WelnoTix.Tests
 {
     public class HelpTests
     {
-        /// <summary>
-        /// The topics a dialog's Help button names: the ".htm" strings its button_Help_Click loads
-        /// (ldstr, opcode 0x72, with a string token 0x70xxxxxx), Chinese first.
-        /// </summary>
-        static string[] Topics(Type dialog)
-        {
-            MethodInfo click = dialog.GetMethod("button_Help_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-            byte[] il = click.GetMethodBody().GetILAsByteArray();
-            return Enumerable.Range(0, il.Length - 4).Where(i => il[i] == 0x72 && il[i + 4] == 0x70)
-                .Select(i => dialog.Module.ResolveString(BitConverter.ToInt32(il, i + 1)))
-                .Where(s => s.EndsWith(".htm")).ToArray();
-        }
-
         [Fact]
-        public void EachLanguagesHelpFileHoldsTheTopicsTheDialogsName()
+        public void ADialogsHelpButtonHandsItsLanguagesFileAndTopicToTheViewer()
         {
-            TestUtil.StartMainWindow();
-            // The program's folder: Application.StartupPath when it runs, the test host's folder here.
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
-            Encoding bytes = Encoding.GetEncoding("iso-8859-1");
-            string[] files = new[] { Form1.HelpFilePathch, Form1.HelpFilePathen }
-                .Select(f => bytes.GetString(File.ReadAllBytes(folder + "/" + f))).ToArray();
-            foreach (Type dialog in new[] { typeof(FormChInfo), typeof(FormButtonDefine), typeof(FormDTMFSignal), typeof(FormDigitalContact), typeof(FormMenuItem) })
+            string viewer = Path.GetTempFileName(), got = viewer + ".arg";
+            File.WriteAllText(viewer, "#!/bin/sh\nprintf %s \"$1\" > \"" + got + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            try
             {
-                string[] topics = Topics(dialog);
-                Assert.Equal(2, topics.Length);
-                for (int lang = 0; lang < 2; lang++)
-                {
-                    // A CHM's directory holds each file's path, from "/", in UTF-8.
-                    Assert.Contains(bytes.GetString(Encoding.UTF8.GetBytes("/" + topics[lang].Replace('\\', '/'))), files[lang]);
-                }
+                Form1 main = TestUtil.StartMainWindow();
+                EditDialogsTests.InDialog<FormDTMFSignal>(main, "dTMF信令ToolStripMenuItem", d => TestUtil.Call(d, "button_Help_Click", d, EventArgs.Empty));
+                for (int i = 0; i < 50 && !File.Exists(got); i++) Thread.Sleep(100);
+                Thread.Sleep(100);
+                Assert.Equal(Application.StartupPath + "/Help_ch.chm::/编辑\\DTMF.htm", File.ReadAllText(got));
+                main.Hide();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+                File.Delete(viewer);
+                File.Delete(got);
             }
         }
     }

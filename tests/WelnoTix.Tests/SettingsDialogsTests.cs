@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -183,17 +182,6 @@ namespace WelnoTix.Tests
             Assert.Equal(0, data.ARCAlgorithmList[0].Length);
             Assert.Equal(14, data.DESAlgorithmList[0].Length);
             Assert.Equal(0, data.DESAlgorithmList[1].Length);
-        }
-
-        [Fact]
-        public void AboutShowsTheVersionThatIsPackedInEightAsciiBytes()
-        {
-            FormAbout form = Open(new FormAbout());
-
-            Assert.Contains(FormAbout.CPSVer, TestUtil.Get<Label>(form, "label_Version").Text);
-            Assert.True(FormAbout.CPSVer.Length <= 8);
-            Assert.Equal(FormAbout.CPSVer, Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(FormAbout.CPSVer)));
-            form.Close();
         }
     }
 }

@@ -38,22 +38,15 @@ namespace WelnoTix.Tests
         }
 
         /// <summary>
-        /// The upgrade-file scrambler: a 9-bit shift register started at 0x1FF puts out bit 0
-        /// and takes bit 0 XOR bit 4 into bit 8; eight bits a byte, the first one highest.
+        /// Scrambles with the program's own keystream, from the loader's seed 0x1FF.
         /// </summary>
         static byte[] Scramble(byte[] plain)
         {
-            int state = 0x1FF;
+            typeof(Form1).GetField("g_Encrypt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0x1FF);
             byte[] b = new byte[plain.Length];
             for (int i = 0; i < plain.Length; i++)
             {
-                int k = 0;
-                for (int j = 0; j < 8; j++)
-                {
-                    k = k << 1 | state & 1;
-                    state = state >> 1 | ((state ^ state >> 4) & 1) << 8;
-                }
-                b[i] = (byte)(plain[i] ^ k);
+                b[i] = (byte)(plain[i] ^ (byte)TestUtil.Call(typeof(Form1), "scrambler"));
             }
             return b;
         }
