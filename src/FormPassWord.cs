@@ -6,7 +6,8 @@ namespace WelnoTix
     /// <summary>
     /// Asks for the radio's programming password (up to 8 ASCII characters) when the radio refuses
     /// the one sent. PassWord holds the password sent to the radio; PwdWritedFlg is set by Protocol
-    /// once a password has been entered here; from then on a refused password ends the transfer.
+    /// once a password has been entered here, so that a refused one then ends the transfer, and
+    /// cleared by each new Protocol, so that the next transfer asks again.
     /// </summary>
     public partial class FormPassWord : Form
     {

@@ -273,6 +273,7 @@ namespace WelnoTix
         public Protocol(PROGRAMTYPE type, int time)
         {
             passWord = "DEFAULT_PASSWORD_B";
+            FormPassWord.PwdWritedFlg = false;
 
 
             IsWriteAlgorithmList(type);
@@ -920,8 +921,8 @@ namespace WelnoTix
                             if (FormPassWord.PassWord != passWord)
                             {
                                 // A 0x44 reply means the radio refused the password. The dialog is
-                                // shown only once per program run; if a password was already
-                                // entered, ERRPWD is returned.
+                                // shown once per transfer; if a password was already entered in
+                                // it, ERRPWD is returned.
                                 if (s_buf[2] == 0x44)
                                 {
                                     if (FormPassWord.PwdWritedFlg)

@@ -142,8 +142,10 @@ namespace WelnoTix.Tests
             form.Hide();
         }
 
-        [Fact]
-        public void PasswordOnTheRadioAsksForIt()
+        /// <summary>
+        /// Starts the main window and writes the password 1234 and a channel name to the radio.
+        /// </summary>
+        static Form1 WriteLockedRadio()
         {
             Form1 form = TestUtil.StartMainWindow();
             DataApplicationInfo data = Data(form);
@@ -153,26 +155,40 @@ namespace WelnoTix.Tests
             Assert.Empty(Run(() => Click(form, "tsBtn_Write_Click")));
             Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
             Assert.Equal(0, passWordShown);
+            data.ChList[0].ChAlias = "Changed";
+            return form;
+        }
+
+        [Fact]
+        public void PasswordOnTheRadioAsksForIt()
+        {
+            Form1 form = WriteLockedRadio();
+            DataApplicationInfo data = Data(form);
 
             // A wrong password opens FormPassWord: Cancel ends the read with ERRPWD and its
             // message, and the data stays.
             FormPassWord.PassWord = "0000";
-            data.ChList[0].ChAlias = "Changed";
             Assert.Single(Run(() => Click(form, "tsBtn_Read_Click")));
             Assert.Equal(1, passWordShown);
             Assert.Equal(PROGRAM_RESULT.ERRPWD, FormProgressBar.Result);
             Assert.Same(data, Data(form));
+            form.Hide();
+        }
 
-            // The right one lets the read through.
+        [Fact]
+        public void WrongPasswordThenRightOneInTheSameRun()
+        {
+            Form1 form = WriteLockedRadio();
+            // A wrong password typed in ends the read with its message; the next read asks again
+            // and the right one reads the data, which is then not asked for again.
+            Assert.Single(Run(() => Click(form, "tsBtn_Read_Click"), "0000"));
+            Assert.Equal(PROGRAM_RESULT.ERRPWD, FormProgressBar.Result);
+            Assert.Equal(1, passWordShown);
             Assert.Empty(Run(() => Click(form, "tsBtn_Read_Click"), "1234"));
             Assert.Equal(2, passWordShown);
             Assert.Equal("Locked", Data(form).ChList[0].ChAlias);
-
-            // Once a password has been entered, a refused one ends the read without asking.
-            FormPassWord.PassWord = "0000";
-            Assert.Single(Run(() => Click(form, "tsBtn_Read_Click"), "1234"));
+            Assert.Empty(Run(() => Click(form, "tsBtn_Read_Click")));
             Assert.Equal(2, passWordShown);
-            Assert.Equal(PROGRAM_RESULT.ERRPWD, FormProgressBar.Result);
             form.Hide();
         }
 
