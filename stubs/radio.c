@@ -3,7 +3,8 @@
  * (GD chip), as src/Protocol.cs and src/ClassDSPUpdate.cs call them. Built as libSTDFU.so and
  * libGD_DFU_DLL.so. Every reply is computed from the last download and the radio's state:
  *   STANDIN_RADIO_MEMORY  memory file (default "standin-radio.mem"): sections 0x90-0x9C of
- *                         64 KiB each, then the clock offset from the computer's clock (int64 s)
+ *                         64 KiB each, then the clock offset from the computer's clock (int64 s);
+ *                         a new one holds the factory configuration (the program's defaults)
  *   STANDIN_RADIO_IMAGE   file that keeps the last DSP/FW upgrade image (default "standin-radio.img")
  *   STANDIN_RADIO_CHIP    ST or GD (default GD)
  *   STANDIN_RADIO_ABSENT  1: no device (not enumerated, opens fail)
@@ -41,6 +42,144 @@ static const char *env_or(const char *name, const char *def)
 int radio_present(void) { return strcmp(env_or("STANDIN_RADIO_ABSENT", "0"), "1") != 0; }
 int radio_is_st(void) { return strcasecmp(env_or("STANDIN_RADIO_CHIP", "GD"), "ST") == 0; }
 
+/* Puts n bytes at addr of section cmd (0x90-0x9C) of the memory file. */
+static void put(FILE *f, int cmd, long addr, const void *p, int n)
+{
+    fseek(f, (long)(cmd - 0x90) * SECTION_SIZE + addr, SEEK_SET);
+    fwrite(p, 1, n, f);
+}
+
+/* Stores v in n bytes, low byte first. */
+static void le(unsigned char *b, long v, int n)
+{
+    for (; n-- > 0; v >>= 8)
+        *b++ = (unsigned char)v;
+}
+
+/* Stores an ASCII name as UTF-16LE, as the program packs its names. */
+static void utf16(unsigned char *b, const char *s)
+{
+    for (; *s; s++, b += 2)
+        *b = *s;
+}
+
+/*
+ * The configuration a new radio leaves the factory with: the program's defaults for the model
+ * (what its New shows), laid out as its WriteDataProcess packs sections 0x90-0x9C. Only the
+ * fields its read takes in and that are not zero are set; the rest of the memory stays zero.
+ */
+static void factory(FILE *f, const char *model)
+{
+    unsigned char g[0x62] = {0}, e[18] = {0}, c[40] = {0}, r[36] = {0}, s[8] = {0};
+    unsigned char d[1824] = {0}, ch[64] = {0}, z[64] = {0}, o[202] = {0}, m[12] = {0};
+    int nch = !strncmp(model, "M31", 3) ? 32 : !strncmp(model, "M69", 3) ? 512 :
+              !strncmp(model, "M34", 3) || !strncmp(model, "M66", 3) ? 128 : 64;
+    char name[16];
+    int i, j;
+
+    put(f, 0x90, 8, "V1.0.0", 6);           /* header: the program's version (FormAbout.CPSVer) */
+
+    strcpy((char *)g, "专业对讲机");        /* general: RadioAlias (UTF-8, Mono's Default) */
+    g[27] = 0x01;                           /* RadioID 1, BCD */
+    g[28] = 300 / 60;                       /* TxPreambleDuration */
+    g[29] = 60 / 5;                         /* RxLowBatteryInterval */
+    g[30] = 1 << 7 | 1 << 6 | 1 << 3;       /* SavePreamble, SaveModeReceive, Save */
+    g[33] = g[34] = 1000 / 500;             /* ScanDigitalHangTime, ScanAnalogHangTime */
+    g[35] = 1 << 7 | 1 << 6;                /* ChVoiceAnnouncement, FunctionVoiceAnnouncement */
+    g[36] = 1 << 7 | (3 + 5) << 2;          /* MessageTone, CallBackCallReset 3 */
+    g[37] = 3 << 2 | 1 << 1 | 1;            /* CallEndTone 3, StartupTone, ForbiddenTone */
+    g[38] = 1;                              /* LoneWorkerResponseTime */
+    g[39] = 10;                             /* LoneWorkerReminderTime */
+    g[40] = 3000 / 500;                     /* talkaround group, private, mixed call hang times */
+    g[41] = 4000 / 500;
+    g[42] = 3000 / 500;
+    g[47] = 1 << 7 | (2 + 1) << 3;          /* MonitorType, VoxSensitivity 2 */
+    g[48] = 1000 / 250;                     /* keys: long and overlong press, then the buttons */
+    g[49] = 2000 / 250;
+    g[50] = 3; g[51] = 2; g[52] = 18; g[53] = 5; g[54] = 4; g[55] = 20;
+    g[60] = g[62] = g[64] = g[66] = 1;      /* counts: emergency systems, contacts, rx groups, */
+    g[68] = 32;                             /* scan lists, DTMF encode entries, channels, zones */
+    le(g + 70, nch, 2);
+    le(g + 72, nch / 16, 2);
+    for (i = 0; i < 6; i++)
+        g[74 + 4 * i] = 1 << 4;             /* one-key entries: CallMode 1 */
+    put(f, 0x90, 0x50, g, sizeof g);
+
+    e[0] = 10 / 10;                         /* emergency: RemoteMonitorDuration */
+    e[1] = 150 / 25;                        /* TxSyncWakeupTOT */
+    e[2] = (2 + 1) << 5 | 1 << 4 | 1 << 2;  /* TxWakeupMsgLimit 2, radio disable and emergency */
+                                            /* remote monitor decode */
+    strcpy((char *)e + 4, "System01");      /* system 1: name, AlarmType, retries, HotMicDuration */
+    e[12] = 1; e[15] = 15; e[16] = 5; e[17] = 10;
+    put(f, 0x91, 0, e, sizeof e);
+
+    utf16(c, "Contact1");                   /* contact 1: name, ID 1 in BCD */
+    c[39] = 0x01;
+    put(f, 0x92, 0, c, sizeof c);
+
+    utf16(r, "GroupList1");                 /* rx group 1: name, one member (contact index 0) */
+    r[35] = 1;
+    put(f, 0x93, 0, r, sizeof r);
+
+    s[6] = 500 / 25;                        /* scan list 1: SignalingHoldTime, PrioritySampleTime */
+    s[7] = 2000 / 250;
+    put(f, 0x94, 0, s, sizeof s);
+
+    for (i = 0; i < 32; i++)                /* DTMF: codes end at 0xFF; encode 1 is "1" */
+        d[40 * i + 8] = 0xFF;
+    d[8] = 1;
+    d[9] = 0xFF;
+    for (i = 0; i < 8; i++) {               /* decode: Type 1, stored plus one */
+        d[1280 + 32 * i] = 0xFF;
+        d[1280 + 32 * i + 31] = 1 + 1;
+    }
+    for (i = 0; i < 4; i++) {               /* systems: AutoResetTime, NextSequenceDecode 0.2, */
+        unsigned char *y = d + 1536 + 72 * i;   /* digit times of 100 ms */
+        y[0] = y[32] = 0xFF;
+        y[31] = 1;
+        y[63] = 2;
+        memset(y + 65, 100 / 10, 5);
+    }
+    put(f, 0x95, 0, d, sizeof d);
+
+    le(ch + 32, 403006250, 4);              /* channels: RxFreq, TxFreq 403.00625 MHz */
+    le(ch + 36, 403006250, 4);
+    ch[41] = 4; ch[42] = 3;                 /* TxTimeOut, TxResumeTime */
+    ch[44] = 1; ch[45] = 3;                 /* ChType 1 (analog), Sqlv */
+    ch[47] = 1 << 6;                        /* Power */
+    ch[48] = 1; ch[50] = 1; ch[51] = 1;     /* ContactIdx, RxGroupIdx, ColorCode */
+    ch[54] = 1 << 7;                        /* MessageFormat */
+    memset(ch + 58, 0xFF, 4);               /* no Rx and Tx sub-audio */
+    ch[63] = 2 << 6 | 2 << 4;               /* QTReverse, NoQTReverse */
+    for (i = 0; i < nch; i++) {
+        snprintf(name, sizeof name, "Channel%d", i + 1);
+        utf16(ch, name);
+        put(f, 0x96, 64L * i, ch, sizeof ch);
+    }
+
+    for (i = 0; i < nch / 16; i++) {        /* zones: name, channels 16i .. 16i+15 */
+        snprintf(name, sizeof name, "Zone%d", i + 1);
+        utf16(z, name);
+        for (j = 0; j < 16; j++)
+            le(z + 32 + 2 * j, 16 * i + j, 2);
+        put(f, 0x9B, 64L * i, z, sizeof z);
+    }
+
+    o[10] = 0 + 1;                          /* other settings: MicGain 0, stored plus one */
+    o[195] = 10;                            /* MenuHangTime */
+    o[196] = 0xFF;                          /* menu items on: CallAlert .. RadioDisable */
+    o[197] = 0xF8;                          /* Missed .. EditList */
+    o[198] = 0xE0;                          /* PWDandLock, Vox, TextMessage */
+    o[199] = 0xFF;                          /* Talkaround .. Squelch */
+    o[200] = 10 / 5 + 1;                    /* BacklightTime 10 */
+    o[201] = 1 << 7 | 1 << 6;               /* powerupDisplay, keyVoice */
+    put(f, 0x90, 1522, o, sizeof o);
+
+    le(m, 10, 2);                           /* message 1: length in bytes, "Hello" */
+    utf16(m + 2, "Hello");
+    put(f, 0x99, 128, m, sizeof m);
+}
+
 /*
  * Opens the memory file, creating a factory radio when there is none. The radio-owned info
  * block is cmd 0x90 bytes 0x10-0x4F, laid out as Form1.3.cs reads it: serial @0x10 (16),
@@ -61,6 +200,7 @@ static FILE *mem_open(void)
             return NULL;
         fseek(f, CLOCK_POS + 7, SEEK_SET);
         fputc(0, f);
+        factory(f, model);
         for (int i = 0; i < 4; i++) {
             fseek(f, info[i].at, SEEK_SET);
             fwrite(info[i].s, 1, strlen(info[i].s), f);

@@ -84,6 +84,20 @@ namespace WelnoTix.Tests
         {
             Environment.SetEnvironmentVariable("STANDIN_RADIO_CHIP", chip);
             Form1 form = TestUtil.StartMainWindow();
+            // A new radio holds the program's defaults: every section reads back as New packs
+            // it, and the data read saves to a file.
+            List<byte[]> defaults = Packed(form);
+            Assert.Empty(Run(() => Click(form, "tsBtn_Read_Click")));
+            List<byte[]> factory = Packed(form);
+            for (int i = 0; i < defaults.Count - 1; i++)
+            {
+                Assert.Equal(defaults[i], factory[i]);
+            }
+            string file = Path.Combine(dir, "read.dat");
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.FileSavedSuccess] },
+                         TestUtil.AnswerDialogs(() => Click(form, "tsBtn_Save_Click"), DialogResult.OK, file));
+            Assert.NotEqual(0, new FileInfo(file).Length);
+
             DataApplicationInfo data = Data(form);
             data.ChList[0].ChAlias = "Written";
             data.ChList[1].RxFreq = 433.125m;
