@@ -12,6 +12,10 @@ namespace WelnoTix
     {
         private const int WM_SYSCOMMAND = 0x0112;
         private const int SC_CLOSE = 0xF060;
+        /// <summary>
+        /// The name field of a group holds 34 UTF-16 bytes.
+        /// </summary>
+        private const int NAME_LEN = 17;
 
         private DataApplicationInfo dataApp;
         private List<RxGroupInfoData> bufList;
@@ -136,10 +140,9 @@ namespace WelnoTix
 
         private void dataGridView_RxGroup_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // The name column's MaxInputLength of 17 keeps the name within its 34 UTF-16 bytes.
             DataGridViewCell cell = dataGridView_RxGroup.Rows[e.RowIndex].Cells[e.ColumnIndex];
             string name = cell.Value == null ? "" : cell.Value.ToString().Trim();
-            if (name == "" || name == bufList[e.RowIndex].RxGroupAlias)
+            if (name == "" || name.Length > NAME_LEN || name == bufList[e.RowIndex].RxGroupAlias)
             {
                 cell.Value = bufList[e.RowIndex].RxGroupAlias;
             }

@@ -133,6 +133,24 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void OverlongGroupNameIsRefusedAndTheSavedSectionKeepsItsSize()
+        {
+            Form1 main = TestUtil.StartMainWindow();
+            DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(main, "dataApp");
+            FormDigitalRxGrpCall form = Show(new FormDigitalRxGrpCall(data));
+            // The name field holds 17 UTF-16 characters.
+            Rename(form, "dataGridView_RxGroup", 0, "ABCDEFGHIJKLMNOPQRST");
+            TestUtil.SysClose(form);
+            Assert.Equal("GroupList1", data.RxGroupList[0].RxGroupAlias);
+
+            TestUtil.Call(main, "SaveDataProcess");
+            int section = Protocol.AppDataStringBufArray.FindIndex(p => p[0] == Protocol.sct_cmd_string_tab[4, 0]);
+            // A group record is 35 name bytes, a count and 32 two-byte members.
+            Assert.Equal(100 * data.RxGroupList.Count, Protocol.AppDataByteBufArray[section].Length);
+            main.Hide();
+        }
+
+        [Fact]
         public void EmergencySystemEditsReachTheData()
         {
             DataApplicationInfo data = NewData();
