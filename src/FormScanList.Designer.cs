@@ -65,7 +65,6 @@ namespace WelnoTix
             this.dataGridView_ScanList.Name = "dataGridView_ScanList";
             this.dataGridView_ScanList.RowHeadersVisible = false;
             this.dataGridView_ScanList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.dataGridView_ScanList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_ScanList_CellEndEdit);
             this.dataGridView_ScanList.CurrentCellChanged += new System.EventHandler(this.dataGridView_ScanList_CurrentCellChanged);
             // 
             // Column_No
@@ -82,8 +81,8 @@ namespace WelnoTix
             this.Column_Name.FillWeight = 75F;
             this.Column_Name.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             resources.ApplyResources(this.Column_Name, "Column_Name");
-            this.Column_Name.MaxInputLength = 16;
             this.Column_Name.Name = "Column_Name";
+            this.Column_Name.ReadOnly = true;
             this.Column_Name.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // button_ListAdd

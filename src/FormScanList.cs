@@ -207,26 +207,6 @@ namespace WelnoTix
                 ShowList(dataGridView_ScanList.CurrentRow.Index);
         }
 
-        private void dataGridView_ScanList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            DataGridViewCell cell = dataGridView_ScanList.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            string name = cell.Value == null ? "" : cell.Value.ToString().Trim();
-            if (name == "" || name == bufList[e.RowIndex].ScanListAlias)
-            {
-                cell.Value = bufList[e.RowIndex].ScanListAlias;
-            }
-            else if (bufList.Find(x => x.ScanListAlias == name) != null)
-            {
-                MessageBox.Show(name + LanguageInfo.MARKEDWORDS_TABLE[1]);
-                cell.Value = bufList[e.RowIndex].ScanListAlias;
-            }
-            else
-            {
-                bufList[e.RowIndex].ScanListAlias = name;
-                cell.Value = name;
-            }
-        }
-
         private void checkedListBox_Channel_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             if (loading)

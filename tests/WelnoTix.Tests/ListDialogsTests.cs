@@ -54,7 +54,6 @@ namespace WelnoTix.Tests
             DataApplicationInfo data = NewData();
             FormScanList form = Show(new FormScanList(data));
             Click(form, "button_ListAdd");
-            Rename(form, "dataGridView_ScanList", 1, "Roof");
             CheckedListBox members = TestUtil.Get<CheckedListBox>(form, "checkedListBox_Channel");
             members.SetItemChecked(2, true);
             members.SetItemChecked(5, true);
@@ -68,7 +67,6 @@ namespace WelnoTix.Tests
 
             Assert.Equal(2, data.ScanList.Count);
             ScanInfoData list = data.ScanList[1];
-            Assert.Equal("Roof", list.ScanListAlias);
             Assert.Equal(new List<int> { 2, 5 }, list.ChInfo);
             Assert.Equal(2, list.ChCnt);
             Assert.Equal(5 + 2, list.PriorityCh1);
