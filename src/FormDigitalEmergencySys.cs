@@ -88,15 +88,18 @@ namespace WelnoTix
             checkBox_EmergencyRemoteMonitorDecode.Checked = bufBase.EmergencyRemoteMonitorDecede != 0;
             loading = false;
 
+            // Adding the rows, and under Mono making the grid's window, selects row 1: the
+            // last-selected row is read first and selected again when the window is made.
+            int cur = DigitalEmergencySysBaseInfoData.CurrentIdx < bufList.Count ? DigitalEmergencySysBaseInfoData.CurrentIdx : 0;
             dataGridView_SysList.Rows.Add(bufList.Count);
             for (int i = 0; i < bufList.Count; i++)
             {
                 dataGridView_SysList.Rows[i].Cells[0].Value = i + 1;
                 dataGridView_SysList.Rows[i].Cells[1].Value = bufList[i].SystemName;
             }
-            int cur = DigitalEmergencySysBaseInfoData.CurrentIdx < bufList.Count ? DigitalEmergencySysBaseInfoData.CurrentIdx : 0;
             dataGridView_SysList.CurrentCell = dataGridView_SysList.Rows[cur].Cells[1];
             ShowSystem(cur);
+            Load += (sender, e) => dataGridView_SysList.CurrentCell = dataGridView_SysList.Rows[cur].Cells[1];
             RefreshButtonState();
         }
 

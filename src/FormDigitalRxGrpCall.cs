@@ -59,15 +59,18 @@ namespace WelnoTix
             for (int i = 0; i < bufChRxGroupIdx.Length; i++)
                 bufChRxGroupIdx[i] = dataApp.ChList[i].RxGroupIdx;
 
+            // Adding the rows, and under Mono making the grid's window, selects row 1: the
+            // last-selected row is read first and selected again when the window is made.
+            int cur = RxGroupInfoData.CurrentIdx < bufList.Count ? RxGroupInfoData.CurrentIdx : 0;
             dataGridView_RxGroup.Rows.Add(bufList.Count);
             for (int i = 0; i < bufList.Count; i++)
             {
                 dataGridView_RxGroup.Rows[i].Cells[0].Value = i + 1;
                 dataGridView_RxGroup.Rows[i].Cells[1].Value = bufList[i].RxGroupAlias;
             }
-            int cur = RxGroupInfoData.CurrentIdx < bufList.Count ? RxGroupInfoData.CurrentIdx : 0;
             dataGridView_RxGroup.CurrentCell = dataGridView_RxGroup.Rows[cur].Cells[1];
             ShowGroup(cur);
+            Load += (sender, e) => dataGridView_RxGroup.CurrentCell = dataGridView_RxGroup.Rows[cur].Cells[1];
             RefreshButtonState();
         }
 

@@ -76,15 +76,18 @@ namespace WelnoTix
                 }
             }
 
+            // Adding the rows, and under Mono making the grid's window, selects row 1: the
+            // last-selected row is read first and selected again when the window is made.
+            int cur = ScanInfoData.CurrentIdx < bufList.Count ? ScanInfoData.CurrentIdx : 0;
             dataGridView_ScanList.Rows.Add(bufList.Count);
             for (int i = 0; i < bufList.Count; i++)
             {
                 dataGridView_ScanList.Rows[i].Cells[0].Value = i + 1;
                 dataGridView_ScanList.Rows[i].Cells[1].Value = bufList[i].ScanListAlias;
             }
-            int cur = ScanInfoData.CurrentIdx < bufList.Count ? ScanInfoData.CurrentIdx : 0;
             dataGridView_ScanList.CurrentCell = dataGridView_ScanList.Rows[cur].Cells[1];
             ShowList(cur);
+            Load += (sender, e) => dataGridView_ScanList.CurrentCell = dataGridView_ScanList.Rows[cur].Cells[1];
             RefreshButtonState();
         }
 
