@@ -164,7 +164,7 @@ namespace WelnoTix
 
         /// <summary>
         /// One setting: reads and writes the GeneralSetInfoData property of the same name, and
-        /// refuses a value outside its range with an ArgumentException, which the grid reports.
+        /// refuses a value outside its range with a message (Mono's grid reports no exception).
         /// </summary>
         private class SettingDescriptor : PropertyDescriptor
         {
@@ -269,7 +269,10 @@ namespace WelnoTix
                     case SetKind.Number:
                         int n = Convert.ToInt32(value);
                         if (n < min || n > max)
-                            throw new ArgumentException(InvalidText());
+                        {
+                            MessageBox.Show(InvalidText());
+                            return;
+                        }
                         // The packing divides by the step, so a value between steps is stored as
                         // the step below it.
                         n -= (n - min) % step;
@@ -278,13 +281,19 @@ namespace WelnoTix
                     case SetKind.Choice:
                         int idx = Array.IndexOf(texts, value as string);
                         if (idx < 0)
-                            throw new ArgumentException(InvalidText());
+                        {
+                            MessageBox.Show(InvalidText());
+                            return;
+                        }
                         stored = values[idx];
                         break;
                     default:
                         string s = value as string ?? "";
                         if (!TextFits(s))
-                            throw new ArgumentException(InvalidText());
+                        {
+                            MessageBox.Show(InvalidText());
+                            return;
+                        }
                         stored = s;
                         break;
                 }

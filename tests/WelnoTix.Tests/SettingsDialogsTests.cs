@@ -63,13 +63,19 @@ namespace WelnoTix.Tests
             PropertyDescriptorCollection props;
             object view = GeneralSetView(form, out props);
 
-            // The alias has 16 bytes, the passwords 8 ASCII characters, a bit 0 or 1.
-            Assert.Throws<ArgumentException>(() => props["RadioAlias"].SetValue(view, new string('a', 17)));
-            Assert.Throws<ArgumentException>(() => props["ProgramPwd"].SetValue(view, "123456789"));
-            Assert.Throws<ArgumentException>(() => props["MenuItem_PowerOnPWD"].SetValue(view, "密码"));
-            Assert.Throws<ArgumentException>(() => props["RadioID"].SetValue(view, 16776416));
-            Assert.Throws<ArgumentException>(() => props["VoxSensitivity"].SetValue(view, 10));
-            Assert.Throws<ArgumentException>(() => props["DigFormat"].SetValue(view, "X"));
+            // The alias has 16 bytes, the passwords 8 ASCII characters, a bit 0 or 1; each refusal
+            // tells why.
+            var boxes = TestUtil.AnswerDialogs(() =>
+            {
+                props["RadioAlias"].SetValue(view, new string('a', 17));
+                props["ProgramPwd"].SetValue(view, "123456789");
+                props["MenuItem_PowerOnPWD"].SetValue(view, "密码");
+                props["RadioID"].SetValue(view, 16776416);
+                props["VoxSensitivity"].SetValue(view, 10);
+                props["DigFormat"].SetValue(view, "X");
+            });
+            Assert.Equal(6, boxes.Count);
+            Assert.Equal("对讲机ID: 无效的值 (1 - 16776415)", boxes[3]);
             props["RadioAlias"].SetValue(view, new string('a', 16));
             TestUtil.SysClose(form);
 
