@@ -12,6 +12,10 @@ namespace WelnoTix
     {
         private const int WM_SYSCOMMAND = 0x0112;
         private const int SC_CLOSE = 0xF060;
+        /// <summary>
+        /// The name field of a group holds 34 UTF-16 bytes.
+        /// </summary>
+        private const int NAME_LEN = 17;
 
         private DataApplicationInfo dataApp;
         private List<RxGroupInfoData> bufList;
@@ -55,15 +59,18 @@ namespace WelnoTix
             for (int i = 0; i < bufChRxGroupIdx.Length; i++)
                 bufChRxGroupIdx[i] = dataApp.ChList[i].RxGroupIdx;
 
+            // Adding the rows, and under Mono making the grid's window, selects row 1: the
+            // last-selected row is read first and selected again when the window is made.
+            int cur = RxGroupInfoData.CurrentIdx < bufList.Count ? RxGroupInfoData.CurrentIdx : 0;
             dataGridView_RxGroup.Rows.Add(bufList.Count);
             for (int i = 0; i < bufList.Count; i++)
             {
                 dataGridView_RxGroup.Rows[i].Cells[0].Value = i + 1;
                 dataGridView_RxGroup.Rows[i].Cells[1].Value = bufList[i].RxGroupAlias;
             }
-            int cur = RxGroupInfoData.CurrentIdx < bufList.Count ? RxGroupInfoData.CurrentIdx : 0;
             dataGridView_RxGroup.CurrentCell = dataGridView_RxGroup.Rows[cur].Cells[1];
             ShowGroup(cur);
+            Load += (sender, e) => dataGridView_RxGroup.CurrentCell = dataGridView_RxGroup.Rows[cur].Cells[1];
             RefreshButtonState();
         }
 
@@ -136,10 +143,9 @@ namespace WelnoTix
 
         private void dataGridView_RxGroup_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // The name column's MaxInputLength of 17 keeps the name within its 34 UTF-16 bytes.
             DataGridViewCell cell = dataGridView_RxGroup.Rows[e.RowIndex].Cells[e.ColumnIndex];
             string name = cell.Value == null ? "" : cell.Value.ToString().Trim();
-            if (name == "" || name == bufList[e.RowIndex].RxGroupAlias)
+            if (name == "" || name.Length > NAME_LEN || name == bufList[e.RowIndex].RxGroupAlias)
             {
                 cell.Value = bufList[e.RowIndex].RxGroupAlias;
             }

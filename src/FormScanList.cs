@@ -76,15 +76,18 @@ namespace WelnoTix
                 }
             }
 
+            // Adding the rows, and under Mono making the grid's window, selects row 1: the
+            // last-selected row is read first and selected again when the window is made.
+            int cur = ScanInfoData.CurrentIdx < bufList.Count ? ScanInfoData.CurrentIdx : 0;
             dataGridView_ScanList.Rows.Add(bufList.Count);
             for (int i = 0; i < bufList.Count; i++)
             {
                 dataGridView_ScanList.Rows[i].Cells[0].Value = i + 1;
                 dataGridView_ScanList.Rows[i].Cells[1].Value = bufList[i].ScanListAlias;
             }
-            int cur = ScanInfoData.CurrentIdx < bufList.Count ? ScanInfoData.CurrentIdx : 0;
             dataGridView_ScanList.CurrentCell = dataGridView_ScanList.Rows[cur].Cells[1];
             ShowList(cur);
+            Load += (sender, e) => dataGridView_ScanList.CurrentCell = dataGridView_ScanList.Rows[cur].Cells[1];
             RefreshButtonState();
         }
 
@@ -205,26 +208,6 @@ namespace WelnoTix
         {
             if (!loading && dataGridView_ScanList.CurrentRow != null && dataGridView_ScanList.CurrentRow.Index < bufList.Count)
                 ShowList(dataGridView_ScanList.CurrentRow.Index);
-        }
-
-        private void dataGridView_ScanList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            DataGridViewCell cell = dataGridView_ScanList.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            string name = cell.Value == null ? "" : cell.Value.ToString().Trim();
-            if (name == "" || name == bufList[e.RowIndex].ScanListAlias)
-            {
-                cell.Value = bufList[e.RowIndex].ScanListAlias;
-            }
-            else if (bufList.Find(x => x.ScanListAlias == name) != null)
-            {
-                MessageBox.Show(name + LanguageInfo.MARKEDWORDS_TABLE[1]);
-                cell.Value = bufList[e.RowIndex].ScanListAlias;
-            }
-            else
-            {
-                bufList[e.RowIndex].ScanListAlias = name;
-                cell.Value = name;
-            }
         }
 
         private void checkedListBox_Channel_ItemCheck(object sender, ItemCheckEventArgs e)

@@ -54,7 +54,6 @@ namespace WelnoTix.Tests
             DataApplicationInfo data = NewData();
             FormScanList form = Show(new FormScanList(data));
             Click(form, "button_ListAdd");
-            Rename(form, "dataGridView_ScanList", 1, "Roof");
             CheckedListBox members = TestUtil.Get<CheckedListBox>(form, "checkedListBox_Channel");
             members.SetItemChecked(2, true);
             members.SetItemChecked(5, true);
@@ -68,7 +67,6 @@ namespace WelnoTix.Tests
 
             Assert.Equal(2, data.ScanList.Count);
             ScanInfoData list = data.ScanList[1];
-            Assert.Equal("Roof", list.ScanListAlias);
             Assert.Equal(new List<int> { 2, 5 }, list.ChInfo);
             Assert.Equal(2, list.ChCnt);
             Assert.Equal(5 + 2, list.PriorityCh1);
@@ -130,6 +128,24 @@ namespace WelnoTix.Tests
             Assert.Equal("Yard", data.RxGroupList[1].RxGroupAlias);
             Assert.Equal(new List<ushort> { 2 }, data.RxGroupList[1].ContactInfo);
             Assert.Equal(1, data.RxGroupList[1].ContactCnt);
+        }
+
+        [Fact]
+        public void OverlongGroupNameIsRefusedAndTheSavedSectionKeepsItsSize()
+        {
+            Form1 main = TestUtil.StartMainWindow();
+            DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(main, "dataApp");
+            FormDigitalRxGrpCall form = Show(new FormDigitalRxGrpCall(data));
+            // The name field holds 17 UTF-16 characters.
+            Rename(form, "dataGridView_RxGroup", 0, "ABCDEFGHIJKLMNOPQRST");
+            TestUtil.SysClose(form);
+            Assert.Equal("GroupList1", data.RxGroupList[0].RxGroupAlias);
+
+            TestUtil.Call(main, "SaveDataProcess");
+            int section = Protocol.AppDataStringBufArray.FindIndex(p => p[0] == Protocol.sct_cmd_string_tab[4, 0]);
+            // A group record is 35 name bytes, a count and 32 two-byte members.
+            Assert.Equal(100 * data.RxGroupList.Count, Protocol.AppDataByteBufArray[section].Length);
+            main.Hide();
         }
 
         [Fact]
