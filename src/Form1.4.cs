@@ -142,9 +142,12 @@ namespace WelnoTix
         /// <summary>
         /// Settings are saved first, because Environment.Exit ends the process immediately and the
         /// lines after it never run.
+        /// Application.Exit raises FormClosing again (ApplicationExitCall); that pass does nothing.
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
             WriteSettingFileData();
             Application.Exit();
             Environment.Exit(0);

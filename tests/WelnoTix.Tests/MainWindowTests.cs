@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -122,6 +124,19 @@ namespace WelnoTix.Tests
                 form.Hide();
             }
             Assert.Equal("文件", TestUtil.Get<ToolStripMenuItem>(form, "MenuItem_File").Text);
+        }
+
+        [Fact]
+        public void CloseWritesTheSettingsOnce()
+        {
+            Form1 form = TestUtil.StartMainWindow("M51");
+            // Application.Exit raises FormClosing again; a handler after the program's one ends the
+            // close there with an exception, before Environment.Exit, once the program's one returned.
+            form.FormClosing += (s, e) => { throw new OperationCanceledException(); };
+            var stop = Assert.Throws<TargetInvocationException>(() => TestUtil.Call(form, "Form1_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false)));
+            Assert.IsType<OperationCanceledException>(stop.InnerException);
+            Assert.Equal(new[] { "[Setting]", "Language=0", "Model=M51" }, File.ReadAllLines(Path.Combine(Application.StartupPath, "Setting.ini")));
+            form.Hide();
         }
 
         [Fact]
