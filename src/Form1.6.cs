@@ -96,8 +96,6 @@ namespace WelnoTix
             FormControlInit();
             RadioInfobingDing();
             dataGridView_CHDataRefresh();
-            this.Text = ModelName;
-            label_model.Text = ModelName + (LanguageFlg == 0 ? " 编程软件" : " Radio Programming Software");
             label_Date.Text = DateTime.Now.ToString();
         }
 
@@ -140,8 +138,8 @@ namespace WelnoTix
         }
 
         /// <summary>
-        /// Sets the channel count, index, name, feature flags and help files of the current MODEL,
-        /// then loads its upgrade files.
+        /// Sets the channel count, index, name (shown in the title and label_model), feature flags
+        /// and help files of the current MODEL, then loads its upgrade files.
         /// </summary>
         private void LoadMODELSetting()
         {
@@ -164,6 +162,8 @@ namespace WelnoTix
                     break;
             }
             ModelName = model + "i";
+            this.Text = ModelName;
+            label_model.Text = ModelName + (LanguageFlg == 0 ? " 编程软件" : " Radio Programming Software");
             // The two display models carry the message, quick-call, recording and radio check
             // features; every model has VOX.
             bool display = ModelIdx == MODELIDX.M66 || ModelIdx == MODELIDX.M69;

@@ -98,6 +98,8 @@ namespace WelnoTix.Tests
             form = TestUtil.StartMainWindow("M66");
             TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Open_Click", null, null), DialogResult.OK, path);
             Assert.Equal("M51i", Form1.MODEL);
+            Assert.Equal("M51i", form.Text);
+            Assert.Equal("M51i 编程软件", TestUtil.Get<Label>(form, "label_model").Text);
             Assert.Equal(64, TestUtil.Get<DataGridView>(form, "dataGridView_CH").Rows.Count);
             Assert.Equal(64, TestUtil.Get<DataApplicationInfo>(form, "dataApp").ChList.Length);
             form.Hide();
