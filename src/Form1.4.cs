@@ -668,6 +668,8 @@ namespace WelnoTix
                     {
                         crm.ApplyResources(tsmi, tsmi.Name);
                     }
+                    // Mono repaints no header when its HeaderText changes.
+                    c.Invalidate();
                 }
                 else if (c is SplitContainer)
                 {
