@@ -219,6 +219,17 @@ namespace WelnoTix
             textBox_Baseband.DataBindings.Add("Text", dataApp.RadioInfo, "BasebandVer");
         }
 
+        /// <summary>
+        /// Mono parses an edited cell's text into the type of the value the cell holds, so an
+        /// emptied member cell holding an int cannot be committed and its edit stays open. The
+        /// edit starts from the value as text, so that CellEndEdit gets the text and decides.
+        /// </summary>
+        private void dataGridView_Zone_ChMember_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            DataGridViewCell cell = dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            cell.Value = Convert.ToString(cell.Value);
+        }
+
         private void RefreshColScanListItem()
         {
             Column_CH_ScanList.Items.Clear();

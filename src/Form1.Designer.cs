@@ -446,6 +446,7 @@ namespace WelnoTix
             this.dataGridView_Zone_ChMember.Size = new System.Drawing.Size(680, 200);
             this.dataGridView_Zone_ChMember.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_Zone_ChMember_CellEndEdit);
             this.dataGridView_Zone_ChMember.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView_Zone_ChMember_EditingControlShowing);
+            this.dataGridView_Zone_ChMember.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView_Zone_ChMember_CellBeginEdit);
             this.Column_Zone_No.Name = "Column_Zone_No";
             this.Column_Zone_No.ReadOnly = true;
             this.Column_Zone_No.Width = 80;
