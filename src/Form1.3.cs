@@ -33,6 +33,7 @@ namespace WelnoTix
                 phase;
 
             byte[] temp = new byte[4];
+            int zoneIdx = Current_ZoneIdx;
 
             // Work happens on a scratch object so a failed parse cannot leave dataApp half
             // updated. The lists are emptied because entries are added with Add and indexed from
@@ -388,10 +389,8 @@ namespace WelnoTix
                                 data1.GeneralSetInfo.TakaroundMixCallHangTime = rb[GENERALSETOFFSET + DATAHEADOFFSET + 42] * 500;
                                 data1.GeneralSetInfo.RecordEn = (byte)(rb[GENERALSETOFFSET + DATAHEADOFFSET + 43] & 0x01);
 
-                                // The current zone index goes straight into the form field
-                                // Current_ZoneIdx, not into data1, so it is applied even if the
-                                // read fails later.
-                                Current_ZoneIdx = rb[GENERALSETOFFSET + DATAHEADOFFSET + 44];
+                                // The current zone index is stored with the data, below.
+                                zoneIdx = rb[GENERALSETOFFSET + DATAHEADOFFSET + 44];
                                 data1.GeneralSetInfo.MainCH = rb[GENERALSETOFFSET + DATAHEADOFFSET + 45] | rb[GENERALSETOFFSET + DATAHEADOFFSET + 46] << 8;
                                 data1.GeneralSetInfo.MonitorType = (byte)((rb[GENERALSETOFFSET + DATAHEADOFFSET + 47] & 0x80) >> 7);
                                 // The VOX sensitivity is stored one higher than the model value,
@@ -1172,6 +1171,7 @@ namespace WelnoTix
                 dataApp.DESAlgorithmList = data1.DESAlgorithmList;
                 dataApp.AES128AlgorithmList = data1.AES128AlgorithmList;
                 dataApp.AES256AlgorithmList = data1.AES256AlgorithmList;
+                Current_ZoneIdx = zoneIdx;
 
                 return true;
             }

@@ -106,6 +106,24 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void DamagedFileLeavesTheCurrentZone()
+        {
+            Form1 form = TestUtil.StartMainWindow();
+            string path = TempFile("damaged.dat");
+            TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Save_Click", null, null), DialogResult.OK, path);
+            string[] lines = File.ReadAllLines(path);
+            int channels = Array.IndexOf(lines, "[CHANNELINFO]") + 1;
+            lines[channels] = lines[channels].Substring(0, 200);
+            File.WriteAllLines(path, lines);
+
+            TestUtil.Get<ComboBox>(form, "comboBox_ZoneNum").SelectedIndex = 1;
+            var boxes = TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Open_Click", null, null), DialogResult.OK, path);
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorofSaveFile] }, boxes);
+            Assert.Equal(1, Form1.Current_ZoneIdx);
+            form.Hide();
+        }
+
+        [Fact]
         public void WrongFileNoAndUnknownKeyLeaveEverythingAsItWas()
         {
             Form1 form = TestUtil.StartMainWindow();
