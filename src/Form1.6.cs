@@ -96,8 +96,6 @@ namespace WelnoTix
             FormControlInit();
             RadioInfobingDing();
             dataGridView_CHDataRefresh();
-            this.Text = ModelName;
-            label_model.Text = ModelName + (LanguageFlg == 0 ? " 编程软件" : " Radio Programming Software");
             label_Date.Text = DateTime.Now.ToString();
         }
 
@@ -126,8 +124,8 @@ namespace WelnoTix
         }
 
         /// <summary>
-        /// Sets the channel count, index, name, feature flags and help files of the current MODEL,
-        /// then loads its upgrade files.
+        /// Sets the channel count, index, name (shown in the title and label_model), feature flags
+        /// and help files of the current MODEL, then loads its upgrade files.
         /// </summary>
         private void LoadMODELSetting()
         {
@@ -150,6 +148,8 @@ namespace WelnoTix
                     break;
             }
             ModelName = model + "i";
+            this.Text = ModelName;
+            label_model.Text = ModelName + (LanguageFlg == 0 ? " 编程软件" : " Radio Programming Software");
             // The two display models carry the message, quick-call, recording and radio check
             // features; every model has VOX.
             bool display = ModelIdx == MODELIDX.M66 || ModelIdx == MODELIDX.M69;
@@ -203,6 +203,17 @@ namespace WelnoTix
             txtBox_SalesCity.DataBindings.Add("Text", dataApp.RadioInfo, "SalesCity");
             textBox_Baseband.DataBindings.Clear();
             textBox_Baseband.DataBindings.Add("Text", dataApp.RadioInfo, "BasebandVer");
+        }
+
+        /// <summary>
+        /// Mono parses an edited cell's text into the type of the value the cell holds, so an
+        /// emptied member cell holding an int cannot be committed and its edit stays open. The
+        /// edit starts from the value as text, so that CellEndEdit gets the text and decides.
+        /// </summary>
+        private void dataGridView_Zone_ChMember_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            DataGridViewCell cell = dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            cell.Value = Convert.ToString(cell.Value);
         }
 
         private void RefreshColScanListItem()
