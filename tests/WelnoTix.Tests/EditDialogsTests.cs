@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using WelnoTix.CustomControls;
 using Xunit;
@@ -20,28 +19,7 @@ namespace WelnoTix.Tests
         /// </summary>
         static void InDialog<T>(Form1 main, string menuItem, Action<T> work) where T : Form
         {
-            Exception error = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialog == null) return;
-                timer.Stop();
-                try { work(dialog); }
-                catch (Exception x) { error = x; }
-                try { TestUtil.SysClose(dialog); }
-                catch (Exception x) { error = error ?? x; dialog.Close(); }
-            };
-            timer.Start();
-            try
-            {
-                TestUtil.Get<ToolStripMenuItem>(main, menuItem).PerformClick();
-            }
-            finally
-            {
-                timer.Stop();
-            }
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            TestUtil.InDialog(() => TestUtil.Get<ToolStripMenuItem>(main, menuItem).PerformClick(), work);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -33,7 +32,7 @@ namespace WelnoTix.Tests
         private static void Leave(Control control, string text)
         {
             control.Text = text;
-            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            TestUtil.Call(control, "OnLeave", EventArgs.Empty);
         }
 
         [Fact]
@@ -107,26 +106,7 @@ namespace WelnoTix.Tests
             data.AES128AlgorithmList[2].Length = 16;
             DataGridView grid = TestUtil.Get<DataGridView>(main, "dataGridView_CH");
 
-            // The dialog is modal: it is edited and closed from a timer while ShowDialog runs.
-            Exception failure = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    FormChInfo form = open as FormChInfo;
-                    if (form == null) continue;
-                    timer.Stop();
-                    try { Edit(form); }
-                    catch (Exception ex) { failure = ex; }
-                    TestUtil.SysClose(form);
-                    return;
-                }
-            };
-            timer.Start();
-            TestUtil.Call(main, "dataGridView_CH_CellClick", grid, new DataGridViewCellEventArgs(10, 1));
-            timer.Dispose();
-            Assert.Null(failure);
+            TestUtil.InDialog<FormChInfo>(() => TestUtil.Call(main, "dataGridView_CH_CellClick", grid, new DataGridViewCellEventArgs(10, 1)), Edit);
 
             CHOptionInfoData a = data.ChList[1];
             Assert.Equal("Repeater", a.ChAlias);
@@ -205,30 +185,9 @@ namespace WelnoTix.Tests
         {
             DataApplicationInfo data = NewData();
             FormChInfo form = Open(data, 1);
-            string shown = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    // Mono's message box keeps its text in this field.
-                    FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
-                    {
-                        shown = (string)text.GetValue(open);
-                        timer.Stop();
-                        open.Close();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-
             TextBox name = TestUtil.Get<TextBox>(form, "textBox_CHName");
-            Leave(name, "Channel1");
-            timer.Dispose();
             // Slot 9 is MarkedWordsInfo.REPEATERNAME.
-            Assert.Equal(LanguageInfo.MARKEDWORDS_TABLE[9], shown);
+            Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[9] }, TestUtil.AnswerDialogs(() => Leave(name, "Channel1")));
             Assert.Equal("Channel2", name.Text);
             TestUtil.SysClose(form);
             Assert.Equal("Channel2", data.ChList[1].ChAlias);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,6 +46,36 @@ namespace WelnoTix.Tests
         {
             Message m = Message.Create(form.Handle, 0x0112, (IntPtr)0xF060, IntPtr.Zero);
             typeof(Form).GetMethod("WndProc", All).Invoke(form, new object[] { m });
+        }
+
+        /// <summary>
+        /// Runs open, which shows a modal dialog of type T, runs work in that dialog, then closes
+        /// it with the system-menu close command. Rethrows what work threw.
+        /// </summary>
+        public static void InDialog<T>(Action open, Action<T> work) where T : Form
+        {
+            Exception error = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                try { work(dialog); }
+                catch (Exception x) { error = x; }
+                try { SysClose(dialog); }
+                catch (Exception x) { error = error ?? x; dialog.Close(); }
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         /// <summary>
