@@ -90,6 +90,8 @@ namespace WelnoTix
             button_Cancel.Visible = false;
             DealNXDNData();
             FormInit();
+            // Wired after FormInit: DealNXDNData sets the value before CHData exists.
+            numericUpDown_CC.ValueChanged += numericUpDown_CC_ValueChanged_1;
             
             BufDataInit(data);
         }
@@ -121,7 +123,7 @@ namespace WelnoTix
         /// <summary>
         /// Runs on OK and on the title-bar close, after CHData has been copied into dataApp.ChList,
         /// so the checks below see the edited channel types and contacts. Changes land in the
-        /// buffers filled by BufDataInit, plus the current channel's color code.
+        /// buffers filled by BufDataInit.
         /// </summary>
         private void BufDataSave()
         {
@@ -213,9 +215,6 @@ namespace WelnoTix
                     }
                 }
             }
-            // The color code is taken from the numeric box only here, at commit time, and only for
-            // the channel shown at that moment. Its value-changed handlers are empty.
-            CHData[CHOptionInfoData.CurrentIdx].ColorCode = (byte)numericUpDown_CC.Value;
         }
 
          /// <summary>
@@ -427,6 +426,10 @@ namespace WelnoTix
             // filled key lists, so IndexOf can return -1, and that clears the selection.
             String str = comboBoxKeyItems[CHData[CHOptionInfoData.CurrentIdx].KeyList];
             comboBox_KeyList.SelectedIndex = comboBox_KeyList.Items.IndexOf(str);
+            if (CHData[CHOptionInfoData.CurrentIdx].ColorCode > numericUpDown_CC.Maximum)
+            {
+                CHData[CHOptionInfoData.CurrentIdx].ColorCode = (int)numericUpDown_CC.Maximum;
+            }
             numericUpDown_CC.Value = CHData[CHOptionInfoData.CurrentIdx].ColorCode;
             // 处理字符串
             if (Form1.LanguageFlg == (int)LanguageChangeInfo.CHINESE)
@@ -1440,6 +1443,7 @@ namespace WelnoTix
 
         private void numericUpDown_CC_ValueChanged_1(object sender, EventArgs e)
         {
+            CHData[CHOptionInfoData.CurrentIdx].ColorCode = (int)numericUpDown_CC.Value;
         }
 
         // DMR模式 15个彩色码

@@ -163,6 +163,37 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void TxTypedBeforeTabAndColourCodesOfEveryChannelShownAreKept()
+        {
+            Form1 main = TestUtil.StartMainWindow();
+            DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(main, "dataApp");
+            // A RAN code set under NXDN, beyond the 15 colour codes of DMR.
+            data.ChList[2].ChType = 2;
+            data.ChList[2].ColorCode = 40;
+            data.ChList[3].ChType = 2;
+            DataGridView grid = TestUtil.Get<DataGridView>(main, "dataGridView_CH");
+
+            TestUtil.InDialog<FormChInfo>(() => TestUtil.Call(main, "dataGridView_CH_CellClick", grid, new DataGridViewCellEventArgs(10, 2)), form =>
+            {
+                NumericUpDown cc = TestUtil.Get<NumericUpDown>(form, "numericUpDown_CC");
+                Assert.Equal(15, cc.Value);
+                cc.Value = 9;
+                // Tab twice from TX, as a user leaves it.
+                TextBox tx = TestUtil.Get<TextBox>(form, "textBox_TxFreq");
+                tx.Focus();
+                tx.Text = "430.5";
+                form.SelectNextControl(form.ActiveControl, true, true, true, true);
+                form.SelectNextControl(form.ActiveControl, true, true, true, true);
+                TestUtil.Get<ComboBox>(form, "comboBox_CHNo").SelectedIndex = 3;
+                cc.Value = 5;
+            });
+
+            Assert.Equal(430.5M, data.ChList[2].TxFreq);
+            Assert.Equal(9, data.ChList[2].ColorCode);
+            Assert.Equal(5, data.ChList[3].ColorCode);
+        }
+
+        [Fact]
         public void ChangingTheModeOfAnEmptyChannelMakesItAChannelOfThatMode()
         {
             DataApplicationInfo data = NewData();
