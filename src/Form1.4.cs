@@ -157,6 +157,7 @@ namespace WelnoTix
         {
             FormGeneralSet fgs = new FormGeneralSet(dataApp);
             fgs.ShowDialog();
+            dataGridView_CHDataRefresh();
         }
         private void 菜单选项ToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -35,6 +35,9 @@ namespace WelnoTix
         // Texts by channel type (CHANNELTYPE); index 3 is the text of an empty slot.
         private static readonly string[] CH_Mode_Items_ch = { "自动", "模拟", "数字DMR", "无" };
         private static readonly string[] CH_Mode_Items_en = { "Auto", "Analog", "Digital DMR", "None" };
+        // Under the NXDN format (FormChInfo.DealNXDNData).
+        private static readonly string[] CH_Mode_ItemsNXDN_ch = { "自动", "模拟", "数字NXDN", "无" };
+        private static readonly string[] CH_Mode_ItemsNXDN_en = { "Auto", "Analog", "Digital NXDN", "None" };
         private static readonly string[] CH_Sq_Items_ch = { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" };
         private static readonly string[] CH_Sq_Items_en = CH_Sq_Items_ch;
         private static readonly string[] CH_Power_Items_ch = { "低", "高" };

@@ -23,7 +23,7 @@ namespace WelnoTix
                     if(LanguageFlg == 0)
                     {
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_NO].Value= i +1;
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = CH_Mode_Items_ch[(int)dataApp.ChList[i].ChType];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = (dataApp.GeneralSetInfo.DigFormat == 'N' ? CH_Mode_ItemsNXDN_ch : CH_Mode_Items_ch)[(int)dataApp.ChList[i].ChType];
                         // An out-of-range stored index is reset to 0 in the data itself, not only
                         // in the display, so the next save writes 0. The English branch resets
                         // only ScanListIdx. Bandwidth and AdmitCriteria are indexed there without
@@ -80,7 +80,7 @@ namespace WelnoTix
                     {
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_NO].Value = i+1;
                         // 模式
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = CH_Mode_Items_en[(int)dataApp.ChList[i].ChType];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = (dataApp.GeneralSetInfo.DigFormat == 'N' ? CH_Mode_ItemsNXDN_en : CH_Mode_Items_en)[(int)dataApp.ChList[i].ChType];
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_BANDWIDE].Value = Column_CH_BandWide.Items[(int)(dataApp.ChList[i].Bandwidth)];
                         // 别名
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_ALIS].Value = dataApp.ChList[i].ChAlias;
