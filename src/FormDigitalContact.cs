@@ -541,9 +541,10 @@ namespace WelnoTix
                         }
                     }      
                     #endregion
-                    // An emptied cell gets the previous name back.
-                    if (dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
+                    // An emptied cell gets the previous name back. Under Mono it holds "", not null.
+                    if (Convert.ToString(dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) == "")
                     {
+                        MessageBox.Show(Form1.LanguageFlg == 0 ? "联系人名称不能为空！" : "Contact name cannot be empty!");
                         dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = bufList[e.RowIndex].Name;
                     }
                     else if (dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() == bufList[e.RowIndex].Name)
@@ -567,6 +568,11 @@ namespace WelnoTix
                     if( Column_DMR_ContactList_Type.Items.IndexOf(dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)
                         == bufList[e.RowIndex].Type)
                     {
+                    }
+                    // Left without a choice (under Mono the cell may open empty): the type stays.
+                    else if (Column_DMR_ContactList_Type.Items.IndexOf(dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) < 0)
+                    {
+                        dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = Column_DMR_ContactList_Type.Items[bufList[e.RowIndex].Type];
                     }
                     else if (Column_DMR_ContactList_Type.Items.IndexOf(dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) == (Byte)ContactType.AllCall)
                     {

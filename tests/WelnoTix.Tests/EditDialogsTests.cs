@@ -282,6 +282,25 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void AnEmptiedNameOrACallTypeLeftWithoutAChoiceKeepsTheContactAsItWas()
+        {
+            Form1 main = TestUtil.StartMainWindow();
+            DataApplicationInfo data = Data(main);
+            data.ContactsList[0].Type = 1;
+            InDialog<FormDigitalContact>(main, "数字联系人ToolStripMenuItem", d =>
+            {
+                DataGridView grid = C<DataGridView>(d, "dataGridView_ContactsList");
+                // Under Mono an emptied cell holds "", and a type cell may open without its list.
+                Assert.Equal(new[] { "联系人名称不能为空！" }, TestUtil.AnswerDialogs(() => Edit(d, grid, 0, 1, "")));
+                Assert.Equal("Contact1", grid.Rows[0].Cells[1].Value);
+                Edit(d, grid, 0, 2, "");
+                Assert.Equal("单呼", grid.Rows[0].Cells[2].Value);
+            });
+            Assert.Equal("Contact1", data.ContactsList[0].Name);
+            Assert.Equal(1, data.ContactsList[0].Type);
+        }
+
+        [Fact]
         public void TheThousandthContactIsTheLast()
         {
             Form1 main = TestUtil.StartMainWindow();
