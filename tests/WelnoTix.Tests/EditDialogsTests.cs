@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using WelnoTix.CustomControls;
 using Xunit;
@@ -20,28 +19,7 @@ namespace WelnoTix.Tests
         /// </summary>
         internal static void InDialog<T>(Form1 main, string menuItem, Action<T> work) where T : Form
         {
-            Exception error = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialog == null) return;
-                timer.Stop();
-                try { work(dialog); }
-                catch (Exception x) { error = x; }
-                try { TestUtil.SysClose(dialog); }
-                catch (Exception x) { error = error ?? x; dialog.Close(); }
-            };
-            timer.Start();
-            try
-            {
-                TestUtil.Get<ToolStripMenuItem>(main, menuItem).PerformClick();
-            }
-            finally
-            {
-                timer.Stop();
-            }
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            TestUtil.InDialog(() => TestUtil.Get<ToolStripMenuItem>(main, menuItem).PerformClick(), work);
         }
 
         /// <summary>
@@ -301,6 +279,25 @@ namespace WelnoTix.Tests
             Assert.Equal(new[] { "Contact1", "Contact2", "Contact3" }, data.ContactsList.Select(c => c.Name));
             Assert.Equal(new byte[] { 2, 1, 0 }, data.ContactsList.Select(c => c.Type));
             Assert.Equal(new[] { 0xFFFFFF, 3, 3 }, data.ContactsList.Select(c => c.Id));
+        }
+
+        [Fact]
+        public void AnEmptiedNameOrACallTypeLeftWithoutAChoiceKeepsTheContactAsItWas()
+        {
+            Form1 main = TestUtil.StartMainWindow();
+            DataApplicationInfo data = Data(main);
+            data.ContactsList[0].Type = 1;
+            InDialog<FormDigitalContact>(main, "数字联系人ToolStripMenuItem", d =>
+            {
+                DataGridView grid = C<DataGridView>(d, "dataGridView_ContactsList");
+                // Under Mono an emptied cell holds "", and a type cell may open without its list.
+                Assert.Equal(new[] { "联系人名称不能为空！" }, TestUtil.AnswerDialogs(() => Edit(d, grid, 0, 1, "")));
+                Assert.Equal("Contact1", grid.Rows[0].Cells[1].Value);
+                Edit(d, grid, 0, 2, "");
+                Assert.Equal("单呼", grid.Rows[0].Cells[2].Value);
+            });
+            Assert.Equal("Contact1", data.ContactsList[0].Name);
+            Assert.Equal(1, data.ContactsList[0].Type);
         }
 
         [Fact]
