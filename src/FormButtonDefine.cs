@@ -1059,12 +1059,12 @@ namespace WelnoTix
                 {
                     // This reverses the encoding in FormDataSave: the low 15 bits plus one give
                     // the Column_Contacts item, so 0x8002 shows item 3. A stored index that points
-                    // past the last contact is reset to 0 in the data.
-                    if (((dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] & 0x7FFF) + 1) > this.Column_Contacts.Items.Count)
+                    // past the last contact is reset to 0 in the data and shows "None".
+                    if (((dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] & 0x7FFF) + 1) >= this.Column_Contacts.Items.Count)
                     {
                         dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] = 0;
                     }
-                    this.dataGridView_KeyNumQuickCallContacts.Rows[i].Cells[1].Value = this.Column_Contacts.Items[(dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] & 0x7FFF) + 1];  //联系人
+                    this.dataGridView_KeyNumQuickCallContacts.Rows[i].Cells[1].Value = this.Column_Contacts.Items[dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] == 0 ? 0 : (dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] & 0x7FFF) + 1];  //联系人
                 }
                 else
                 {

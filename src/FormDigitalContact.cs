@@ -186,7 +186,7 @@ namespace WelnoTix
             {
                 dataGridView_ContactsList.Rows[i].Cells[0].Value = i + 1;
                 dataGridView_ContactsList.Rows[i].Cells[1].Value = bufList[i].Name;
-                if (bufList[i].Type > Column_DMR_ContactList_Type.Items.Count)
+                if (bufList[i].Type >= Column_DMR_ContactList_Type.Items.Count)
                 {
                     bufList[i].Type = 0;
                 }

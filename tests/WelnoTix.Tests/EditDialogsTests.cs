@@ -251,6 +251,30 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void KeysAndContactsOpenWithStoredIndexesPastTheirLists()
+        {
+            Form1 main = TestUtil.StartMainWindow();
+            DataApplicationInfo data = Data(main);
+            // One contact: index 1 is just past it, index 5 well past it; type 3 is past the three types.
+            data.GeneralSetInfo.MenuItem_KeyNumberContacts[0] = 0x8001;
+            data.GeneralSetInfo.MenuItem_KeyNumberContacts[1] = 0x8005;
+            data.ContactsList[0].Type = 3;
+            InDialog<FormButtonDefine>(main, "可编程按键ToolStripMenuItem", d =>
+            {
+                DataGridView grid = C<DataGridView>(d, "dataGridView_KeyNumQuickCallContacts");
+                Assert.Equal("无", grid.Rows[0].Cells[1].Value);
+                Assert.Equal("无", grid.Rows[1].Cells[1].Value);
+            });
+            Assert.Equal(0, data.GeneralSetInfo.MenuItem_KeyNumberContacts[0]);
+            Assert.Equal(0, data.GeneralSetInfo.MenuItem_KeyNumberContacts[1]);
+            InDialog<FormDigitalContact>(main, "数字联系人ToolStripMenuItem", d =>
+            {
+                Assert.Equal("组呼", C<DataGridView>(d, "dataGridView_ContactsList").Rows[0].Cells[2].Value);
+            });
+            Assert.Equal(0, data.ContactsList[0].Type);
+        }
+
+        [Fact]
         public void ContactRulesRefuseDuplicatesASecondAllCallAndIdsOutOfRange()
         {
             Form1 main = TestUtil.StartMainWindow();
