@@ -372,7 +372,7 @@ namespace WelnoTix
             }
             comboBox_BandWidth.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].Bandwidth;
             
-            if (CHData[CHOptionInfoData.CurrentIdx].ScanListIdx > comboBox_ScanListIdx.Items.Count)
+            if (CHData[CHOptionInfoData.CurrentIdx].ScanListIdx >= comboBox_ScanListIdx.Items.Count)
             {
                 CHData[CHOptionInfoData.CurrentIdx].ScanListIdx = 0;
             }
@@ -404,17 +404,17 @@ namespace WelnoTix
             checkBox_Decode.Checked = GeneralFunction.ByteToBool(CHData[CHOptionInfoData.CurrentIdx].Decode);
             comboBox_LeaderMS.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].LeaderMS;
             comboBox_ToneList.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ToneList;
-            if (CHData[CHOptionInfoData.CurrentIdx].EmergencySys > comboBox_EmergencySys.Items.Count)
+            if (CHData[CHOptionInfoData.CurrentIdx].EmergencySys >= comboBox_EmergencySys.Items.Count)
             {
                 CHData[CHOptionInfoData.CurrentIdx].EmergencySys = 0;
             }
             comboBox_EmergencySys.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].EmergencySys;
-            if (CHData[CHOptionInfoData.CurrentIdx].ContactIdx > comboBox_ContactNameIdx.Items.Count)
+            if (CHData[CHOptionInfoData.CurrentIdx].ContactIdx >= comboBox_ContactNameIdx.Items.Count)
             {
                 CHData[CHOptionInfoData.CurrentIdx].ContactIdx = 0;
             }
             comboBox_ContactNameIdx.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ContactIdx;
-            if (CHData[CHOptionInfoData.CurrentIdx].RxGroupIdx > comboBox_GroupList.Items.Count)
+            if (CHData[CHOptionInfoData.CurrentIdx].RxGroupIdx >= comboBox_GroupList.Items.Count)
             {
                 CHData[CHOptionInfoData.CurrentIdx].RxGroupIdx = 0;
             }
@@ -1364,7 +1364,12 @@ namespace WelnoTix
         {
             // The key combo holds only filled lists, so its index differs from the list number.
             // The text is mapped back through comboBoxKeyItems. Example: with items None, List 1,
-            // List 3, picking "List 3" stores 3.
+            // List 3, picking "List 3" stores 3. A cleared selection (a stored list the combo does
+            // not offer) keeps the stored list.
+            if (comboBox_KeyList.SelectedIndex < 0)
+            {
+                return;
+            }
             CHData[CHOptionInfoData.CurrentIdx].KeyList = Convert.ToByte(Array.IndexOf<String>(comboBoxKeyItems, comboBox_KeyList.Text));
         }
 

@@ -194,6 +194,38 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void ListsDeletedOrKeyListsNotOfferedLeaveTheChannelShowable()
+        {
+            DataApplicationInfo data = NewData();
+            // Each index is one past its list (item 0 is none).
+            data.ChList[0].ChType = 2;
+            data.ChList[0].ScanListIdx = (byte)(data.ScanList.Count + 1);
+            data.ChList[0].ContactIdx = (ushort)(data.ContactsList.Count + 1);
+            data.ChList[0].RxGroupIdx = (byte)(data.RxGroupList.Count + 1);
+            data.ChList[0].EmergencySys = (byte)(data.DigitalEmergencySysBaseInfo.EmergencySysList.Count + 1);
+            // ARC4 on both channels; only list 1 is filled, so channel 1's list 2 is not offered.
+            data.ARCAlgorithmList[0].Length = 5;
+            data.ChList[0].EncryptionType = 1;
+            data.ChList[0].KeyList = 1;
+            data.ChList[1].ChType = 2;
+            data.ChList[1].EncryptionType = 1;
+            data.ChList[1].KeyList = 2;
+
+            FormChInfo form = Open(data, 0);
+            Assert.Equal("无", TestUtil.Get<ComboBox>(form, "comboBox_ScanListIdx").Text);
+            Assert.Equal("无", TestUtil.Get<ComboBox>(form, "comboBox_ContactNameIdx").Text);
+            Assert.Equal("无", TestUtil.Get<ComboBox>(form, "comboBox_GroupList").Text);
+            Assert.Equal("无", TestUtil.Get<ComboBox>(form, "comboBox_EmergencySys").Text);
+            TestUtil.Get<ComboBox>(form, "comboBox_CHNo").SelectedIndex = 1;
+            Assert.Equal(-1, TestUtil.Get<ComboBox>(form, "comboBox_KeyList").SelectedIndex);
+            TestUtil.SysClose(form);
+
+            Assert.Equal(0, data.ChList[0].ScanListIdx);
+            Assert.Equal(0, data.ChList[0].ContactIdx);
+            Assert.Equal(2, data.ChList[1].KeyList);
+        }
+
+        [Fact]
         public void ChangingTheModeOfAnEmptyChannelMakesItAChannelOfThatMode()
         {
             DataApplicationInfo data = NewData();
