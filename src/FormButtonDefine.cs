@@ -1318,8 +1318,9 @@ namespace WelnoTix
         {
             // 0x0112 is WM_SYSCOMMAND and 0xF060 is SC_CLOSE. Closing the window from the title
             // bar, the system menu or Alt+F4 therefore saves the edits before the form closes.
-            // With OK and Cancel hidden, this is how the dialog writes back to the data.
-            if (message.Msg == 0x0112 && (int)message.WParam == 0xF060)
+            // With OK and Cancel hidden, this is how the dialog writes back to the data. The
+            // system uses the low four bits (a double-click on the icon sets them), hence the mask.
+            if (message.Msg == 0x0112 && ((int)message.WParam & 0xFFF0) == 0xF060)
             {
                 FormDataSave();
                 this.Close();

@@ -1434,7 +1434,7 @@ namespace WelnoTix
         protected override void WndProc(ref Message message)
         {
             // WM_SYSCOMMAND - SC_CLOSE
-            if (message.Msg == 0x0112 && (int)message.WParam == 0xF060)
+            if (message.Msg == 0x0112 && ((int)message.WParam & 0xFFF0) == 0xF060)
             {
                 // Closing from the title bar commits like OK: channels are copied back, the
                 // buffers are pruned, then Close runs. This message is not passed to base.WndProc.

@@ -628,7 +628,7 @@ namespace WelnoTix
         {
             // Catches closing from the title bar, the system menu or Alt+F4. Close() below sends
             // WM_CLOSE rather than WM_SYSCOMMAND, so it does not re-enter this branch.
-            if (message.Msg == WM_SYSCOMMAND && (int)message.WParam == SC_CLOSE)
+            if (message.Msg == WM_SYSCOMMAND && ((int)message.WParam & 0xFFF0) == SC_CLOSE)
             {
                 // Array.Copy puts the buffer objects themselves into dataApp's lists. Each list
                 // must be no longer than its buffer, or Array.Copy throws.

@@ -713,7 +713,7 @@ namespace WelnoTix
             // so the edits are written back. Close() then raises WM_CLOSE, not SC_CLOSE, so this
             // branch is not re-entered.
             if (message.Msg == WM_SYSCOMMAND &&
-                (int)message.WParam == SC_CLOSE)
+                ((int)message.WParam & 0xFFF0) == SC_CLOSE)
             {
                 // Same write-back as button_OK_Click; the two must be kept in step.
                 this.FormDataSave();

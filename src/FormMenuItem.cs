@@ -312,7 +312,7 @@ namespace WelnoTix
             // WM_SYSCOMMAND (0x0112) with SC_CLOSE (61536, 0xF060) comes from the title-bar close
             // box or Alt+F4. It saves before closing. Close() then sends WM_CLOSE, not SC_CLOSE,
             // so it does not come back into this branch.
-            if (message.Msg == 0x0112 && (int)message.WParam == 61536)
+            if (message.Msg == 0x0112 && ((int)message.WParam & 0xFFF0) == 61536)
             {
                 FormDataSave();
 
