@@ -285,7 +285,7 @@ namespace WelnoTix
             {
                 sHelpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathen;
 
-                Help.ShowHelp(this, sHelpFilePath, @"Edit\Text Message.htm");
+                Help.ShowHelp(this, sHelpFilePath, @"Edit\Menu Items.htm");
             }
         }
 
