@@ -178,7 +178,7 @@ namespace WelnoTix
         {
             const int WM_SYSCOMMAND = 0x0112;
             const int SC_CLOSE = 0xF060;
-            if (message.Msg == WM_SYSCOMMAND && (int)message.WParam == SC_CLOSE)
+            if (message.Msg == WM_SYSCOMMAND && ((int)message.WParam & 0xFFF0) == SC_CLOSE)
             {
                 // A cell still being edited is committed first, so its key is kept.
                 grids[tabControl_Algorithm.SelectedIndex].EndEdit();

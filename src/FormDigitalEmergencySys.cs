@@ -258,7 +258,7 @@ namespace WelnoTix
         /// </summary>
         protected override void WndProc(ref Message message)
         {
-            if (message.Msg == WM_SYSCOMMAND && (int)message.WParam == SC_CLOSE)
+            if (message.Msg == WM_SYSCOMMAND && ((int)message.WParam & 0xFFF0) == SC_CLOSE)
             {
                 dataGridView_SysList.EndEdit();
                 GeneralFunction.TypePropertyCopy(bufBase, dataApp.DigitalEmergencySysBaseInfo);

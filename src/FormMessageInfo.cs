@@ -150,7 +150,7 @@ namespace WelnoTix
         {
             const int WM_SYSCOMMAND = 0x0112;
             const int SC_CLOSE = 0xF060;
-            if (message.Msg == WM_SYSCOMMAND && (int)message.WParam == SC_CLOSE)
+            if (message.Msg == WM_SYSCOMMAND && ((int)message.WParam & 0xFFF0) == SC_CLOSE)
             {
                 // A cell still being edited is committed first, so its text is kept.
                 dataGridView_Message.EndEdit();

@@ -273,7 +273,7 @@ namespace WelnoTix
         /// </summary>
         protected override void WndProc(ref Message message)
         {
-            if (message.Msg == WM_SYSCOMMAND && (int)message.WParam == SC_CLOSE)
+            if (message.Msg == WM_SYSCOMMAND && ((int)message.WParam & 0xFFF0) == SC_CLOSE)
             {
                 dataGridView_ScanList.EndEdit();
                 foreach (ScanInfoData s in bufList)
