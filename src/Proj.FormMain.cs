@@ -544,7 +544,7 @@ namespace WelnoTix
                 List<int> delIdx = new List<int>();
                 for (j = 0; j < dataApp.ScanList[i].ChInfo.Count; j++)
                 {
-                    if (dataApp.ScanList[i].ChInfo[j] > dataApp.ChList.Length || ((dataApp.ChList[dataApp.ScanList[i].ChInfo[j]].ChType != 1) && (dataApp.ChList[dataApp.ScanList[i].ChInfo[j]].ChType != 2)))
+                    if (dataApp.ScanList[i].ChInfo[j] >= dataApp.ChList.Length || ((dataApp.ChList[dataApp.ScanList[i].ChInfo[j]].ChType != 1) && (dataApp.ChList[dataApp.ScanList[i].ChInfo[j]].ChType != 2)))
                     {
                         delIdx.Add(dataApp.ScanList[i].ChInfo[j]);
                     }
