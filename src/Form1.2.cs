@@ -166,7 +166,7 @@ namespace WelnoTix
             }
             text = builder.ToString();
             // Removes the trailing space. An empty block (for example, no contacts) gives an empty
-            // string, and Remove(-1) then throws ArgumentOutOfRangeException.
+            // string, where Remove(-1) would throw, so the list blocks use TrimEnd instead.
             headerRow[2] = text.Remove(text.Length - 1);
             Protocol.AppDataByteBufArray.Add(headerBytes.ToArray());
             Protocol.AppDataStringBufArray.Add(headerRow);
@@ -440,7 +440,7 @@ namespace WelnoTix
                 pos++;
             }
             text = builder.ToString();
-            contactRow[2] = text.Remove(text.Length - 1);
+            contactRow[2] = text.TrimEnd(' ');
             Protocol.AppDataByteBufArray.Add(contactBytes.ToArray());
             Protocol.AppDataStringBufArray.Add(contactRow);
             rxGroupRow[0] = Protocol.sct_cmd_string_tab[4, 0];
@@ -492,7 +492,7 @@ namespace WelnoTix
                 pos++;
             }
             text = builder.ToString();
-            rxGroupRow[2] = text.Remove(text.Length - 1);
+            rxGroupRow[2] = text.TrimEnd(' ');
             Protocol.AppDataByteBufArray.Add(rxGroupBytes.ToArray());
             Protocol.AppDataStringBufArray.Add(rxGroupRow);
             scanRow[0] = Protocol.sct_cmd_string_tab[5, 0];
@@ -562,7 +562,7 @@ namespace WelnoTix
                 pos++;
             }
             text = builder.ToString();
-            scanRow[2] = text.Remove(text.Length - 1);
+            scanRow[2] = text.TrimEnd(' ');
             Protocol.AppDataByteBufArray.Add(scanBytes.ToArray());
             Protocol.AppDataStringBufArray.Add(scanRow);
             dtmfRow[0] = Protocol.sct_cmd_string_tab[6, 0];
@@ -871,7 +871,7 @@ namespace WelnoTix
                 pos++;
             }
             text = builder.ToString();
-            zoneRow[2] = text.Remove(text.Length - 1);
+            zoneRow[2] = text.TrimEnd(' ');
             Protocol.AppDataByteBufArray.Add(zoneBytes.ToArray());
             Protocol.AppDataStringBufArray.Add(zoneRow);
             menuRow[0] = Protocol.sct_cmd_string_tab[9, 0];

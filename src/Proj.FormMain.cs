@@ -93,8 +93,8 @@ namespace WelnoTix
             }
             str = sb.ToString();
             // Drops the space left after the last hex pair. An empty buffer would give an empty
-            // string here, and Remove(-1) throws ArgumentOutOfRangeException. So every section
-            // must yield at least one byte.
+            // string here, and Remove(-1) throws ArgumentOutOfRangeException, so the list sections
+            // (contacts, groups, scan lists, zones), which may be empty, use TrimEnd instead.
             modelParaData[2] = str.Remove(str.Length - 1);	//字符串去除最后一位
             Protocol.AppDataByteBufArray.Add(modelDataBufList.ToArray());
             Protocol.AppDataStringBufArray.Add(modelParaData);
@@ -460,7 +460,7 @@ namespace WelnoTix
                 sb.Append(contactsDataBufList[k].ToString("X2") + " ");
             }
             str = sb.ToString();
-            contactsParaData[2] = str.Remove(str.Length - 1);	//字符串去除最后一个空格
+            contactsParaData[2] = str.TrimEnd(' ');	//字符串去除最后一个空格
             Protocol.AppDataByteBufArray.Add(contactsDataBufList.ToArray());
             Protocol.AppDataStringBufArray.Add(contactsParaData);
 
@@ -509,7 +509,7 @@ namespace WelnoTix
                 sb.Append(rxGroupDataBufList[k].ToString("X2") + " ");
             }
             str = sb.ToString();
-            rxGroupParaData[2] = str.Remove(str.Length - 1);
+            rxGroupParaData[2] = str.TrimEnd(' ');
             Protocol.AppDataByteBufArray.Add(rxGroupDataBufList.ToArray());
             Protocol.AppDataStringBufArray.Add(rxGroupParaData);
 
@@ -579,7 +579,7 @@ namespace WelnoTix
                 sb.Append(scanListDataBufList[k].ToString("X2") + " ");
             }
             str = sb.ToString();
-            scanListParaData[2] = str.Remove(str.Length - 1);
+            scanListParaData[2] = str.TrimEnd(' ');
             Protocol.AppDataByteBufArray.Add(scanListDataBufList.ToArray());
             Protocol.AppDataStringBufArray.Add(scanListParaData);
 
@@ -870,7 +870,7 @@ namespace WelnoTix
                 sb.Append(zoneDataBufList[k].ToString("X2") + " ");
             }
             str = sb.ToString();
-            zoneParaData[2] = str.Remove(str.Length - 1);
+            zoneParaData[2] = str.TrimEnd(' ');
             Protocol.AppDataByteBufArray.Add(zoneDataBufList.ToArray());
             Protocol.AppDataStringBufArray.Add(zoneParaData);
 

@@ -88,6 +88,26 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void SaveWithEmptyListsOrAMemberPastTheChannels()
+        {
+            Form1 form = TestUtil.StartMainWindow();
+            DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(form, "dataApp");
+            string[] saved = { LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.FileSavedSuccess] };
+            // A scan list member one past the last channel is dropped as any other stray member.
+            data.ScanList[0].ChInfo.Add(data.ChList.Length);
+            Assert.Equal(saved, TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Save_Click", null, null), DialogResult.OK, TempFile("member.dat")));
+            Assert.DoesNotContain(data.ChList.Length, data.ScanList[0].ChInfo);
+
+            // A codeplug without contacts, receive groups, scan lists or zones saves too.
+            data.ContactsList.Clear();
+            data.RxGroupList.Clear();
+            data.ScanList.Clear();
+            data.ZoneList.Clear();
+            Assert.Equal(saved, TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Save_Click", null, null), DialogResult.OK, TempFile("empty.dat")));
+            form.Hide();
+        }
+
+        [Fact]
         public void OpenSwitchesToTheFilesModel()
         {
             Form1 form = TestUtil.StartMainWindow("M51");

@@ -124,6 +124,25 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void WriteThenReadWithEmptyLists()
+        {
+            Form1 form = TestUtil.StartMainWindow();
+            DataApplicationInfo data = Data(form);
+            // A radio may hold no contacts, receive groups, scan lists or zones.
+            data.ContactsList.Clear();
+            data.RxGroupList.Clear();
+            data.ScanList.Clear();
+            data.ZoneList.Clear();
+            Assert.Empty(Run(() => Click(form, "tsBtn_Write_Click")));
+            Assert.Equal(PROGRAM_RESULT.SUCCESS, FormProgressBar.Result);
+            Assert.Empty(Run(() => Click(form, "tsBtn_Read_Click")));
+            Assert.Empty(Data(form).ContactsList);
+            Assert.Empty(Data(form).RxGroupList);
+            Assert.Empty(Data(form).ScanList);
+            form.Hide();
+        }
+
+        [Fact]
         public void NoRadioShowsMessage10AndChangesNothing()
         {
             Environment.SetEnvironmentVariable("STANDIN_RADIO_ABSENT", "1");
