@@ -26,8 +26,8 @@ namespace WelnoTix
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = (dataApp.GeneralSetInfo.DigFormat == 'N' ? CH_Mode_ItemsNXDN_ch : CH_Mode_Items_ch)[(int)dataApp.ChList[i].ChType];
                         // An out-of-range stored index is reset to 0 in the data itself, not only
                         // in the display, so the next save writes 0. The English branch resets
-                        // only ScanListIdx. Bandwidth and AdmitCriteria are indexed there without
-                        // a reset.
+                        // ScanListIdx and AdmitCriteria; Bandwidth is stored as one bit, so it
+                        // always fits the two bandwidth items.
                         if(dataApp.ChList[i].Bandwidth >= Column_CH_BandWide.Items.Count)
                         {
                             dataApp.ChList[i].Bandwidth = 0;
@@ -101,14 +101,26 @@ namespace WelnoTix
                         // 发射门限设置
                         if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_FM)
                         {
+                            if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems0_en.Length)
+                            {
+                                dataApp.ChList[i].AdmitCriteria = 0;
+                            }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems0_en[(int)dataApp.ChList[i].AdmitCriteria];
                         }
                         else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_AM)
                         {
+                            if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems1_en.Length)
+                            {
+                                dataApp.ChList[i].AdmitCriteria = 0;
+                            }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems1_en[(int)dataApp.ChList[i].AdmitCriteria];
                         }
                         else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_COMM_AM)
                         {
+                            if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems2_en.Length)
+                            {
+                                dataApp.ChList[i].AdmitCriteria = 0;
+                            }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems2_en[(int)dataApp.ChList[i].AdmitCriteria];
                         }
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MORE].Value = "More";

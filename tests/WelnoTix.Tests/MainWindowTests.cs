@@ -99,6 +99,10 @@ namespace WelnoTix.Tests
         public void LanguageSwitchesTextsAndIsKeptForTheNextStart()
         {
             Form1 form = TestUtil.StartMainWindow();
+            DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(form, "dataApp");
+            // A mixed channel's admit criteria past its two-item list is put back to Always.
+            data.ChList[1].ChType = CHANNELTYPE.CH_FM;
+            data.ChList[1].AdmitCriteria = 2;
             try
             {
                 TestUtil.Call(form, "英文EnglishToolStripMenuItem_Click", null, null);
@@ -108,6 +112,8 @@ namespace WelnoTix.Tests
                 DataGridView grid = TestUtil.Get<DataGridView>(form, "dataGridView_CH");
                 Assert.Equal("Analog", grid.Rows[0].Cells[1].Value);
                 Assert.Equal("More", grid.Rows[0].Cells[10].Value);
+                Assert.Equal(0, data.ChList[1].AdmitCriteria);
+                Assert.Equal("Always", grid.Rows[1].Cells[9].Value);
 
                 TestUtil.Call(form, "WriteSettingFileData");
                 Form1.LanguageFlg = 0;
