@@ -689,10 +689,8 @@ namespace WelnoTix
                                     MessageInfoData MsgInfo = new MessageInfoData();
 
                                     MsgInfo.MessageLen = arr1[DATAHEADOFFSET + phase++] | arr1[DATAHEADOFFSET + phase++] << 8;
-                                    // Slots with a zero length are skipped without moving phase
-                                    // forward, so the next slot's length is read from the bytes
-                                    // right after this one's length field. A zero in the middle
-                                    // therefore changes how the rest of the slots are read.
+                                    // Slots with a zero length are skipped; phase still moves past
+                                    // their area to the next slot's length field.
                                     if (MsgInfo.MessageLen > 0)
                                     {
                                         // A length over 288 is treated as 0, and the message is
@@ -713,12 +711,12 @@ namespace WelnoTix
                                             MsgInfo.MessageInfo = tempMsg;
                                         }
 
-                                        // After a non-empty message, phase skips the 288-byte text
-                                        // area and 30 more bytes to reach the next length field.
-                                        phase += 288;
-                                        phase += 30;
                                         data1.MessageInfoList.Add(MsgInfo);
                                     }
+                                    // phase skips the 288-byte text area and 30 more bytes to
+                                    // reach the next length field.
+                                    phase += 288;
+                                    phase += 30;
                                 }
                                 #endregion
                             }

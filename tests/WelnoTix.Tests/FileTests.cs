@@ -74,6 +74,8 @@ namespace WelnoTix.Tests
             DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(form, "dataApp");
             data.ChList[5].ChAlias = "Ferry";
             data.MessageInfoList[0].MessageInfo = "On my way";
+            // An empty message slot before it is passed over on open.
+            data.MessageInfoList.Insert(0, new MessageInfoData());
             string path = TempFile("saveas.dat");
             TestUtil.AnswerDialogs(() => TestUtil.Call(form, "MenuItem_FSaveAs_Click", null, null), DialogResult.OK, path);
 
