@@ -293,7 +293,7 @@ namespace WelnoTix
                     value = 0;
                 }
                 voiceAnnouncementType = value;
-                NotifyPropertyChanged("ChVoiceAnnouncementType");
+                NotifyPropertyChanged("VoiceAnnouncementType");
             }
         }
 
@@ -357,7 +357,7 @@ namespace WelnoTix
             set 
             {
                 diableAllTone = value;
-                NotifyPropertyChanged("DiableAllTone");
+                NotifyPropertyChanged("DisableAllTone");
             }
         }
 
