@@ -310,11 +310,9 @@ namespace WelnoTix
                             sw.Write(Protocol.AppDataStringBufArray[i][1] + "=");
                             for (int j=0;j < Protocol.AppDataStringBufArray[i][2].Length;)
                             {
-                                // Writes the value in 1024-character pieces on one line. Only the
-                                // last piece ends with WriteLine. When a value is an exact
-                                // multiple of 1024 long, no newline follows it, so the next
-                                // "[section]" header lands on the same line. An empty value also
-                                // writes no newline.
+                                // Writes the value in 1024-character pieces on one line. The
+                                // newline follows the loop, so an empty value or one an exact
+                                // multiple of 1024 long ends its line too.
                                 if ((Protocol.AppDataStringBufArray[i][2].Length-j) >= 1024)
                                 {
                                     full_data = Protocol.AppDataStringBufArray[i][2].Substring(j, 1024);
@@ -324,10 +322,11 @@ namespace WelnoTix
                                 else
                                 {
                                     full_data = Protocol.AppDataStringBufArray[i][2].Substring(j, Protocol.AppDataStringBufArray[i][2].Length - (j));
-                                    sw.WriteLine(full_data);
+                                    sw.Write(full_data);
                                     j = Protocol.AppDataStringBufArray[i][2].Length;
                                 }
                             }
+                            sw.WriteLine();
                         }
                         sw.Close();
                         myStream.Close();
