@@ -297,7 +297,7 @@ namespace WelnoTix
 
                         // Parameters are clamped into range before SaveDataProcess fills
                         // Protocol.AppDataStringBufArray, so the clamped values are the ones
-                        // written. Save As skips this step.
+                        // written. Save As does the same.
                         DataParamsRangProcess(dataApp);
 
                         SaveDataProcess();
@@ -403,6 +403,7 @@ namespace WelnoTix
                         myStream.Close();
 
                         filePath = CPSFileDlg.FileName;
+                        DataParamsRangProcess(dataApp);
                         SaveDataProcess();
 
                         for (int i = 0; i < Protocol.AppDataStringBufArray.Count; i++)
