@@ -454,11 +454,9 @@ namespace WelnoTix
                                 }
                                 #endregion
 
-                                int ssNum = 0;
+                                int ssNum = 32;
                                 // The serial number runs from offset 164 up to the first byte that
-                                // is not an ASCII letter or digit, and is at most 32 bytes. If all
-                                // 32 bytes are letters or digits, ssNum stays 0 and the serial
-                                // number reads as empty instead of 32 characters.
+                                // is not an ASCII letter or digit, and is at most 32 bytes.
                                 for (int k = 0; k < 32; k++)
                                 {
                                     if ((rb[DATAHEADOFFSET + 164 + k] < 48 || rb[DATAHEADOFFSET + 164 + k] > 57) &&
