@@ -322,8 +322,8 @@ namespace WelnoTix
 
         /// <summary>
         /// Unlike DGVZoneInit, removing a scan channel shifts the later members up one place and
-        /// puts 0xFFFF in the last slot. Because i is not stepped back, a scan channel that moves
-        /// into slot i is not checked again on this pass.
+        /// puts 0xFFFF in the last slot. i is stepped back, so a scan channel that moves into
+        /// slot i is checked again.
         /// </summary>
         private void DGVZoneRefresh()
         {
@@ -345,6 +345,7 @@ namespace WelnoTix
                             dataApp.ZoneList[Current_ZoneIdx].ChInfo[j] = dataApp.ZoneList[Current_ZoneIdx].ChInfo[j + 1];
                         }
                     }
+                    i--;
                 }
             }
 
