@@ -26,8 +26,8 @@ namespace WelnoTix
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = (dataApp.GeneralSetInfo.DigFormat == 'N' ? CH_Mode_ItemsNXDN_ch : CH_Mode_Items_ch)[(int)dataApp.ChList[i].ChType];
                         // An out-of-range stored index is reset to 0 in the data itself, not only
                         // in the display, so the next save writes 0. The English branch resets
-                        // only ScanListIdx. Bandwidth and AdmitCriteria are indexed there without
-                        // a reset.
+                        // ScanListIdx and AdmitCriteria; Bandwidth is stored as one bit, so it
+                        // always fits the two bandwidth items.
                         if(dataApp.ChList[i].Bandwidth >= Column_CH_BandWide.Items.Count)
                         {
                             dataApp.ChList[i].Bandwidth = 0;
@@ -101,14 +101,26 @@ namespace WelnoTix
                         // 发射门限设置
                         if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_FM)
                         {
+                            if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems0_en.Length)
+                            {
+                                dataApp.ChList[i].AdmitCriteria = 0;
+                            }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems0_en[(int)dataApp.ChList[i].AdmitCriteria];
                         }
                         else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_AM)
                         {
+                            if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems1_en.Length)
+                            {
+                                dataApp.ChList[i].AdmitCriteria = 0;
+                            }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems1_en[(int)dataApp.ChList[i].AdmitCriteria];
                         }
                         else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_COMM_AM)
                         {
+                            if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems2_en.Length)
+                            {
+                                dataApp.ChList[i].AdmitCriteria = 0;
+                            }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems2_en[(int)dataApp.ChList[i].AdmitCriteria];
                         }
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MORE].Value = "More";
@@ -285,7 +297,7 @@ namespace WelnoTix
 
                         // Parameters are clamped into range before SaveDataProcess fills
                         // Protocol.AppDataStringBufArray, so the clamped values are the ones
-                        // written. Save As skips this step.
+                        // written. Save As does the same.
                         DataParamsRangProcess(dataApp);
 
                         SaveDataProcess();
@@ -298,11 +310,9 @@ namespace WelnoTix
                             sw.Write(Protocol.AppDataStringBufArray[i][1] + "=");
                             for (int j=0;j < Protocol.AppDataStringBufArray[i][2].Length;)
                             {
-                                // Writes the value in 1024-character pieces on one line. Only the
-                                // last piece ends with WriteLine. When a value is an exact
-                                // multiple of 1024 long, no newline follows it, so the next
-                                // "[section]" header lands on the same line. An empty value also
-                                // writes no newline.
+                                // Writes the value in 1024-character pieces on one line. The
+                                // newline follows the loop, so an empty value or one an exact
+                                // multiple of 1024 long ends its line too.
                                 if ((Protocol.AppDataStringBufArray[i][2].Length-j) >= 1024)
                                 {
                                     full_data = Protocol.AppDataStringBufArray[i][2].Substring(j, 1024);
@@ -312,10 +322,11 @@ namespace WelnoTix
                                 else
                                 {
                                     full_data = Protocol.AppDataStringBufArray[i][2].Substring(j, Protocol.AppDataStringBufArray[i][2].Length - (j));
-                                    sw.WriteLine(full_data);
+                                    sw.Write(full_data);
                                     j = Protocol.AppDataStringBufArray[i][2].Length;
                                 }
                             }
+                            sw.WriteLine();
                         }
                         sw.Close();
                         myStream.Close();
@@ -392,6 +403,7 @@ namespace WelnoTix
                         myStream.Close();
 
                         filePath = CPSFileDlg.FileName;
+                        DataParamsRangProcess(dataApp);
                         SaveDataProcess();
 
                         for (int i = 0; i < Protocol.AppDataStringBufArray.Count; i++)
