@@ -721,7 +721,7 @@ namespace WelnoTix
                             break;
                         case "ZONELISTINFO":
                             {
-                                ss = data[i][2].Split(' ');
+                                ss = data[i][2].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 byte[] arr1 = new byte[ss.Length];
                                 for (int j = 0; j < ss.Length; j++)
                                 {
@@ -765,7 +765,7 @@ namespace WelnoTix
                             break;
                         case "SCANLISTINFO":
                             {
-                                ss = data[i][2].Split(' ');
+                                ss = data[i][2].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 byte[] arr1 = new byte[ss.Length];
                                 for (int j = 0; j < ss.Length; j++)
                                 {
@@ -918,7 +918,7 @@ namespace WelnoTix
                         case "DIGITALRXGROUPINFO":
                             {
                                 string[] s;
-                                s = data[i][2].Split(' ');
+                                s = data[i][2].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 byte[] rb = new byte[s.Length];
                                 for (int j = 0; j < s.Length; j++)
                                 {
@@ -953,7 +953,7 @@ namespace WelnoTix
                         case "DIGITALCONTACTINFO":
                             {
                                 string[] s;
-                                s = data[i][2].Split(' ');
+                                s = data[i][2].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 byte[] rb = new byte[s.Length];
                                 for (int j = 0; j < s.Length; j++)
                                 {

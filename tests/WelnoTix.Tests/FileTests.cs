@@ -105,7 +105,15 @@ namespace WelnoTix.Tests
             data.RxGroupList.Clear();
             data.ScanList.Clear();
             data.ZoneList.Clear();
-            Assert.Equal(saved, TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Save_Click", null, null), DialogResult.OK, TempFile("empty.dat")));
+            string path = TempFile("empty.dat");
+            Assert.Equal(saved, TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Save_Click", null, null), DialogResult.OK, path));
+            // and opens again with those lists empty.
+            form = TestUtil.StartMainWindow();
+            Assert.Equal(saved, TestUtil.AnswerDialogs(() => TestUtil.Call(form, "tsBtn_Open_Click", null, null), DialogResult.OK, path));
+            data = TestUtil.Get<DataApplicationInfo>(form, "dataApp");
+            Assert.Empty(data.ContactsList);
+            Assert.Empty(data.RxGroupList);
+            Assert.Empty(data.ScanList);
             form.Hide();
         }
 
