@@ -1016,10 +1016,10 @@ namespace WelnoTix
 
                                 if ((s_buf[0] == 0x84) && (s_buf[1] == 0xA9) && (s_buf[2] == 0x61))
                                 {
-                                    // A chunk is accepted when the status byte is not 0xFA, or
-                                    // when the reply length is shorter than requested. Anything
+                                    // As on GD, a chunk is accepted only when the status byte is
+                                    // not 0xFA and the reply length is at least read_len. Anything
                                     // else fails the attempt.
-                                    if ((s_buf[6] != 0xFA) || (((s_buf[3] << 8) + s_buf[4]) < read_len))
+                                    if ((s_buf[6] != 0xFA) && (((s_buf[3] << 8) + s_buf[4]) >= read_len))
                                     {
                                         // The length field counts type + data + trailer.
                                         // Subtracting 2 leaves the bytes that start at offset 6.

@@ -143,6 +143,25 @@ namespace WelnoTix.Tests
         }
 
         [Fact]
+        public void ErrorRepliesToASectionReadFailTheRead()
+        {
+            Environment.SetEnvironmentVariable("STANDIN_RADIO_CHIP", "ST");
+            Form1 form = TestUtil.StartMainWindow();
+            Assert.Empty(Run(() => Click(form, "tsBtn_Read_Click")));
+            DataApplicationInfo data = Data(form);
+            // The radio's memory now ends before the channels: it answers their reads with a
+            // short error status, which fails the read and keeps the data.
+            using (FileStream f = new FileStream(Path.Combine(dir, "radio.mem"), FileMode.Open))
+            {
+                f.SetLength(6 * 0x10000);
+            }
+            Assert.Equal(new[] { "读取失败!" }, Run(() => Click(form, "tsBtn_Read_Click")));
+            Assert.Equal(PROGRAM_RESULT.FAILURE, FormProgressBar.Result);
+            Assert.Same(data, Data(form));
+            form.Hide();
+        }
+
+        [Fact]
         public void UnknownKeysBesideSetOnesStopTheWrite()
         {
             Form1 form = TestUtil.StartMainWindow();
