@@ -242,6 +242,11 @@ namespace WelnoTix
                         break;
                     case PROTOCOL_STATE.STATE5:
                         retryCnt = 0;
+                        // Lines without "W:" have no data slot and are passed over.
+                        while (ProgramFileData[indexList] == null)
+                        {
+                            indexList++;
+                        }
                         // Data starts at byte 2 of each line, so the first two bytes are never
                         // sent. indexDate is the offset past them.
                         if ((ProgramFileData[indexList].Length - indexDate - 2) > block)

@@ -53,10 +53,10 @@ namespace WelnoTix.Tests
 
         /// <summary>
         /// Writes an upgrade file where the program looks for it: "W:" lines of two leading
-        /// bytes and the data, then the version line. Returns the bytes the radio should get:
-        /// each line's data, padded to an even length.
+        /// bytes and the data, then the version line (or first, with versionFirst). Returns the
+        /// bytes the radio should get: each line's data, padded to an even length.
         /// </summary>
-        byte[] MakeUpgradeFile(string pathField, string version)
+        byte[] MakeUpgradeFile(string pathField, string version, bool versionFirst = false)
         {
             string path = TestUtil.Get<string>(typeof(Form1), pathField);
             files.Add(path);
@@ -77,17 +77,18 @@ namespace WelnoTix.Tests
                 }
                 text.Append("\r\n");
             }
-            text.Append(version + "\r\n");
+            text.Insert(versionFirst ? 0 : text.Length, version + "\r\n");
             File.WriteAllBytes(path, Scramble(Encoding.ASCII.GetBytes(text.ToString())));
             return sent.ToArray();
         }
 
         [Theory]
-        [InlineData("dSP升级ToolStripMenuItem_Click", "f_Encrypt_DSPFile_path", 36, "DSP")]
-        [InlineData("固件升级ToolStripMenuItem_Click", "f_Encrypt_FWFile_M66i_path", 35, "固件")]
-        public void UpgradeSendsTheFileDataToTheRadio(string handler, string pathField, int notice, string what)
+        [InlineData("dSP升级ToolStripMenuItem_Click", "f_Encrypt_DSPFile_path", 36, "DSP", false)]
+        [InlineData("固件升级ToolStripMenuItem_Click", "f_Encrypt_FWFile_M66i_path", 35, "固件", false)]
+        [InlineData("固件升级ToolStripMenuItem_Click", "f_Encrypt_FWFile_M66i_path", 35, "固件", true)]
+        public void UpgradeSendsTheFileDataToTheRadio(string handler, string pathField, int notice, string what, bool versionFirst)
         {
-            byte[] sent = MakeUpgradeFile(pathField, "V1.0.2");
+            byte[] sent = MakeUpgradeFile(pathField, "V1.0.2", versionFirst);
             Form1 form = TestUtil.StartMainWindow();
             List<string> texts = TestUtil.AnswerDialogs(() => TestUtil.Call(form, handler, form, EventArgs.Empty), DialogResult.Yes);
             Assert.Equal(new[] { LanguageInfo.MARKEDWORDS_TABLE[notice], "当前" + what + "版本为 V1.0.2,是否升级？", "升级成功!" }, texts);
