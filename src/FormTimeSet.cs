@@ -43,8 +43,11 @@ namespace WelnoTix
                 textBox_TimeSet.Text = RadioNowTime;
                 // Each field is zero-padded to match the radio time shown above, e.g. month 3 and
                 // minute 5 give "03" and "05".
-                string now_time = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString("D2") + "-" + DateTime.Now.Day.ToString("D2")
-                                  + " " + DateTime.Now.Hour.ToString("D2") + ":" + DateTime.Now.Minute.ToString("D2") + ":" + DateTime.Now.Second.ToString("D2");
+                // One clock reading gives all the fields, so a second, minute or day boundary
+                // cannot fall between them.
+                DateTime now = DateTime.Now;
+                string now_time = now.Year.ToString() + "-" + now.Month.ToString("D2") + "-" + now.Day.ToString("D2")
+                                  + " " + now.Hour.ToString("D2") + ":" + now.Minute.ToString("D2") + ":" + now.Second.ToString("D2");
                 textBox_CurrentTime.Text = now_time;
             }
             else

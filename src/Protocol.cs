@@ -224,10 +224,12 @@ namespace WelnoTix
                 if (retryTimes > 3)
                 {
                     timer2.Stop();
+                    Marshal.FreeHGlobal(status);
                     return false;
                 }
             }
             timer2.Stop();
+            Marshal.FreeHGlobal(status);
             return true;
         }
 
@@ -332,6 +334,7 @@ namespace WelnoTix
             timer1.Start();
             if (false == STDFU_Option_Result(STDFU_Open(szDevicePath, out hDle)))
             {
+                timer1.Stop();
                 STDFU_Close(ref hDle);
                 return appResult;
             }
@@ -365,6 +368,7 @@ namespace WelnoTix
                 else if (Fail_Retry_Times < Fail_Retry_Count && (appResult == PROGRAM_RESULT.FAILURE))
                 {
                     Fail_Retry_Times++;
+                    STDFU_Close(ref hDle);
                     System.Threading.Thread.Sleep(2000);
                     goto appUpgagra;
                 }
@@ -385,6 +389,7 @@ namespace WelnoTix
                 else if (Fail_Retry_Times < Fail_Retry_Count && (appResult == PROGRAM_RESULT.FAILURE))
                 {
                     Fail_Retry_Times++;
+                    STDFU_Close(ref hDle);
                     System.Threading.Thread.Sleep(2000);
                     goto appUpgagra;
                 }
@@ -461,6 +466,7 @@ namespace WelnoTix
                     else if (Fail_Retry_Times < Fail_Retry_Count && (appResult == PROGRAM_RESULT.FAILURE))
                     {
                         Fail_Retry_Times++;
+                        GDDFU_DeviceClose(hDle);
                         System.Threading.Thread.Sleep(2000);
                         goto appUpgagra;
                     }
@@ -481,6 +487,7 @@ namespace WelnoTix
                     else if (Fail_Retry_Times < Fail_Retry_Count && (appResult == PROGRAM_RESULT.FAILURE))
                     {
                         Fail_Retry_Times++;
+                        GDDFU_DeviceClose(hDle);
                         System.Threading.Thread.Sleep(2000);
                         goto appUpgagra;
                     }
