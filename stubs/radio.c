@@ -182,7 +182,7 @@ static void factory(FILE *f, const char *model)
 
 /*
  * Opens the memory file, creating a factory radio when there is none. The radio-owned info
- * block is cmd 0x90 bytes 0x10-0x4F, laid out as Form1.3.cs reads it: serial @0x10 (16),
+ * block is cmd 0x90 bytes 0x10-0x4F, laid out as Form1.ReadData.cs reads it: serial @0x10 (16),
  * hardware @0x20 (8), firmware @0x28 (8), baseband @0x30 (16), model @0x40 (8). The
  * general block's password is 0x90 @0x60 (8 bytes, all zeros: none).
  */
