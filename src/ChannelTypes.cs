@@ -5,9 +5,9 @@ namespace WelnoTix
     /// </summary>
     static class CHANNELTYPE
     {
-        public const byte CH_FM = 0;
-        public const byte CH_AM = 1;
-        public const byte CH_COMM_AM = 2;
+        public const byte CH_MIXED = 0;
+        public const byte CH_ANALOG = 1;
+        public const byte CH_DIGITAL = 2;
         public const byte CH_NONE = 3;
     }
 

@@ -46,14 +46,14 @@ namespace WelnoTix
                 // is reset to 0.
                 if (data.ScanList[i].PriorityCh1 > 2)
                 {
-                    if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_AM)) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_COMM_AM))))
+                    if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_ANALOG)) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_DIGITAL))))
                     {
                         data.ScanList[i].PriorityCh1 = 0;
                     }
                 }
                 if (data.ScanList[i].PriorityCh2 > 2)
                 {
-                    if ((data.ScanList[i].PriorityCh2 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_AM)) && (data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_COMM_AM))))
+                    if ((data.ScanList[i].PriorityCh2 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_ANALOG)) && (data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_DIGITAL))))
                     {
                         data.ScanList[i].PriorityCh2 = 0;
                     }

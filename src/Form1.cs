@@ -50,7 +50,7 @@ namespace WelnoTix
                         // Each mode has its own admit-criteria list, so the same AdmitCriteria
                         // value can exceed one list's length but not another's. Other channel
                         // types leave the admit cell unchanged.
-                        if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_FM)
+                        if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_MIXED)
                         {
                             if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems0_ch.Length)
                             {
@@ -58,7 +58,7 @@ namespace WelnoTix
                             }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems0_ch[(int)dataApp.ChList[i].AdmitCriteria];
                         }
-                        else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_AM)
+                        else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_ANALOG)
                         {
                             if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems1_ch.Length)
                             {
@@ -66,7 +66,7 @@ namespace WelnoTix
                             }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems1_ch[(int)dataApp.ChList[i].AdmitCriteria];
                         }
-                        else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_COMM_AM)
+                        else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_DIGITAL)
                         {
                             if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems2_ch.Length)
                             {
@@ -99,7 +99,7 @@ namespace WelnoTix
                         // HT功率设置
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_POWER].Value = CH_Power_Items_en[(int)dataApp.ChList[i].Power];
                         // 发射门限设置
-                        if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_FM)
+                        if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_MIXED)
                         {
                             if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems0_en.Length)
                             {
@@ -107,7 +107,7 @@ namespace WelnoTix
                             }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems0_en[(int)dataApp.ChList[i].AdmitCriteria];
                         }
-                        else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_AM)
+                        else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_ANALOG)
                         {
                             if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems1_en.Length)
                             {
@@ -115,7 +115,7 @@ namespace WelnoTix
                             }
                             dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems1_en[(int)dataApp.ChList[i].AdmitCriteria];
                         }
-                        else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_COMM_AM)
+                        else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_DIGITAL)
                         {
                             if (dataApp.ChList[i].AdmitCriteria >= CH_TX_AdmitItems2_en.Length)
                             {

@@ -137,8 +137,8 @@ namespace WelnoTix
                     // A revert channel is kept only when the referenced channel is TYPE_ANALOG or
                     // TYPE_OVERCAST, has a contact, and that contact's Type is 0. Any other case
                     // resets it to 0.
-                    if (dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_FM &&
-                        dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_COMM_AM)
+                    if (dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_MIXED &&
+                        dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_DIGITAL)
                     {
                         bufEmergencySystemReCHList[i] = 0;
                     }
@@ -172,8 +172,8 @@ namespace WelnoTix
                 List<Int32> bufchInfo = new List<int>();
                 for (int j = 0; j < bufScanCHList[i].ChInfo.Count; j++)
                 {
-                    if (dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_AM && 
-                        dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_COMM_AM)
+                    if (dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_ANALOG && 
+                        dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_DIGITAL)
                     {
                         bufchInfo.Add(bufScanCHList[i].ChInfo[j]);
                     }
@@ -305,17 +305,17 @@ namespace WelnoTix
             {
                 
                 //语言处理:
-                if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_FM) 
+                if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_MIXED) 
                 {
                     comboBox_TxAdmit.Items.Clear();   
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_ch_1);
                 }
-                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_AM)
+                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_ANALOG)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_ch_2);
                 }
-                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_COMM_AM)
+                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_DIGITAL)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_ch_3);
@@ -324,17 +324,17 @@ namespace WelnoTix
             else
             {
                 //语言处理:
-                if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_FM)
+                if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_MIXED)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_en_1);
                 }
-                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_AM)
+                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_ANALOG)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_en_2);
                 }
-                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_COMM_AM)
+                else if (CHData[CHOptionInfoData.CurrentIdx].ChType == (int)CHANNELTYPE.CH_DIGITAL)
                 {
                     comboBox_TxAdmit.Items.Clear();
                     comboBox_TxAdmit.Items.AddRange(comboBoxTxAdmitItems_en_3);
@@ -537,7 +537,7 @@ namespace WelnoTix
                 checkBox_ReverseBurst.Enabled = false;
             }
             
-            if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_FM)
+            if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_MIXED)
             {
                 groupBox_AnaData.Enabled = true;
                 groupBox_DigitalData.Enabled = true;
@@ -583,7 +583,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = true;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_AM)
+            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_ANALOG)
             {
                 groupBox_AnaData.Enabled = true;
                 groupBox_DigitalData.Enabled = false;
@@ -623,7 +623,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = false;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_COMM_AM)
+            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_DIGITAL)
             {
                 groupBox_AnaData.Enabled = false;
                 groupBox_DigitalData.Enabled = true;

@@ -70,7 +70,7 @@ namespace WelnoTix
             for (int i = 0; i < dataApp.ChList.Length; i++)
             {
                 CHOptionInfoData c = dataApp.ChList[i];
-                if ((c.ChType == CHANNELTYPE.CH_FM || c.ChType == CHANNELTYPE.CH_COMM_AM) &&
+                if ((c.ChType == CHANNELTYPE.CH_MIXED || c.ChType == CHANNELTYPE.CH_DIGITAL) &&
                     c.ContactIdx > 0 && c.ContactIdx <= dataApp.ContactsList.Count &&
                     dataApp.ContactsList[c.ContactIdx - 1].Type == (byte)ContactType.GroupCall)
                 {

@@ -93,7 +93,7 @@ namespace WelnoTix
 
         private static bool IsMemberType(byte chType)
         {
-            return chType == CHANNELTYPE.CH_AM || chType == CHANNELTYPE.CH_COMM_AM;
+            return chType == CHANNELTYPE.CH_ANALOG || chType == CHANNELTYPE.CH_DIGITAL;
         }
 
         private string ChName(int ch)

@@ -101,7 +101,7 @@ namespace WelnoTix.Tests
             Form1 form = TestUtil.StartMainWindow();
             DataApplicationInfo data = TestUtil.Get<DataApplicationInfo>(form, "dataApp");
             // A mixed channel's admit criteria past its two-item list is put back to Always.
-            data.ChList[1].ChType = CHANNELTYPE.CH_FM;
+            data.ChList[1].ChType = CHANNELTYPE.CH_MIXED;
             data.ChList[1].AdmitCriteria = 2;
             try
             {
