@@ -58,10 +58,10 @@ namespace WelnoTix
         public DTMFSysInfoData[]          DTMFSystemList     = new DTMFSysInfoData[4];
         public DTMFEncodeInfoData[]       DTMFEncodeList     = new DTMFEncodeInfoData[32];
         public DTMFDecodeInfoData[]       DTMFDecodeList     = new DTMFDecodeInfoData[8];
-        public ARCAlgorithm[]             ARCAlgorithmList   = new ARCAlgorithm[16];
+        public ARCAlgorithm[]             ARCAlgorithmList   = new ARCAlgorithm[(int)EncryptionAlg.ARC4_COUNT];
         public DESAlgorithm[]             DESAlgorithmList   = new DESAlgorithm[16];
-        public AES128Algorithm[]          AES128AlgorithmList = new AES128Algorithm[16];
-        public AES256Algorithm[]          AES256AlgorithmList = new AES256Algorithm[16];
+        public AES128Algorithm[]          AES128AlgorithmList = new AES128Algorithm[(int)EncryptionAlg.AES128_COUNT];
+        public AES256Algorithm[]          AES256AlgorithmList = new AES256Algorithm[(int)EncryptionAlg.AES256_COUNT];
         public List<MessageInfoData> MessageInfoList = new List<MessageInfoData>();
 
         public DataApplicationInfo()

@@ -602,7 +602,7 @@ namespace WelnoTix
         private byte txResumeTime = 3;
         private byte scanListIdx = 0;
         private string selectScanList = "";
-        private byte chType = 1;
+        private byte chType = CHANNELTYPE.CH_ANALOG;
         private byte sqlv = 3;
         private byte bandwidth = 0;
         private byte rxOnly = 0;
@@ -887,7 +887,7 @@ namespace WelnoTix
             set
             {
                 // Values 0..3 are kept and 4 or more becomes 0. The default is 1.
-                if (value > 3)
+                if (value > CHANNELTYPE.CH_NONE)
                 {
                     value = 0;
                 }
