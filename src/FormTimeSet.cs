@@ -20,20 +20,20 @@ namespace WelnoTix
         #region 讀取時間
         private void ReadTimeThread()
         {
-            PROGRAM_RESULT receive_data = PROGRAM_RESULT.FAILURE;
+            PROGRAM_RESULT result = PROGRAM_RESULT.FAILURE;
             // Each run builds a new Protocol and replaces the previous one in the field.
             protocol = new Protocol(PROGRAMTYPE.TIME_READ,0);
             if (USB.DFUTYPE == 0)
             {
-                receive_data = protocol.DFUUpgradeFirmware();
+                result = protocol.DFUUpgradeFirmware();
             }
             else
             {
-                receive_data = protocol.GDDFUUpgradeFirmware();
+                result = protocol.GDDFUUpgradeFirmware();
             }
             // Invoke runs the handler on the UI thread, where the text boxes and buttons may be
             // touched, and this worker waits until it returns.
-            this.Invoke(new delegateReadTimeResultHandle(ReadTimeResultHandle), receive_data);
+            this.Invoke(new delegateReadTimeResultHandle(ReadTimeResultHandle), result);
         }
         private void ReadTimeResultHandle(PROGRAM_RESULT result)
         {
@@ -63,17 +63,17 @@ namespace WelnoTix
         #region 寫入時間
         private void WriteTimeThread()
         {
-            PROGRAM_RESULT receive_data = PROGRAM_RESULT.FAILURE;
+            PROGRAM_RESULT result = PROGRAM_RESULT.FAILURE;
             protocol = new Protocol(PROGRAMTYPE.TIME_WRITE,0);
             if (USB.DFUTYPE == 0)
             {
-                receive_data = protocol.DFUUpgradeFirmware();
+                result = protocol.DFUUpgradeFirmware();
             }
             else
             {
-                receive_data = protocol.GDDFUUpgradeFirmware();
+                result = protocol.GDDFUUpgradeFirmware();
             }
-            this.Invoke(new delegateReadTimeResultHandle(WriteTimeResultHandle), receive_data);
+            this.Invoke(new delegateReadTimeResultHandle(WriteTimeResultHandle), result);
         }
         private void WriteTimeResultHandle(PROGRAM_RESULT result)
         {

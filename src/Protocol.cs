@@ -325,7 +325,7 @@ namespace WelnoTix
 
             PROGRAM_RESULT appResult;
 
-        appUpgagra:
+        appRetry:
             timer1TimeOutflg = false;
 
             appResult = PROGRAM_RESULT.FAILURE;
@@ -370,7 +370,7 @@ namespace WelnoTix
                     Fail_Retry_Times++;
                     STDFU_Close(ref hDle);
                     System.Threading.Thread.Sleep(2000);
-                    goto appUpgagra;
+                    goto appRetry;
                 }
                 else
                 {
@@ -391,7 +391,7 @@ namespace WelnoTix
                     Fail_Retry_Times++;
                     STDFU_Close(ref hDle);
                     System.Threading.Thread.Sleep(2000);
-                    goto appUpgagra;
+                    goto appRetry;
                 }
                 else
                 {
@@ -432,7 +432,7 @@ namespace WelnoTix
             }
             PROGRAM_RESULT appResult;
 
-        appUpgagra:
+        appRetry:
             timer1TimeOutflg = false;
 
             appResult = PROGRAM_RESULT.FAILURE;
@@ -468,7 +468,7 @@ namespace WelnoTix
                         Fail_Retry_Times++;
                         GDDFU_DeviceClose(hDle);
                         System.Threading.Thread.Sleep(2000);
-                        goto appUpgagra;
+                        goto appRetry;
                     }
                     else
                     {
@@ -489,7 +489,7 @@ namespace WelnoTix
                         Fail_Retry_Times++;
                         GDDFU_DeviceClose(hDle);
                         System.Threading.Thread.Sleep(2000);
-                        goto appUpgagra;
+                        goto appRetry;
                     }
                     else
                     {
@@ -2501,8 +2501,6 @@ namespace WelnoTix
             write_len = 0;
             write_data_idx = 0;
 
-            bool WR_algorithm_Flg = true;
-            
             if (ProgramType == PROGRAMTYPE.CPS_WRITE)
             {
                 sct_cmd_tab[7, 2] = AppDataByteBufArray[7].Length;
@@ -2975,7 +2973,7 @@ namespace WelnoTix
                         }
                         else
                         {
-                            while (WR_algorithm_Flg)
+                            while (true)
                             {
                                 if (write_step < SCT_CMD_TAB_MAX)
                                 {
@@ -3051,7 +3049,6 @@ namespace WelnoTix
                                     index = 0;
                                     write_data_idx = 0;
                                     protocol_State = PROTOCOL_STATE.STATE20;
-                                    WR_algorithm_Flg = true;
                                     break;
                                 }
                             }
