@@ -51,7 +51,7 @@ namespace WelnoTix
                     {
                         // Every space-separated token must be hex. A bad token throws
                         // FormatException out of the constructor.
-                        ProgramFileData[i][t] = (Byte)Convert.ToByte(textSplittemp[t], 16);
+                        ProgramFileData[i][t] = Convert.ToByte(textSplittemp[t], 16);
                     }
                     // This is the index of the last "W:" line, not a count. It stays 0 when no
                     // line has "W:".

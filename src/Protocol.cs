@@ -521,7 +521,7 @@ namespace WelnoTix
         private byte SctDataCheckSum(byte[] wbuf, int len)
         {
             UInt16 i;
-            byte sctsum = (byte)wbuf[3];
+            byte sctsum = wbuf[3];
             for (i = 4; i < len + 3; i++)
             {
                 sctsum = (byte)(sctsum ^ wbuf[i]);
@@ -703,7 +703,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         block = 0xD0;
                         time_delay = 200;
                         Progressval = 8;
@@ -753,7 +753,7 @@ namespace WelnoTix
 
                             if (dnLoad_state != DNLOAD_STATE.DNLOAD_STATE_DNREADEND)
                             {
-                                index = (int)SctDataPacket(s_buf, 0x2F, w_buf, index);
+                                index = SctDataPacket(s_buf, 0x2F, w_buf, index);
                                 block = 0xC0;
                                 dnLoad_state = DNLOAD_STATE.DNLOAD_STATE_DNDATA;
                             }
@@ -765,7 +765,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         block = 0xD0;
                         time_delay = 200;
                         break;
@@ -1018,8 +1018,7 @@ namespace WelnoTix
                             if (read_step < SCT_CMD_TAB_MAX)
                             {
                                 String tagStr = sct_cmd_string_tab[read_step, 0];
-                                String basestr = sct_cmd_string_tab[read_step, 1];
-                                String str = basestr;
+                                String str = sct_cmd_string_tab[read_step, 1];
 
                                 if ((s_buf[0] == 0x84) && (s_buf[1] == 0xA9) && (s_buf[2] == 0x61))
                                 {
@@ -1333,7 +1332,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
                         w_buf[index++] = 0x00;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         block = 0xD0;
                         time_delay = 100;
                         Progressval = 8;
@@ -1343,7 +1342,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
                         w_buf[index++] = 0x04;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         block = 0xD0;
                         time_delay = 100;
                         Progressval = 9;
@@ -1385,7 +1384,7 @@ namespace WelnoTix
                                             w_buf[index++] = (byte)(write_len >> 8);
                                             for (i = 0; i < read_block_len; i++)
                                             {
-                                                w_buf[index++] = (byte)(AppDataByteBufArray[write_step][write_data_idx++]);
+                                                w_buf[index++] = AppDataByteBufArray[write_step][write_data_idx++];
                                             }
                                             write_addr += write_len;
                                         }
@@ -1397,7 +1396,7 @@ namespace WelnoTix
                                             w_buf[index++] = (byte)(write_len >> 8);
                                             for (i = 0; i < (sct_cmd_tab[write_step, 2] - (write_addr - sct_cmd_tab[write_step, 3])); i++)////写最后一次数据
                                             {
-                                                w_buf[index++] = (byte)(AppDataByteBufArray[write_step][write_data_idx++]);
+                                                w_buf[index++] = AppDataByteBufArray[write_step][write_data_idx++];
                                             }
                                             write_addr += write_len;
                                         }
@@ -1429,7 +1428,7 @@ namespace WelnoTix
 
                             if (dnLoad_state != DNLOAD_STATE.DNLOAD_STATE_DNWRITEEND)
                             {
-                                index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                                index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                                 // Packets over 128 bytes get a 200 ms status delay; smaller ones
                                 // get 150 ms.
                                 if (index > 128)
@@ -1452,7 +1451,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
                         w_buf[index++] = 0x01;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         block = 0xD0;
                         time_delay = 200;
                         break;
@@ -1599,7 +1598,7 @@ namespace WelnoTix
                             {
                                 return PROGRAM_RESULT.FAILURE;
                             }
-                            data_len = (int)((s_buf[3] << 8) + s_buf[2]);
+                            data_len = (s_buf[3] << 8) + s_buf[2];
                             dnLoad_state = DNLOAD_STATE.DNLOAD_STATE_DNAPPLYFORWR;
                             break;
                         case DNLOAD_STATE.DNLOAD_STATE_DNAPPLYFORWR:
@@ -1813,7 +1812,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         if (s_buf[0x02] != 0x41)
                         {
                             return PROGRAM_RESULT.FAILURE;
@@ -1846,7 +1845,7 @@ namespace WelnoTix
                             return PROGRAM_RESULT.FAILURE;
                         }
 
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
 
                         i = 0;
                         i = 0x02;
@@ -1961,7 +1960,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         String readFWVersion = System.Text.Encoding.ASCII.GetString(s_buf, 0x02, 0x08);
                         if (CheckFWVersion(Form1.FWFile.Version, readFWVersion) == false)
                         {
@@ -2067,8 +2066,8 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
-                        data_len = (int)((s_buf[3] << 8) + s_buf[2]);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
+                        data_len = (s_buf[3] << 8) + s_buf[2];
                         protocol_State = PROTOCOL_STATE.STATE12;
                         Progressval = 11;
                         break;
@@ -2118,7 +2117,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         if (FormPassWord.PassWord != passWord)
                         {
                             if (s_buf[2] == 0x44)
@@ -2169,7 +2168,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         {
                             FormTimeSet.RadioNowTime = (2000 + s_buf[3]).ToString() + "-"
                                 + s_buf[4].ToString("D2") + "-"
@@ -2196,7 +2195,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                         GD_DFU_REQUEST_DATA.Value = 208;
                         Marshal.Copy(s_buf, 0, s_buf_ptr, index);
@@ -2217,7 +2216,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         protocol_State = PROTOCOL_STATE.STATE18;
                         Progressval = 17;
                         break;
@@ -2261,7 +2260,7 @@ namespace WelnoTix
 
                             if (protocol_State != PROTOCOL_STATE.STATE20)
                             {
-                                index = (int)SctDataPacket(s_buf, 0x2F, w_buf, index);
+                                index = SctDataPacket(s_buf, 0x2F, w_buf, index);
                                 protocol_State = PROTOCOL_STATE.STATE19;
                                 GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                                 GD_DFU_REQUEST_DATA.Value = 0xC0;
@@ -2285,12 +2284,11 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         if (read_step < SCT_CMD_TAB_MAX)
                         {
                             String tagStr = sct_cmd_string_tab[read_step, 0];
-                            String basestr = sct_cmd_string_tab[read_step, 1];
-                            String str = basestr;
+                            String str = sct_cmd_string_tab[read_step, 1];
 
                             if ((s_buf[0] == 0x84) && (s_buf[1] == 0xA9) && (s_buf[2] == 0x61))
                             {
@@ -2411,7 +2409,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                         GD_DFU_REQUEST_DATA.Value = 208;
                         Marshal.Copy(s_buf, 0, s_buf_ptr, index);
@@ -2431,7 +2429,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
 
                         protocol_State = PROTOCOL_STATE.STATE22;
                         Progressval = 98;
@@ -2484,7 +2482,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         return PROGRAM_RESULT.SUCCESS;
                 }
             }
@@ -2591,7 +2589,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         if (s_buf[0x02] != 0x41)
                         {
                             return PROGRAM_RESULT.FAILURE;
@@ -2622,7 +2620,7 @@ namespace WelnoTix
                             return PROGRAM_RESULT.FAILURE;
                         }
 
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
 
                         i = 0;
                         i = 0x02;
@@ -2682,7 +2680,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         tmpstr = System.Text.Encoding.ASCII.GetString(s_buf, 0x02, 0x08);
 
                         if (CheckFWVersion(Form1.FWFile.Version, tmpstr) == false)
@@ -2786,8 +2784,8 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
-                        data_len = (int)((s_buf[3] << 8) + s_buf[2]);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
+                        data_len = (s_buf[3] << 8) + s_buf[2];
                         protocol_State = PROTOCOL_STATE.STATE12;
                         break;
                     case PROTOCOL_STATE.STATE12:
@@ -2835,7 +2833,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         if (FormPassWord.PassWord != passWord)
                         {
                             if (s_buf[2] == 0x44)
@@ -2894,7 +2892,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         // A clock-only write goes straight to the finish command.
                         if (ProgramType == PROGRAMTYPE.TIME_WRITE)
                         {
@@ -2911,7 +2909,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
                         w_buf[index++] = 0x00;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                         GD_DFU_REQUEST_DATA.Value = 208;
                         Marshal.Copy(s_buf, 0, s_buf_ptr, index);
@@ -2931,7 +2929,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         // After the start packet, a second control packet is sent before the data
                         // sections begin.
                         protocol_State = PROTOCOL_STATE.STATE24;
@@ -2942,7 +2940,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
                         w_buf[index++] = 0x04;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                         GD_DFU_REQUEST_DATA.Value = 208;
                         Marshal.Copy(s_buf, 0, s_buf_ptr, index);
@@ -2962,7 +2960,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         protocol_State = PROTOCOL_STATE.STATE18;
                         break;
                     case PROTOCOL_STATE.STATE18:
@@ -2997,7 +2995,7 @@ namespace WelnoTix
                                             w_buf[index++] = (byte)(write_len >> 8);
                                             for (i = 0; i < read_block_len; i++)
                                             {
-                                                w_buf[index++] = (byte)(AppDataByteBufArray[write_step][write_data_idx++]);
+                                                w_buf[index++] = AppDataByteBufArray[write_step][write_data_idx++];
                                             }
                                             if (sct_cmd_tab[write_step, 0] == 0x97)//扫描速度
                                             {
@@ -3022,7 +3020,7 @@ namespace WelnoTix
                                             w_buf[index++] = (byte)(write_len >> 8);
                                             for (i = 0; i < (sct_cmd_tab[write_step, 2] - (write_addr - sct_cmd_tab[write_step, 3])); i++)////写最后一次数据
                                             {
-                                                w_buf[index++] = (byte)(AppDataByteBufArray[write_step][write_data_idx++]);
+                                                w_buf[index++] = AppDataByteBufArray[write_step][write_data_idx++];
                                             }
                                             write_addr += write_len;
                                         }
@@ -3055,7 +3053,7 @@ namespace WelnoTix
 
                             if (protocol_State != PROTOCOL_STATE.STATE20)
                             {
-                                index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                                index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                                 Progressval++;
                                 protocol_State = PROTOCOL_STATE.STATE19;
                                 GD_DFU_REQUEST_DATA.Length = (UInt16)index;
@@ -3077,7 +3075,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         if (write_step < SCT_CMD_TAB_MAX)
                         {
                             if ((s_buf[0] == 0x84) && (s_buf[1] == 0xA9) && (s_buf[2] == 0x61))
@@ -3114,7 +3112,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
                         w_buf[index++] = 0x01;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                         GD_DFU_REQUEST_DATA.Value = 208;
                         Marshal.Copy(s_buf, 0, s_buf_ptr, index);
@@ -3133,7 +3131,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
 
                         protocol_State = PROTOCOL_STATE.STATE22;
                         break;
@@ -3170,7 +3168,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         return PROGRAM_RESULT.SUCCESS;
 
                     case PROTOCOL_STATE.TUNE_STATEREADPARAM1:
@@ -3179,7 +3177,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                         GD_DFU_REQUEST_DATA.Value = 208;
                         Marshal.Copy(s_buf, 0, s_buf_ptr, index);
@@ -3199,7 +3197,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         protocol_State = PROTOCOL_STATE.TUNE_STATEREADPARAM3;
                         break;
                     case PROTOCOL_STATE.TUNE_STATEREADPARAM3:
@@ -3208,7 +3206,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x02;
                         w_buf[index++] = 0x00;
-                        index = (int)SctDataPacket(s_buf, 0x2F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x2F, w_buf, index);
                         GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                         GD_DFU_REQUEST_DATA.Value = 0xC0;
                         Marshal.Copy(s_buf, 0, s_buf_ptr, index);
@@ -3228,7 +3226,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         // Bytes 11 and 12 hold a little-endian 16-bit value. It is used for
                         // command 0x97 packets at offsets 33 and 34.
                         rxBatSaveModeTimer = (s_buf[11] | (s_buf[12] << 8));
@@ -3240,7 +3238,7 @@ namespace WelnoTix
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x00;
                         w_buf[index++] = 0x01;
-                        index = (int)SctDataPacket(s_buf, 0x0F, w_buf, index);
+                        index = SctDataPacket(s_buf, 0x0F, w_buf, index);
                         GD_DFU_REQUEST_DATA.Length = (UInt16)index;
                         GD_DFU_REQUEST_DATA.Value = 208;
                         Marshal.Copy(s_buf, 0, s_buf_ptr, index);
@@ -3259,7 +3257,7 @@ namespace WelnoTix
                         {
                             return PROGRAM_RESULT.FAILURE;
                         }
-                        Marshal.Copy(s_buf_ptr, s_buf, 0, (int)GD_DFU_REQUEST_DATA.Length);
+                        Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
                         protocol_State = PROTOCOL_STATE.STATE16;
                         break;
                 }
