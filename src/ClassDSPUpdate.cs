@@ -91,7 +91,6 @@ namespace WelnoTix
         {
             Protocol protocol = new Protocol(PROGRAMTYPE.DSP, 1);
             Byte[] byteData = new Byte[1024];
-            Byte[] returnData = new Byte[1024];
 
             int size = Marshal.SizeOf(GD_DFU_REQUEST_DATA);
             IntPtr I_Message = Marshal.AllocHGlobal(size);

@@ -96,7 +96,6 @@ namespace WelnoTix
             // at a time.
             button_Read.Enabled = false;
             button_Write.Enabled = false;
-            PROGRAM_RESULT program_result = PROGRAM_RESULT.FAILURE;
             // A worker starts only after SearchPort succeeds; otherwise the port message is shown
             // and the buttons are enabled again.
             if (GeneralFunction.SearchPort())
@@ -116,7 +115,6 @@ namespace WelnoTix
         {
             button_Read.Enabled = false;
             button_Write.Enabled = false;
-            PROGRAM_RESULT program_result = PROGRAM_RESULT.FAILURE;
             if (GeneralFunction.SearchPort())
             {
                 thread1 = new System.Threading.Thread(new System.Threading.ThreadStart(WriteTimeThread));

@@ -1847,7 +1847,6 @@ namespace WelnoTix
 
                         Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
 
-                        i = 0;
                         i = 0x02;
                         for (; i < 0x09; i++)
                         {
@@ -2622,7 +2621,6 @@ namespace WelnoTix
 
                         Marshal.Copy(s_buf_ptr, s_buf, 0, GD_DFU_REQUEST_DATA.Length);
 
-                        i = 0;
                         i = 0x02;
                         for (; i < 0x09; i++)
                         {
