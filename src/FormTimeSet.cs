@@ -105,7 +105,7 @@ namespace WelnoTix
             }
             else
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
                 button_Read.Enabled = true;
                 button_Write.Enabled = true;
             }
@@ -122,7 +122,7 @@ namespace WelnoTix
             }
             else
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
                 button_Read.Enabled = true;
                 button_Write.Enabled = true;
             }

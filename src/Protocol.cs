@@ -128,7 +128,7 @@ namespace WelnoTix
         {
             STDFU_ERROR_CODE_RESULT = result;
 
-            if (STDFU_ERROR_CODE_RESULT != 0x12340000)
+            if (STDFU_ERROR_CODE_RESULT != (int)STDFU_ERROR_CODE.STDFU_NOERROR)
             {
                 return false;
             }
@@ -246,7 +246,7 @@ namespace WelnoTix
         int read_len = 0;
         int read_block_len = 512;
 
-        int STDFU_ERROR_CODE_RESULT = 0x12340000;
+        int STDFU_ERROR_CODE_RESULT = (int)STDFU_ERROR_CODE.STDFU_NOERROR;
         int Fail_Retry_Times = 0, Fail_Retry_Count = 3;////如果出错重试次数为3
         int ProgressvalTimes = 0;
 
@@ -267,7 +267,7 @@ namespace WelnoTix
         bool DSPSelectFlg = false;
 
         string passWord = "DEFAULT_PASSWORD_A";
-        int SCT_CMD_TAB_MAX = 12;
+        int SCT_CMD_TAB_MAX = AlgoriyhmNum;
 
         /// <summary>
         /// The table is reset for the program type before the transfer count is computed from it.
@@ -288,14 +288,14 @@ namespace WelnoTix
                 {
                     // Each section counts as app_Len / 512 + 1 transfers. For example, 40000 / 512
                     // = 78, plus 1 gives 79. The sum sets the per-transfer progress step.
-                    AppLen =AppLen + (sct_cmd_tab[i, 2] / 512) + 1;///这句代码计算读写次数
+                    AppLen =AppLen + (sct_cmd_tab[i, 2] / read_block_len) + 1;///这句代码计算读写次数
                 }
             }
             else
             {
                 for (int i = 0; i < SCT_CMD_TAB_MAX; i++)
                 {
-                    AppLen = AppLen + (sct_cmd_tab[i, 2] / 512) + 1;//这句代码计算读写次数
+                    AppLen = AppLen + (sct_cmd_tab[i, 2] / read_block_len) + 1;//这句代码计算读写次数
                 }
             }
             // Progress is 10 + Progressper × transfers. The 20 extra slots cover handshake
@@ -639,7 +639,7 @@ namespace WelnoTix
                         Progressval = 3;
                         break;
                     case DNLOAD_STATE.DNLOAD_STATE_DNDATALEN:
-                        tmp_len = 0x200;
+                        tmp_len = read_block_len;
                         if (tmp_len != 0)
                         {
                             s_buf[index++] = 0x01;
@@ -893,7 +893,7 @@ namespace WelnoTix
                             // returns ERRMODEL.
                             if ((Form1.NewMODELFlg == false) && (Form1.MODEL.Contains(tmpstr) == false) && Form1.MODELLIST.Contains(tmpstr))
                             {
-                                if (MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[25], LanguageInfo.MARKEDWORDS_TABLE[20], MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                                if (MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[25], LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.INFO], MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                                 {
                                     Form1.NewMODELFlg = true;
                                     Form1.NewMODEL = tmpstr;
@@ -1270,7 +1270,7 @@ namespace WelnoTix
                         Progressval = 3;
                         break;
                     case DNLOAD_STATE.DNLOAD_STATE_DNDATALEN:
-                        tmp_len = 0x200;
+                        tmp_len = read_block_len;
                         if (tmp_len != 0)
                         {
                             s_buf[index++] = 0x01;
@@ -1889,7 +1889,7 @@ namespace WelnoTix
                         if ((Form1.NewMODELFlg == false) && (Form1.MODEL.Contains(tmpstr) == false) && Form1.MODELLIST.Contains(tmpstr) && (ProgramType != PROGRAMTYPE.TIME_READ))
                         {
                             timer2.Stop();
-                            if (MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[25], LanguageInfo.MARKEDWORDS_TABLE[20], MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                            if (MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[25], LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.INFO], MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                             {
                                 Form1.NewMODELFlg = true;
                                 Form1.NewMODEL = tmpstr;
