@@ -939,22 +939,22 @@ namespace WelnoTix
         private byte[] DecConvertBCD()
         {
             byte[] data = new byte[8];
-            int fia0 = (int)(DataApplicationInfo.MIN_FREQ / 100) % 10;
-            int fib0 = (int)(DataApplicationInfo.MAX_FREQ / 100) % 10;
+            int minHundreds = (int)(DataApplicationInfo.MIN_FREQ / 100) % 10;
+            int maxHundreds = (int)(DataApplicationInfo.MAX_FREQ / 100) % 10;
             // The remainder is written as decimal text and then parsed as hex, which produces the
             // BCD byte ("70" becomes 0x70). A fractional frequency makes this text unparsable as
             // hex, and Convert.ToByte then throws.
-            string fic0 = (DataApplicationInfo.MIN_FREQ % 100).ToString();
-            string fid0 = (DataApplicationInfo.MAX_FREQ % 100).ToString();
+            string minTensText = (DataApplicationInfo.MIN_FREQ % 100).ToString();
+            string maxTensText = (DataApplicationInfo.MAX_FREQ % 100).ToString();
             int i = 0;
-            data[i++] = Convert.ToByte(fic0, 16);
-            data[i++] = Convert.ToByte(fia0);
-            data[i++] = Convert.ToByte(fid0, 16);
-            data[i++] = Convert.ToByte(fib0);
-            data[i++] = Convert.ToByte(fic0, 16);
-            data[i++] = Convert.ToByte(fia0);
-            data[i++] = Convert.ToByte(fid0, 16);
-            data[i] = Convert.ToByte(fib0);
+            data[i++] = Convert.ToByte(minTensText, 16);
+            data[i++] = Convert.ToByte(minHundreds);
+            data[i++] = Convert.ToByte(maxTensText, 16);
+            data[i++] = Convert.ToByte(maxHundreds);
+            data[i++] = Convert.ToByte(minTensText, 16);
+            data[i++] = Convert.ToByte(minHundreds);
+            data[i++] = Convert.ToByte(maxTensText, 16);
+            data[i] = Convert.ToByte(maxHundreds);
 
             return data;
         }

@@ -29,7 +29,7 @@ namespace WelnoTix
 
             int cco, 
                 scanlistOffset,
-                ccsysOffset,
+                memberCh,
                 phase;
 
             byte[] temp = new byte[4];
@@ -586,17 +586,17 @@ namespace WelnoTix
                                 data1.GeneralSetInfo.MenuItem_LEDIndicator = (byte)((rb[DATAHEADOFFSET + phase] & 0x02) >> 1);
                                 data1.GeneralSetInfo.MenuItem_Squelch = (byte)(rb[DATAHEADOFFSET + phase++] & 0x01);
                                 //-- New Backlight control options
-                                byte backlightColorTime = (byte)(rb[DATAHEADOFFSET + phase++]);
+                                byte backlightTimeCode = (byte)(rb[DATAHEADOFFSET + phase++]);
                                 // The backlight byte maps 0 to 0, 1 to 65, and n ≥ 2 to (n − 1) ×
                                 // 5; for example, 3 gives 10 and 14 gives 65. A stored 1 and a
                                 // stored 14 both become 65, so this mapping cannot be reversed
                                 // exactly.
-                                if (backlightColorTime == 0)
+                                if (backlightTimeCode == 0)
                                     data1.GeneralSetInfo.MenuItem_BacklightTime = 0;
-                                else if (backlightColorTime == 1)
+                                else if (backlightTimeCode == 1)
                                     data1.GeneralSetInfo.MenuItem_BacklightTime = 65;
                                 else
-                                    data1.GeneralSetInfo.MenuItem_BacklightTime = (byte)((backlightColorTime - 1) * 5);
+                                    data1.GeneralSetInfo.MenuItem_BacklightTime = (byte)((backlightTimeCode - 1) * 5);
                                 //--
                                 data1.GeneralSetInfo.MenuItem_powerupDisplay = (byte)((rb[DATAHEADOFFSET + phase] & 0x80) >> 7);
                                 // Only bits 7 and 6 of this byte are read. After it come eight
@@ -797,14 +797,14 @@ namespace WelnoTix
                                         // index 5.
                                         if ((arr1[SCANINFOOFFSET + DATAHEADOFFSET + 9 + 2 * jj + scanlistOffset * j] << 8 | arr1[SCANINFOOFFSET + DATAHEADOFFSET + 8 + 2 * jj + scanlistOffset * j]) > 1)
                                         {
-                                            ccsysOffset = (ushort)(arr1[SCANINFOOFFSET + DATAHEADOFFSET + 9 + 2 * jj + scanlistOffset * j] << 8 | arr1[SCANINFOOFFSET + DATAHEADOFFSET + 8 + 2 * jj + scanlistOffset * j]) - 2;
+                                            memberCh = (ushort)(arr1[SCANINFOOFFSET + DATAHEADOFFSET + 9 + 2 * jj + scanlistOffset * j] << 8 | arr1[SCANINFOOFFSET + DATAHEADOFFSET + 8 + 2 * jj + scanlistOffset * j]) - 2;
                                             // An index above CHcnt + 2 becomes 0 instead of being
                                             // dropped, so it stays in the list as channel 0.
-                                            if (ccsysOffset > GeneralSetInfoData.CHcnt + 2)
+                                            if (memberCh > GeneralSetInfoData.CHcnt + 2)
                                             {
-                                                ccsysOffset = 0;
+                                                memberCh = 0;
                                             }
-                                            data1.ScanList[data1.ScanList.Count - 1].ChInfo.Add((ushort)(ccsysOffset));
+                                            data1.ScanList[data1.ScanList.Count - 1].ChInfo.Add((ushort)(memberCh));
                                         }
                                     }
 

@@ -42,32 +42,32 @@ namespace WelnoTix
 
             List<string[]> AppDataStringBufList = new List<string[]>();
             List<byte> modelDataBufList = new List<byte>(); //产品型号
-            List<byte> rfInfoDataBufList = new List<byte>();//射频参数
+            List<byte> radioInfoDataBufList = new List<byte>();//射频参数
             List<byte> baseInfoDataBufList = new List<byte>();//基本参数
-            List<byte> penInfoDataBufList = new List<byte>();
+            List<byte> emergencyDataBufList = new List<byte>();
             List<byte> contactsDataBufList = new List<byte>();//联系人数据
             List<byte> rxGroupDataBufList = new List<byte>(); //群组人数据
             List<byte> scanListDataBufList = new List<byte>();//扫描区列表
             List<byte> dtmfDataBufList = new List<byte>(); //dtmf数据
             List<byte> chDataBufList = new List<byte>();//通道数据
             List<byte> zoneDataBufList = new List<byte>();//区域数据
-            List<byte> txMsgDataBufList = new List<byte>();
+            List<byte> menuDataBufList = new List<byte>();
             List<byte> messageDataBufList = new List<byte>(); //短信数据
-            List<byte> arkDataBufList = new List<byte>();//加密密码数据
+            List<byte> algorithmDataBufList = new List<byte>();//加密密码数据
             //子命令字数据参数数组
             string[] modelParaData = new string[3];
-            string[] rfInfoParaData = new string[3];
+            string[] radioInfoParaData = new string[3];
             string[] baseInfoParaData = new string[3];
-            string[] penInfoParaData = new string[3];
+            string[] emergencyParaData = new string[3];
             string[] contactsParaData = new string[3];
             string[] rxGroupParaData = new string[3];
             string[] scanListParaData = new string[3];
             string[] dtmfParaData = new string[3];
             string[] chParaData = new string[3];
             string[] zoneParaData = new string[3];
-            string[] txMsgParaData = new string[3];
+            string[] menuParaData = new string[3];
             string[] messageParaData = new string[3];
-            string[] arkParaData = new string[3];
+            string[] algorithmParaData = new string[3];
             /*****发送数据的字符数组******/
             modelParaData[0] = "MODEL";
             modelParaData[1] = "Model";
@@ -100,105 +100,105 @@ namespace WelnoTix
             Protocol.AppDataStringBufArray.Add(modelParaData);
 
             //射频参数
-            rfInfoParaData[0] = Protocol.sct_cmd_string_tab[0, 0];
-            rfInfoParaData[1] = Protocol.sct_cmd_string_tab[0, 1];
+            radioInfoParaData[0] = Protocol.sct_cmd_string_tab[0, 0];
+            radioInfoParaData[1] = Protocol.sct_cmd_string_tab[0, 1];
 
             sb = new StringBuilder();
-            rfInfoDataBufList.Clear();
+            radioInfoDataBufList.Clear();
             // The radio info block is 96 bytes when every string fits its field: 24 + 8 + 16 + 8 +
             // 8 + 16 + 8 ASCII bytes, then four 2-byte band limits.
             m_byteString = Encoding.ASCII.GetBytes(dataApp.RadioInfo.LastProgramDate);
-            rfInfoDataBufList.AddRange(m_byteString);
+            radioInfoDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 24)
             {
                 k = m_byteString.Length;
                 for (; k < 24; k++)
                 {
-                    rfInfoDataBufList.Add(0x00);
+                    radioInfoDataBufList.Add(0x00);
                 }
             }
 
             m_byteString = Encoding.ASCII.GetBytes(FormAbout.CPSVer);
-            rfInfoDataBufList.AddRange(m_byteString);
+            radioInfoDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 8)
             {
                 k = m_byteString.Length;
                 for (; k < 8; k++)
                 {
-                    rfInfoDataBufList.Add(0x00);
+                    radioInfoDataBufList.Add(0x00);
                 }
             }
 
             m_byteString = Encoding.ASCII.GetBytes(dataApp.RadioInfo.SerialNumber);
-            rfInfoDataBufList.AddRange(m_byteString);
+            radioInfoDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 16)
             {
                 k = m_byteString.Length;
                 for (; k < 16; k++)
                 {
-                    rfInfoDataBufList.Add(0x00);
+                    radioInfoDataBufList.Add(0x00);
                 }
             }
             m_byteString = Encoding.ASCII.GetBytes(dataApp.RadioInfo.HardwareVer);
-            rfInfoDataBufList.AddRange(m_byteString);
+            radioInfoDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 8)
             {
                 k = m_byteString.Length;
                 for (; k < 8; k++)
                 {
-                    rfInfoDataBufList.Add(0x00);
+                    radioInfoDataBufList.Add(0x00);
                 }
             }
             m_byteString = Encoding.ASCII.GetBytes(dataApp.RadioInfo.HostVer);
-            rfInfoDataBufList.AddRange(m_byteString);
+            radioInfoDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 8)
             {
                 k = m_byteString.Length;
                 for (; k < 8; k++)
                 {
-                    rfInfoDataBufList.Add(0x00);
+                    radioInfoDataBufList.Add(0x00);
                 }
             }
             m_byteString = Encoding.ASCII.GetBytes(dataApp.RadioInfo.BasebandVer);
-            rfInfoDataBufList.AddRange(m_byteString);
+            radioInfoDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 16)
             {
                 k = m_byteString.Length;
                 for (; k < 16; k++)
                 {
-                    rfInfoDataBufList.Add(0x00);
+                    radioInfoDataBufList.Add(0x00);
                 }
             }
             m_byteString = Encoding.ASCII.GetBytes(dataApp.RadioInfo.MachInfo);
-            rfInfoDataBufList.AddRange(m_byteString);
+            radioInfoDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 8)
             {
                 k = m_byteString.Length;
                 for (; k < 8; k++)
                 {
-                    rfInfoDataBufList.Add(0x00);
+                    radioInfoDataBufList.Add(0x00);
                 }
             }
 
             // The four band limits (136, 174, 400, 470) pass through DecToHex, and each result is
             // stored low byte first.
             i = DecToHex(136);
-            rfInfoDataBufList.Add((byte)i); rfInfoDataBufList.Add((byte)(i >> 8));
+            radioInfoDataBufList.Add((byte)i); radioInfoDataBufList.Add((byte)(i >> 8));
             i = DecToHex(174);
-            rfInfoDataBufList.Add((byte)i); rfInfoDataBufList.Add((byte)(i >> 8));
+            radioInfoDataBufList.Add((byte)i); radioInfoDataBufList.Add((byte)(i >> 8));
             i = DecToHex(400);
-            rfInfoDataBufList.Add((byte)i); rfInfoDataBufList.Add((byte)(i >> 8));
+            radioInfoDataBufList.Add((byte)i); radioInfoDataBufList.Add((byte)(i >> 8));
             i = DecToHex(470);
-            rfInfoDataBufList.Add((byte)i); rfInfoDataBufList.Add((byte)(i >> 8));
+            radioInfoDataBufList.Add((byte)i); radioInfoDataBufList.Add((byte)(i >> 8));
 
-            for (k = 0; k < rfInfoDataBufList.Count; k++)
+            for (k = 0; k < radioInfoDataBufList.Count; k++)
             {
-                sb.Append(rfInfoDataBufList[k].ToString("X2") + " ");
+                sb.Append(radioInfoDataBufList[k].ToString("X2") + " ");
             }
             str = sb.ToString();
-            rfInfoParaData[2] = str.Remove(str.Length - 1);
-            Protocol.AppDataByteBufArray.Add(rfInfoDataBufList.ToArray());
-            Protocol.AppDataStringBufArray.Add(rfInfoParaData);
+            radioInfoParaData[2] = str.Remove(str.Length - 1);
+            Protocol.AppDataByteBufArray.Add(radioInfoDataBufList.ToArray());
+            Protocol.AppDataStringBufArray.Add(radioInfoParaData);
 
             //基本参数
             baseInfoParaData[0] = Protocol.sct_cmd_string_tab[1, 0];
@@ -376,20 +376,20 @@ namespace WelnoTix
             Protocol.AppDataByteBufArray.Add(baseInfoDataBufList.ToArray());
             Protocol.AppDataStringBufArray.Add(baseInfoParaData);
             //数字紧急系统设置
-            penInfoParaData[0] = Protocol.sct_cmd_string_tab[2, 0];
-            penInfoParaData[1] = Protocol.sct_cmd_string_tab[2, 1];
+            emergencyParaData[0] = Protocol.sct_cmd_string_tab[2, 0];
+            emergencyParaData[1] = Protocol.sct_cmd_string_tab[2, 1];
 
             sb = new StringBuilder();
-            penInfoDataBufList.Clear();
-            penInfoDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.RemoteMonitorDuration / 10));
-            penInfoDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.TxSyncWakeupTOT / 25));
+            emergencyDataBufList.Clear();
+            emergencyDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.RemoteMonitorDuration / 10));
+            emergencyDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.TxSyncWakeupTOT / 25));
             mask = 0;
             mask |= (byte)((dataApp.DigitalEmergencySysBaseInfo.TxWakeupMsgLimit + 1) << 5);
             mask |= (byte)(dataApp.DigitalEmergencySysBaseInfo.RadioDisableDecode << 4);
             mask |= (byte)(dataApp.DigitalEmergencySysBaseInfo.RemoteMonitorDecode << 3);
             mask |= (byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencyRemoteMonitorDecede << 2);
-            penInfoDataBufList.Add(mask);
-            penInfoDataBufList.Add(0x00);
+            emergencyDataBufList.Add(mask);
+            emergencyDataBufList.Add(0x00);
             // Always 32 emergency slots of 16 bytes each: an 8-byte ASCII name, 6 single bytes,
             // then a 2-byte revert channel. Slots past the list's count are all zero.
             for (i = 0; i < 32; i++)
@@ -397,39 +397,39 @@ namespace WelnoTix
                 if (i < dataApp.DigitalEmergencySysBaseInfo.EmergencySysList.Count) //有效数据
                 {
                     m_byteString = Encoding.ASCII.GetBytes(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].SystemName);
-                    penInfoDataBufList.AddRange(m_byteString);
+                    emergencyDataBufList.AddRange(m_byteString);
                     // The padding loop does nothing once the name reaches 8 bytes. A longer name
                     // shifts every later slot.
                     j = m_byteString.Length;
                     for (; j < 8; j++)
                     {
-                        penInfoDataBufList.Add(0x00);
+                        emergencyDataBufList.Add(0x00);
                     }
-                    penInfoDataBufList.Add(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].AlarmType);
-                    penInfoDataBufList.Add(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].AlarmMode);
-                    penInfoDataBufList.Add(0x00);
-                    penInfoDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].ImpoliteRetries));
-                    penInfoDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].PoliteRetries));
-                    penInfoDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].HotMicDuration));
-                    penInfoDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].RevertCh));
-                    penInfoDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].RevertCh >> 8));
+                    emergencyDataBufList.Add(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].AlarmType);
+                    emergencyDataBufList.Add(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].AlarmMode);
+                    emergencyDataBufList.Add(0x00);
+                    emergencyDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].ImpoliteRetries));
+                    emergencyDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].PoliteRetries));
+                    emergencyDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].HotMicDuration));
+                    emergencyDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].RevertCh));
+                    emergencyDataBufList.Add((byte)(dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].RevertCh >> 8));
                 }
                 else
                 {
                     for (j = 0; j < 16; j++)
                     {
-                        penInfoDataBufList.Add(0x00);
+                        emergencyDataBufList.Add(0x00);
                     }
                 }
             }
-            for (k = 0; k < penInfoDataBufList.Count; k++)
+            for (k = 0; k < emergencyDataBufList.Count; k++)
             {
-                sb.Append(penInfoDataBufList[k].ToString("X2") + " ");
+                sb.Append(emergencyDataBufList[k].ToString("X2") + " ");
             }
             str = sb.ToString();
-            penInfoParaData[2] = str.Remove(str.Length - 1);
-            Protocol.AppDataByteBufArray.Add(penInfoDataBufList.ToArray());
-            Protocol.AppDataStringBufArray.Add(penInfoParaData);
+            emergencyParaData[2] = str.Remove(str.Length - 1);
+            Protocol.AppDataByteBufArray.Add(emergencyDataBufList.ToArray());
+            Protocol.AppDataStringBufArray.Add(emergencyParaData);
 
             contactsParaData[0] = Protocol.sct_cmd_string_tab[3, 0];
             contactsParaData[1] = Protocol.sct_cmd_string_tab[3, 1];
@@ -874,55 +874,55 @@ namespace WelnoTix
             Protocol.AppDataByteBufArray.Add(zoneDataBufList.ToArray());
             Protocol.AppDataStringBufArray.Add(zoneParaData);
 
-            txMsgParaData[0] = Protocol.sct_cmd_string_tab[9, 0];
-            txMsgParaData[1] = Protocol.sct_cmd_string_tab[9, 1];
+            menuParaData[0] = Protocol.sct_cmd_string_tab[9, 0];
+            menuParaData[1] = Protocol.sct_cmd_string_tab[9, 1];
 
             sb = new StringBuilder();
-            txMsgDataBufList.Clear();
+            menuDataBufList.Clear();
             // The menus block starts with 128 bytes: an 8-byte ASCII password, a 2-byte restart
             // value, a 1-byte gain, a 1-byte model, FF FF, and 114 zero bytes.
             m_byteString = Encoding.ASCII.GetBytes(dataApp.GeneralSetInfo.RecordExportPWD);
-            txMsgDataBufList.AddRange(m_byteString);
+            menuDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 8)
             {
                 k = m_byteString.Length;
                 for (; k < 8; k++)
                 {
-                    txMsgDataBufList.Add(0x00);
+                    menuDataBufList.Add(0x00);
                 }
             }
 
-            txMsgDataBufList.Add((byte)dataApp.GeneralSetInfo.ErrorRestart);
-            txMsgDataBufList.Add((byte)(dataApp.GeneralSetInfo.ErrorRestart >> 8));
+            menuDataBufList.Add((byte)dataApp.GeneralSetInfo.ErrorRestart);
+            menuDataBufList.Add((byte)(dataApp.GeneralSetInfo.ErrorRestart >> 8));
             // MicGain is stored plus one, so 0 is written as 1.
-            txMsgDataBufList.Add((byte)(dataApp.GeneralSetInfo.MicGain + 1));
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.ContextualModel);
-            txMsgDataBufList.Add(0xff);
-            txMsgDataBufList.Add(0xff);
+            menuDataBufList.Add((byte)(dataApp.GeneralSetInfo.MicGain + 1));
+            menuDataBufList.Add(dataApp.GeneralSetInfo.ContextualModel);
+            menuDataBufList.Add(0xff);
+            menuDataBufList.Add(0xff);
             for (i = 0; i < 114; i++)
             {
-                txMsgDataBufList.Add(0);
+                menuDataBufList.Add(0);
             }
             // The power-on message is UTF-16 in 32 bytes, which is 16 characters, followed by an
             // 8-byte ASCII password.
             m_byteString = Encoding.Unicode.GetBytes(dataApp.GeneralSetInfo.MenuItem_PowerOnMessage);
-            txMsgDataBufList.AddRange(m_byteString);
+            menuDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 32)
             {
                 k = m_byteString.Length;
                 for (; k < 32; k++)
                 {
-                    txMsgDataBufList.Add(0x00);
+                    menuDataBufList.Add(0x00);
                 }
             }
             m_byteString = Encoding.ASCII.GetBytes(dataApp.GeneralSetInfo.MenuItem_PowerOnPWD);
-            txMsgDataBufList.AddRange(m_byteString);
+            menuDataBufList.AddRange(m_byteString);
             if (m_byteString.Length < 8)
             {
                 k = m_byteString.Length;
                 for (; k < 8; k++)
                 {
-                    txMsgDataBufList.Add(0x00);
+                    menuDataBufList.Add(0x00);
                 }
             }
 
@@ -930,18 +930,18 @@ namespace WelnoTix
             // the length of this array.
             for (i = 0; i < dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts.Length; i++)
             {
-                txMsgDataBufList.Add((byte)dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i]);
-                txMsgDataBufList.Add((byte)(dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] >> 8));
+                menuDataBufList.Add((byte)dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i]);
+                menuDataBufList.Add((byte)(dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] >> 8));
             }
-            txMsgDataBufList.Add((byte)0);
-            txMsgDataBufList.Add((byte)0);
-            txMsgDataBufList.Add((byte)0);
-            txMsgDataBufList.Add((byte)0);
+            menuDataBufList.Add((byte)0);
+            menuDataBufList.Add((byte)0);
+            menuDataBufList.Add((byte)0);
+            menuDataBufList.Add((byte)0);
 
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_PowerUpPWDEn);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_LanguageSelect);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_KeypadDisable);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_MenuHangTime);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_PowerUpPWDEn);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_LanguageSelect);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_KeypadDisable);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_MenuHangTime);
             mask = 0;
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_CallAlert << 7);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Edit << 6);
@@ -951,20 +951,20 @@ namespace WelnoTix
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_ProgramKey << 2);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_RadioEn << 1);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_RadioDisable);
-            txMsgDataBufList.Add(mask);
+            menuDataBufList.Add(mask);
             mask = 0;
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Missed << 7);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Answered << 6);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_OutgoingRadio << 5);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Scan << 4);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_EditList << 3);
-            txMsgDataBufList.Add(mask);
+            menuDataBufList.Add(mask);
 
             mask = 0;
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_PWDandLock << 7);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Vox << 6);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_TextMessage << 5);
-            txMsgDataBufList.Add(mask);
+            menuDataBufList.Add(mask);
 
             mask = 0;
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Talkaround << 7);
@@ -975,60 +975,60 @@ namespace WelnoTix
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_KeyboardLock << 2);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_LEDIndicator << 1);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Squelch);
-            txMsgDataBufList.Add(mask);
+            menuDataBufList.Add(mask);
 
             // Backlight time maps as follows: 0 → 0, 65 → 1, and otherwise value / 5 + 1. For
             // example, 5 → 2 and 60 → 13.
             if (dataApp.GeneralSetInfo.MenuItem_BacklightTime == 0)
             {
-                txMsgDataBufList.Add(0x00);
+                menuDataBufList.Add(0x00);
             }
             else if (dataApp.GeneralSetInfo.MenuItem_BacklightTime == 65)
             {
-                txMsgDataBufList.Add(1);
+                menuDataBufList.Add(1);
             }
             else
             {
-                txMsgDataBufList.Add((byte)(dataApp.GeneralSetInfo.MenuItem_BacklightTime / 5 + 1));
+                menuDataBufList.Add((byte)(dataApp.GeneralSetInfo.MenuItem_BacklightTime / 5 + 1));
             }
 
             mask = 0;
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_powerupDisplay << 7);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_keyVoice << 6);
 
-            txMsgDataBufList.Add(mask);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF1Short);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF1Long);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF2Short);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF2Long);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF3Short);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF3Long);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF4Short);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF4Long);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF5Short);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF5Long);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF6Short);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF6Long);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF7Short);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF7Long);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF8Short);
-            txMsgDataBufList.Add(dataApp.GeneralSetInfo.PF8Long);
+            menuDataBufList.Add(mask);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF1Short);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF1Long);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF2Short);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF2Long);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF3Short);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF3Long);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF4Short);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF4Long);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF5Short);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF5Long);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF6Short);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF6Long);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF7Short);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF7Long);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF8Short);
+            menuDataBufList.Add(dataApp.GeneralSetInfo.PF8Long);
 
             // 54 zero bytes close the menus block after the 16 programmable key bytes.
             for (i = 0; i < 54; i++)
             {
-                txMsgDataBufList.Add(0);
+                menuDataBufList.Add(0);
             }
 
 
-            for (k = 0; k < txMsgDataBufList.Count; k++)
+            for (k = 0; k < menuDataBufList.Count; k++)
             {
-                sb.Append(txMsgDataBufList[k].ToString("X2") + " ");
+                sb.Append(menuDataBufList[k].ToString("X2") + " ");
             }
             str = sb.ToString();
-            txMsgParaData[2] = str.Remove(str.Length - 1);
-            Protocol.AppDataByteBufArray.Add(txMsgDataBufList.ToArray());
-            Protocol.AppDataStringBufArray.Add(txMsgParaData);
+            menuParaData[2] = str.Remove(str.Length - 1);
+            Protocol.AppDataByteBufArray.Add(menuDataBufList.ToArray());
+            Protocol.AppDataStringBufArray.Add(menuParaData);
 
             //短信数据，固定50条
             messageParaData[0] = Protocol.sct_cmd_string_tab[10, 0];
@@ -1092,67 +1092,67 @@ namespace WelnoTix
             Protocol.AppDataByteBufArray.Add(messageDataBufList.ToArray());
             Protocol.AppDataStringBufArray.Add(messageParaData);
 
-            arkParaData[0] = Protocol.sct_cmd_string_tab[11, 0];
-            arkParaData[1] = Protocol.sct_cmd_string_tab[11, 1];
+            algorithmParaData[0] = Protocol.sct_cmd_string_tab[11, 0];
+            algorithmParaData[1] = Protocol.sct_cmd_string_tab[11, 1];
 
             sb = new StringBuilder();
-            arkDataBufList.Clear();
+            algorithmDataBufList.Clear();
 
-            string id_A = "";
-            string id_B = "";
-            string id_C = "";
-            string id_D = "";
+            string arcId = "";
+            string desId = "";
+            string aes128Id = "";
+            string aes256Id = "";
 
             // Each key table has exactly 16 entries, so each list must hold at least 16. An ARC
             // entry is 8 bytes: the length byte, 5 key bytes and 2 zeros.
             for (i = 0; i < 16; i++)
             {
-                id_A = dataApp.ARCAlgorithmList[i].Id;
-                arkDataBufList.Add(dataApp.ARCAlgorithmList[i].Length);
+                arcId = dataApp.ARCAlgorithmList[i].Id;
+                algorithmDataBufList.Add(dataApp.ARCAlgorithmList[i].Length);
                 // A leading "0" makes the hex text an even number of digits, so it splits into
                 // whole bytes.
-                if ((id_A.Length % 2) != 0)
+                if ((arcId.Length % 2) != 0)
                 {
-                    id_A = id_A.Insert(0, "0");
+                    arcId = arcId.Insert(0, "0");
                 }
                 // The key is right-aligned in the field. Positions before the start of the text
                 // become 00, and only the last 10 hex digits are read. For example, "ABC" becomes
                 // "0ABC", which gives 00 00 00 0A BC.
                 for (k = 10; k > 0; k = k - 2)
                 {
-                    if (k <= id_A.Length)
+                    if (k <= arcId.Length)
                     {
                         // Convert.ToByte with base 16 throws FormatException if the two characters
                         // are not hex digits.
-                        arkDataBufList.Add(System.Convert.ToByte(id_A.Substring(id_A.Length - k, 2), 16));
+                        algorithmDataBufList.Add(System.Convert.ToByte(arcId.Substring(arcId.Length - k, 2), 16));
                     }
                     else
                     {
-                        arkDataBufList.Add(0x00);
+                        algorithmDataBufList.Add(0x00);
                     }
                 }
-                arkDataBufList.Add(0);
-                arkDataBufList.Add(0);
+                algorithmDataBufList.Add(0);
+                algorithmDataBufList.Add(0);
             }
             // A DES entry is 8 bytes: the length byte and 7 key bytes from the last 14 hex digits,
             // right-aligned as above.
             for (i = 0; i < 16; i++)
             {
-                id_B = dataApp.DESAlgorithmList[i].Id;
-                arkDataBufList.Add(dataApp.DESAlgorithmList[i].Length);
-                if ((id_B.Length % 2) != 0)
+                desId = dataApp.DESAlgorithmList[i].Id;
+                algorithmDataBufList.Add(dataApp.DESAlgorithmList[i].Length);
+                if ((desId.Length % 2) != 0)
                 {
-                    id_B = id_B.Insert(0, "0");
+                    desId = desId.Insert(0, "0");
                 }
                 for (k = 14; k > 0; k = k - 2)
                 {
-                    if (k <= id_B.Length)
+                    if (k <= desId.Length)
                     {
-                        arkDataBufList.Add(System.Convert.ToByte(id_B.Substring(id_B.Length - k, 2), 16));
+                        algorithmDataBufList.Add(System.Convert.ToByte(desId.Substring(desId.Length - k, 2), 16));
                     }
                     else
                     {
-                        arkDataBufList.Add(0x00);
+                        algorithmDataBufList.Add(0x00);
                     }
                 }
             }
@@ -1160,22 +1160,22 @@ namespace WelnoTix
             // 32 hex digits.
             for (i = 0; i < 16; i++)
             {
-                id_C = dataApp.AES128AlgorithmList[i].Id;
-                arkDataBufList.Add(dataApp.AES128AlgorithmList[i].Length);
-                arkDataBufList.Add(0);
-                if ((id_C.Length % 2) != 0)
+                aes128Id = dataApp.AES128AlgorithmList[i].Id;
+                algorithmDataBufList.Add(dataApp.AES128AlgorithmList[i].Length);
+                algorithmDataBufList.Add(0);
+                if ((aes128Id.Length % 2) != 0)
                 {
-                    id_C = id_C.Insert(0, "0");
+                    aes128Id = aes128Id.Insert(0, "0");
                 }
                 for (k = 32; k > 0; k = k - 2)
                 {
-                    if (k <= id_C.Length)
+                    if (k <= aes128Id.Length)
                     {
-                        arkDataBufList.Add(System.Convert.ToByte(id_C.Substring(id_C.Length - k, 2), 16));
+                        algorithmDataBufList.Add(System.Convert.ToByte(aes128Id.Substring(aes128Id.Length - k, 2), 16));
                     }
                     else
                     {
-                        arkDataBufList.Add(0x00);
+                        algorithmDataBufList.Add(0x00);
                     }
                 }
             }
@@ -1183,33 +1183,33 @@ namespace WelnoTix
             // 64 hex digits.
             for (i = 0; i < 16; i++)
             {
-                id_D = dataApp.AES256AlgorithmList[i].Id;
-                arkDataBufList.Add(dataApp.AES256AlgorithmList[i].Length);
-                arkDataBufList.Add(0);
-                if ((id_D.Length % 2) != 0)
+                aes256Id = dataApp.AES256AlgorithmList[i].Id;
+                algorithmDataBufList.Add(dataApp.AES256AlgorithmList[i].Length);
+                algorithmDataBufList.Add(0);
+                if ((aes256Id.Length % 2) != 0)
                 {
-                    id_D = id_D.Insert(0, "0");
+                    aes256Id = aes256Id.Insert(0, "0");
                 }
                 for (k = 64; k > 0; k = k - 2)
                 {
-                    if (k <= id_D.Length)
+                    if (k <= aes256Id.Length)
                     {
-                        arkDataBufList.Add(System.Convert.ToByte(id_D.Substring(id_D.Length - k, 2), 16));
+                        algorithmDataBufList.Add(System.Convert.ToByte(aes256Id.Substring(aes256Id.Length - k, 2), 16));
                     }
                     else
                     {
-                        arkDataBufList.Add(0x00);
+                        algorithmDataBufList.Add(0x00);
                     }
                 }
             }
-            for (k = 0; k < arkDataBufList.Count; k++)
+            for (k = 0; k < algorithmDataBufList.Count; k++)
             {
-                sb.Append(arkDataBufList[k].ToString("X2") + " ");
+                sb.Append(algorithmDataBufList[k].ToString("X2") + " ");
             }
             str = sb.ToString();
-            arkParaData[2] = str.Remove(str.Length - 1);
-            Protocol.AppDataByteBufArray.Add(arkDataBufList.ToArray());
-            Protocol.AppDataStringBufArray.Add(arkParaData);
+            algorithmParaData[2] = str.Remove(str.Length - 1);
+            Protocol.AppDataByteBufArray.Add(algorithmDataBufList.ToArray());
+            Protocol.AppDataStringBufArray.Add(algorithmParaData);
 
         }
 

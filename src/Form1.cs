@@ -513,26 +513,26 @@ namespace WelnoTix
             // 组数据
             if (('D' == strDat[0]) && ((strDat.Length == 5)))
             {
-                int iZone1 = (int)int.Parse(strDat[1].ToString());
-                int iZone2 = (int)int.Parse(strDat[2].ToString());
-                int iZone3 = (int)int.Parse(strDat[3].ToString());
+                int dcsDigit1 = (int)int.Parse(strDat[1].ToString());
+                int dcsDigit2 = (int)int.Parse(strDat[2].ToString());
+                int dcsDigit3 = (int)int.Parse(strDat[3].ToString());
 
-                // Packs the three zone digits into one value at nibble offsets 8, 4 and 0. For
-                // example, "D123N" gives 0x123. Only the top nibble (iZone1) lands in strByte[0]
+                // Packs the three DCS digits into one value at nibble offsets 8, 4 and 0. For
+                // example, "D123N" gives 0x123. Only the top nibble (dcsDigit1) lands in strByte[0]
                 // after the shift. Because each digit is parsed as decimal, a digit above 7 in
-                // iZone1 would spill into bit[7] and bit[6] below.
-                int nZone = (iZone1 << 8) | (iZone2 << 4) | iZone3;
+                // dcsDigit1 would spill into bit[7] and bit[6] below.
+                int dcsCode = (dcsDigit1 << 8) | (dcsDigit2 << 4) | dcsDigit3;
                 if ('N'== strDat[4])
                 {
                     // In the 'N' form only bit[7] is set, so bit[6] stays clear. For example,
                     // "D123N" gives { 0x81, 0x23 }, and "D123I" gives { 0xC1, 0x23 }.
-                    strByte[0] = (byte)(((byte)((nZone >> 8) | 0)) | 0x80);      // bit[7]=1
-                    strByte[1] = (byte)(nZone);
+                    strByte[0] = (byte)(((byte)((dcsCode >> 8) | 0)) | 0x80);      // bit[7]=1
+                    strByte[1] = (byte)(dcsCode);
                 }
                 else
                 {
-                    strByte[0] = (byte)(((byte)((nZone >> 8) | 0x80)) | (0x40)); // bit[7]=1, bit[6]=1
-                    strByte[1] = (byte)(nZone);
+                    strByte[0] = (byte)(((byte)((dcsCode >> 8) | 0x80)) | (0x40)); // bit[7]=1, bit[6]=1
+                    strByte[1] = (byte)(dcsCode);
                 }
             }
             else
