@@ -28,10 +28,8 @@ namespace WelnoTix
         /// </summary>
         private decimal ByteToFreq(byte[] freq)
         {
-            decimal freqnum;
             int freq1 = (freq[3] << 24 | freq[2] << 16 | freq[1] << 8 | freq[0]);
-            freqnum = freq1;
-            return freqnum / 1000000;
+            return freq1 / 1000000m;
         }
         /// <summary>
         /// Clears scan-list channel references that do not point at a usable channel before a
@@ -46,14 +44,14 @@ namespace WelnoTix
                 // is reset to 0.
                 if (data.ScanList[i].PriorityCh1 > 2)
                 {
-                    if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_ANALOG)) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_DIGITAL))))
+                    if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != CHANNELTYPE.CH_ANALOG) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != CHANNELTYPE.CH_DIGITAL)))
                     {
                         data.ScanList[i].PriorityCh1 = 0;
                     }
                 }
                 if (data.ScanList[i].PriorityCh2 > 2)
                 {
-                    if ((data.ScanList[i].PriorityCh2 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_ANALOG)) && (data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_DIGITAL))))
+                    if ((data.ScanList[i].PriorityCh2 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != CHANNELTYPE.CH_ANALOG) && (data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != CHANNELTYPE.CH_DIGITAL)))
                     {
                         data.ScanList[i].PriorityCh2 = 0;
                     }
@@ -62,7 +60,7 @@ namespace WelnoTix
                 // Otherwise it is reset to 0.
                 if (data.ScanList[i].TxDesignatedChannel > 2)
                 {
-                    if ((data.ScanList[i].TxDesignatedChannel - 2 >= data.ChList.Length) || (!(data.ChList[data.ScanList[i].TxDesignatedChannel - 2].ChType < (int)(CHANNELTYPE.CH_NONE))))
+                    if ((data.ScanList[i].TxDesignatedChannel - 2 >= data.ChList.Length) || (!(data.ChList[data.ScanList[i].TxDesignatedChannel - 2].ChType < CHANNELTYPE.CH_NONE)))
                     {
                         data.ScanList[i].TxDesignatedChannel = 0;
                     }
@@ -290,7 +288,7 @@ namespace WelnoTix
             int i;
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == (int)CHANNELTYPE.CH_NONE)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == CHANNELTYPE.CH_NONE)
                 {
                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] = 0xFFFF;
                 }
@@ -300,7 +298,7 @@ namespace WelnoTix
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
                 dataGridView_Zone_ChMember.Rows[i].Cells[0].Value = i + 1;
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != (int)CHANNELTYPE.CH_NONE)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != CHANNELTYPE.CH_NONE)
                 {
                     // A stored index outside ChList throws here, and the slot is then cleared
                     // rather than shown. The condition above it indexes ChList too, outside the
@@ -331,7 +329,7 @@ namespace WelnoTix
             int j;
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == (int)CHANNELTYPE.CH_NONE)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == CHANNELTYPE.CH_NONE)
                 {
                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] = 0xFFFF;
                     for (j = i; j < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; j++)
@@ -354,7 +352,7 @@ namespace WelnoTix
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
                 dataGridView_Zone_ChMember.Rows[i].Cells[0].Value = i + 1;
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != (int)CHANNELTYPE.CH_NONE)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != CHANNELTYPE.CH_NONE)
                 {
                     try
                     {
@@ -400,7 +398,7 @@ namespace WelnoTix
                                 // MAX_CHANNEL_LIST_CNT, is not already in this zone, and is not a
                                 // scan channel. Entering 0 gives index -1, and the ChList lookup
                                 // throws, which the catch below handles.
-                                if (Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) <= MAX_CHANNEL_LIST_CNT && (!dataApp.ZoneList[Current_ZoneIdx].ChInfo.Contains((Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1))) && dataApp.ChList[(Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1)].ChType != (int)CHANNELTYPE.CH_NONE)
+                                if (Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) <= MAX_CHANNEL_LIST_CNT && (!dataApp.ZoneList[Current_ZoneIdx].ChInfo.Contains((Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1))) && dataApp.ChList[(Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1)].ChType != CHANNELTYPE.CH_NONE)
                                 {
                                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[e.RowIndex] = Convert.ToInt32(this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) - 1;
                                     this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[2].Value = dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[e.RowIndex]].ChAlias;

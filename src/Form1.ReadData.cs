@@ -450,7 +450,7 @@ namespace WelnoTix
                                     data1.FunctionKeyInfo.OneKeyFunckeyList[j].CallMode = (byte)((rb[OKCOFFSET + DATAHEADOFFSET + 4 * j] & 0xf0) >> 4);
                                     data1.FunctionKeyInfo.OneKeyFunckeyList[j].CallType = (byte)(rb[OKCOFFSET + DATAHEADOFFSET + 4 * j] & 0x0f);
                                     data1.FunctionKeyInfo.OneKeyFunckeyList[j].ContactIdx = (ushort)((rb[OKCOFFSET + DATAHEADOFFSET + 2 + 4 * j] << 8) | rb[OKCOFFSET + DATAHEADOFFSET + 1 + 4 * j]);
-                                    data1.FunctionKeyInfo.OneKeyFunckeyList[j].MsgIdx = (byte)(rb[OKCOFFSET + DATAHEADOFFSET + 3 + 4 * j]);
+                                    data1.FunctionKeyInfo.OneKeyFunckeyList[j].MsgIdx = rb[OKCOFFSET + DATAHEADOFFSET + 3 + 4 * j];
                                 }
                                 #endregion
 
@@ -586,7 +586,7 @@ namespace WelnoTix
                                 data1.GeneralSetInfo.MenuItem_LEDIndicator = (byte)((rb[DATAHEADOFFSET + phase] & 0x02) >> 1);
                                 data1.GeneralSetInfo.MenuItem_Squelch = (byte)(rb[DATAHEADOFFSET + phase++] & 0x01);
                                 //-- New Backlight control options
-                                byte backlightTimeCode = (byte)(rb[DATAHEADOFFSET + phase++]);
+                                byte backlightTimeCode = rb[DATAHEADOFFSET + phase++];
                                 // The backlight byte maps 0 to 0, 1 to 65, and n ≥ 2 to (n − 1) ×
                                 // 5; for example, 3 gives 10 and 14 gives 65. A stored 1 and a
                                 // stored 14 both become 65, so this mapping cannot be reversed
@@ -653,9 +653,9 @@ namespace WelnoTix
                                     data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].AlarmType = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 12 + 16 * j];
                                     data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].AlarmMode = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 13 + 16 * j];
                                     // Offset 14 of each record is not read.
-                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].ImpoliteRetries = (byte)(rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 15 + 16 * j]);
-                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].PoliteRetries = (byte)(rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 16 + 16 * j]);
-                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].HotMicDuration = (byte)(rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 17 + 16 * j]);
+                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].ImpoliteRetries = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 15 + 16 * j];
+                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].PoliteRetries = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 16 + 16 * j];
+                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].HotMicDuration = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 17 + 16 * j];
                                     // The revert channel is little-endian. A value above CHcnt + 2
                                     // is reset to 0, so a larger value cannot point past the
                                     // channels that are in use.
@@ -897,7 +897,7 @@ namespace WelnoTix
                                     }
                                     data1.DTMFSystemList[j].KeyDownEncode = str;
                                     // The stored byte is in tenths; for example, 25 gives 2.5.
-                                    data1.DTMFSystemList[j].NextSequenceDecode = (decimal)((decimal)rb[DTMFSYSOFFSET + DATAHEADOFFSET + 63 + 72 * j] / 10);
+                                    data1.DTMFSystemList[j].NextSequenceDecode = (decimal)rb[DTMFSYSOFFSET + DATAHEADOFFSET + 63 + 72 * j] / 10;
                                     data1.DTMFSystemList[j].DTMFSideTone = (byte)((rb[DTMFSYSOFFSET + DATAHEADOFFSET + 64 + 72 * j] & 0x80) >> 7);
                                     data1.DTMFSystemList[j].PTTIDType = (byte)((rb[DTMFSYSOFFSET + DATAHEADOFFSET + 64 + 72 * j] & 0x60) >> 5);
                                     data1.DTMFSystemList[j].GroupCode = (byte)((rb[DTMFSYSOFFSET + DATAHEADOFFSET + 64 + 72 * j] & 0x1c) >> 2);

@@ -259,7 +259,7 @@ namespace WelnoTix
             mask |= (byte)(dataApp.GeneralSetInfo.Receive << 3);
             mask |= (byte)(dataApp.GeneralSetInfo.ReceiveMessage << 2);
             mask |= (byte)(dataApp.GeneralSetInfo.GPSSwitch << 1);
-            mask |= (byte)(dataApp.GeneralSetInfo.GPSTransfer);
+            mask |= dataApp.GeneralSetInfo.GPSTransfer;
             baseInfoDataBufList.Add(mask);
             baseInfoDataBufList.Add((byte)(dataApp.GeneralSetInfo.CallAlertToneDuration / 5));
 
@@ -287,7 +287,7 @@ namespace WelnoTix
             mask |= (byte)(dataApp.GeneralSetInfo.CallTone << 4);
             mask |= (byte)(dataApp.GeneralSetInfo.CallEndTone << 2);
             mask |= (byte)(dataApp.GeneralSetInfo.StartupTone << 1);
-            mask |= (byte)(dataApp.GeneralSetInfo.ForbiddenTone);
+            mask |= dataApp.GeneralSetInfo.ForbiddenTone;
             baseInfoDataBufList.Add(mask);
             baseInfoDataBufList.Add((byte)(dataApp.GeneralSetInfo.LoneWorkerResponseTime));
             baseInfoDataBufList.Add((byte)(dataApp.GeneralSetInfo.LoneWorkerReminderTime));
@@ -296,7 +296,7 @@ namespace WelnoTix
             baseInfoDataBufList.Add((byte)(dataApp.GeneralSetInfo.TakaroundMixCallHangTime / 500));
 
             mask = 0;
-            mask |= (byte)(dataApp.GeneralSetInfo.RecordEn);
+            mask |= dataApp.GeneralSetInfo.RecordEn;
             baseInfoDataBufList.Add(mask);
 
 
@@ -310,7 +310,7 @@ namespace WelnoTix
             mask |= (byte)((dataApp.GeneralSetInfo.VoxSensitivity + 1) << 3);
             mask |= (byte)(0 << 2);
             mask |= (byte)(dataApp.GeneralSetInfo.WorkInMainCH << 1);
-            mask |= (byte)(dataApp.GeneralSetInfo.Companding);
+            mask |= dataApp.GeneralSetInfo.Companding;
             baseInfoDataBufList.Add(mask);
             // Key press durations are stored in 250 steps, e.g. 1000 becomes 4.
             baseInfoDataBufList.Add((byte)(dataApp.FunctionKeyInfo.LongPressDuration / 250));
@@ -349,7 +349,7 @@ namespace WelnoTix
             {
                 mask = 0;
                 mask |= (byte)(dataApp.FunctionKeyInfo.OneKeyFunckeyList[i].CallMode << 4);
-                mask |= (byte)(dataApp.FunctionKeyInfo.OneKeyFunckeyList[i].CallType);
+                mask |= dataApp.FunctionKeyInfo.OneKeyFunckeyList[i].CallType;
                 baseInfoDataBufList.Add(mask);
                 baseInfoDataBufList.Add((byte)(dataApp.FunctionKeyInfo.OneKeyFunckeyList[i].ContactIdx));
                 baseInfoDataBufList.Add((byte)(dataApp.FunctionKeyInfo.OneKeyFunckeyList[i].ContactIdx >> 8));
@@ -531,12 +531,10 @@ namespace WelnoTix
                 scanListDataBufList.Add((byte)(dataApp.ScanList[i].TxDesignatedChannel >> 8));
                 // Hold time is stored in 25 steps and sample time in 250 steps, e.g. 500 becomes
                 // 20 and 2000 becomes 8.
-                j = dataApp.ScanList[i].SignalingHoldTime / 25;
-                scanListDataBufList.Add((byte)j);
-                j = dataApp.ScanList[i].PrioritySampleTime / 250;
-                scanListDataBufList.Add((byte)j);
-                scanListDataBufList.Add((byte)1);
-                scanListDataBufList.Add((byte)0);
+                scanListDataBufList.Add((byte)(dataApp.ScanList[i].SignalingHoldTime / 25));
+                scanListDataBufList.Add((byte)(dataApp.ScanList[i].PrioritySampleTime / 250));
+                scanListDataBufList.Add(1);
+                scanListDataBufList.Add(0);
 
                 // Collects, by value, the member channels whose ChType is neither 1 nor 2, and
                 // then removes them from the scan list model itself. List.Remove drops only the
@@ -569,8 +567,8 @@ namespace WelnoTix
                     }
                     else
                     {
-                        scanListDataBufList.Add((byte)0);
-                        scanListDataBufList.Add((byte)0);
+                        scanListDataBufList.Add(0);
+                        scanListDataBufList.Add(0);
                     }
                 }
             }
@@ -678,7 +676,7 @@ namespace WelnoTix
                 // are stored divided by 10.
                 if ((dataApp.DTMFSystemList[i].DKeyAssignment / 10) == 9)
                 {
-                    dtmfDataBufList.Add((byte)0);
+                    dtmfDataBufList.Add(0);
                 }
                 else
                 {
@@ -746,7 +744,7 @@ namespace WelnoTix
                 mask |= (byte)(dataApp.ChList[i].AllowTalkaround << 3);
                 mask |= (byte)(dataApp.ChList[i].TxMode << 2);
                 mask |= (byte)(dataApp.ChList[i].Talkaround << 1);
-                mask |= (byte)(dataApp.ChList[i].PTTID);
+                mask |= dataApp.ChList[i].PTTID;
                 chDataBufList.Add(mask);
                 chDataBufList.Add((byte)dataApp.ChList[i].ContactIdx);
                 chDataBufList.Add((byte)(dataApp.ChList[i].ContactIdx >> 8));
@@ -763,7 +761,7 @@ namespace WelnoTix
                 }
                 else
                 {
-                    mask |= (byte)(dataApp.ChList[i].EncryptionType);
+                    mask |= dataApp.ChList[i].EncryptionType;
                 }
 
                 chDataBufList.Add(mask);
@@ -774,13 +772,13 @@ namespace WelnoTix
                 // MessageFormat.
                 if (!MsgFuncFlg)
                 {
-                    mask |= (byte)(0x80);
+                    mask |= 0x80;
                 }
                 else
                 {
                     mask |= (byte)(dataApp.ChList[i].MessageFormat << 7);
                 }
-                mask |= (byte)(dataApp.ChList[i].KeyList);
+                mask |= dataApp.ChList[i].KeyList;
                 chDataBufList.Add(mask);
                 mask = 0;
                 mask |= (byte)(dataApp.ChList[i].LoneWorker << 7);
@@ -790,7 +788,7 @@ namespace WelnoTix
                 mask |= (byte)(dataApp.ChList[i].LeaderMS << 3);
                 mask |= (byte)(dataApp.ChList[i].RepeaterSlot << 2);
                 mask |= (byte)(dataApp.ChList[i].InCallCriteria << 1);
-                mask |= (byte)(dataApp.ChList[i].TxIntrrrupt);
+                mask |= dataApp.ChList[i].TxIntrrrupt;
                 chDataBufList.Add(mask);
 
                 chDataBufList.Add(dataApp.ChList[i].RxSignalingSys);
@@ -812,7 +810,7 @@ namespace WelnoTix
                 mask |= (byte)(dataApp.ChList[i].Decode5 << 3);
                 mask |= (byte)(dataApp.ChList[i].Decode6 << 2);
                 mask |= (byte)(dataApp.ChList[i].Decode7 << 1);
-                mask |= (byte)(dataApp.ChList[i].Decode8);
+                mask |= dataApp.ChList[i].Decode8;
                 chDataBufList.Add(mask);
 
                 mask = 0;
@@ -933,10 +931,10 @@ namespace WelnoTix
                 menuDataBufList.Add((byte)dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i]);
                 menuDataBufList.Add((byte)(dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] >> 8));
             }
-            menuDataBufList.Add((byte)0);
-            menuDataBufList.Add((byte)0);
-            menuDataBufList.Add((byte)0);
-            menuDataBufList.Add((byte)0);
+            menuDataBufList.Add(0);
+            menuDataBufList.Add(0);
+            menuDataBufList.Add(0);
+            menuDataBufList.Add(0);
 
             menuDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_PowerUpPWDEn);
             menuDataBufList.Add(dataApp.GeneralSetInfo.MenuItem_LanguageSelect);
@@ -950,7 +948,7 @@ namespace WelnoTix
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_RemoteMonitor << 3);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_ProgramKey << 2);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_RadioEn << 1);
-            mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_RadioDisable);
+            mask |= dataApp.GeneralSetInfo.MenuItem_RadioDisable;
             menuDataBufList.Add(mask);
             mask = 0;
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Missed << 7);
@@ -974,7 +972,7 @@ namespace WelnoTix
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_IntroScreen << 3);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_KeyboardLock << 2);
             mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_LEDIndicator << 1);
-            mask |= (byte)(dataApp.GeneralSetInfo.MenuItem_Squelch);
+            mask |= dataApp.GeneralSetInfo.MenuItem_Squelch;
             menuDataBufList.Add(mask);
 
             // Backlight time maps as follows: 0 → 0, 65 → 1, and otherwise value / 5 + 1. For
@@ -1039,8 +1037,7 @@ namespace WelnoTix
             messageDataBufList.Clear();
             // The message block starts with 128 zero bytes and then holds exactly 50 records of
             // 320 bytes, for 16128 bytes in all.
-            byte[] messageInfoList = new byte[128];
-            messageDataBufList.AddRange(messageInfoList);
+            messageDataBufList.AddRange(new byte[128]);
 
             for (i = 0; i < 50; i++)
             {

@@ -510,10 +510,8 @@ namespace WelnoTix
                 scanBytes.Add((byte) (this.dataApp.ScanList[itemIdx].TxDesignatedChannel >> 8));
                 // SignalingHoldTime is in steps of 25 and PrioritySampleTime in steps of 250. For
                 // example, 500 becomes 20 and 2.
-                j = (int) (this.dataApp.ScanList[itemIdx].SignalingHoldTime / 0x19);
-                scanBytes.Add((byte) j);
-                j = (int) (this.dataApp.ScanList[itemIdx].PrioritySampleTime / 250);
-                scanBytes.Add((byte) j);
+                scanBytes.Add((byte) (this.dataApp.ScanList[itemIdx].SignalingHoldTime / 0x19));
+                scanBytes.Add((byte) (this.dataApp.ScanList[itemIdx].PrioritySampleTime / 250));
                 // Two fixed bytes, 1 then 0, follow the timing fields in every scan record.
                 scanBytes.Add(1);
                 scanBytes.Add(0);
@@ -1035,8 +1033,7 @@ namespace WelnoTix
             builder = new StringBuilder();
             messageBytes.Clear();
             // The message block starts with 128 (0x80) zero bytes.
-            byte[] reserved = new byte[0x80];
-            messageBytes.AddRange(reserved);
+            messageBytes.AddRange(new byte[0x80]);
             pos = 0;
             // Always 50 slots of 320 bytes each: a 2-byte length, 288 (0x120) bytes of UTF-16LE
             // text and 30 zero bytes. Empty slots are 320 zeros, so both branches give the same

@@ -23,7 +23,7 @@ namespace WelnoTix
                     if(LanguageFlg == 0)
                     {
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_NO].Value= i +1;
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = (dataApp.GeneralSetInfo.DigFormat == 'N' ? CH_Mode_ItemsNXDN_ch : CH_Mode_Items_ch)[(int)dataApp.ChList[i].ChType];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = (dataApp.GeneralSetInfo.DigFormat == 'N' ? CH_Mode_ItemsNXDN_ch : CH_Mode_Items_ch)[dataApp.ChList[i].ChType];
                         // An out-of-range stored index is reset to 0 in the data itself, not only
                         // in the display, so the next save writes 0. The English branch resets
                         // ScanListIdx and AdmitCriteria; Bandwidth is stored as one bit, so it
@@ -32,7 +32,7 @@ namespace WelnoTix
                         {
                             dataApp.ChList[i].Bandwidth = 0;
                         }
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_BANDWIDE].Value = Column_CH_BandWide.Items[(int)(dataApp.ChList[i].Bandwidth)];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_BANDWIDE].Value = Column_CH_BandWide.Items[dataApp.ChList[i].Bandwidth];
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_ALIS].Value = dataApp.ChList[i].ChAlias;
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_RXFREQ].Value = dataApp.ChList[i].RxFreq.ToString("F5");
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TXFREQ].Value = dataApp.ChList[i].TxFreq.ToString("F5");
@@ -40,12 +40,12 @@ namespace WelnoTix
                         {
                             dataApp.ChList[i].ScanListIdx = 0;
                         }
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_SCANLIST].Value = Column_CH_ScanList.Items[(int)(dataApp.ChList[i].ScanListIdx)];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_SCANLIST].Value = Column_CH_ScanList.Items[dataApp.ChList[i].ScanListIdx];
 
                         // Sqlv and Power are used as indexes with no range reset in either
                         // language.
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_SQ].Value = CH_Sq_Items_ch[(int)dataApp.ChList[i].Sqlv];
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_POWER].Value = CH_Power_Items_ch[(int)dataApp.ChList[i].Power];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_SQ].Value = CH_Sq_Items_ch[dataApp.ChList[i].Sqlv];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_POWER].Value = CH_Power_Items_ch[dataApp.ChList[i].Power];
 
                         // Each mode has its own admit-criteria list, so the same AdmitCriteria
                         // value can exceed one list's length but not another's. Other channel
@@ -56,7 +56,7 @@ namespace WelnoTix
                             {
                                 dataApp.ChList[i].AdmitCriteria = 0;
                             }
-                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems0_ch[(int)dataApp.ChList[i].AdmitCriteria];
+                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems0_ch[dataApp.ChList[i].AdmitCriteria];
                         }
                         else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_ANALOG)
                         {
@@ -64,7 +64,7 @@ namespace WelnoTix
                             {
                                 dataApp.ChList[i].AdmitCriteria = 0;
                             }
-                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems1_ch[(int)dataApp.ChList[i].AdmitCriteria];
+                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems1_ch[dataApp.ChList[i].AdmitCriteria];
                         }
                         else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_DIGITAL)
                         {
@@ -72,7 +72,7 @@ namespace WelnoTix
                             {
                                 dataApp.ChList[i].AdmitCriteria = 0;
                             }
-                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems2_ch[(int)dataApp.ChList[i].AdmitCriteria];
+                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems2_ch[dataApp.ChList[i].AdmitCriteria];
                         }
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MORE].Value = "更多信息";
                     }
@@ -80,8 +80,8 @@ namespace WelnoTix
                     {
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_NO].Value = i+1;
                         // 模式
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = (dataApp.GeneralSetInfo.DigFormat == 'N' ? CH_Mode_ItemsNXDN_en : CH_Mode_Items_en)[(int)dataApp.ChList[i].ChType];
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_BANDWIDE].Value = Column_CH_BandWide.Items[(int)(dataApp.ChList[i].Bandwidth)];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = (dataApp.GeneralSetInfo.DigFormat == 'N' ? CH_Mode_ItemsNXDN_en : CH_Mode_Items_en)[dataApp.ChList[i].ChType];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_BANDWIDE].Value = Column_CH_BandWide.Items[dataApp.ChList[i].Bandwidth];
                         // 别名
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_ALIS].Value = dataApp.ChList[i].ChAlias;
                         // 接收频率
@@ -92,12 +92,12 @@ namespace WelnoTix
                         {
                             dataApp.ChList[i].ScanListIdx = 0;
                         }
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_SCANLIST].Value = Column_CH_ScanList.Items[(int)(dataApp.ChList[i].ScanListIdx)];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_SCANLIST].Value = Column_CH_ScanList.Items[dataApp.ChList[i].ScanListIdx];
 
                         // 静噪级别设置
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_SQ].Value = CH_Sq_Items_en[(int)dataApp.ChList[i].Sqlv];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_SQ].Value = CH_Sq_Items_en[dataApp.ChList[i].Sqlv];
                         // HT功率设置
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_POWER].Value = CH_Power_Items_en[(int)dataApp.ChList[i].Power];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_POWER].Value = CH_Power_Items_en[dataApp.ChList[i].Power];
                         // 发射门限设置
                         if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_MIXED)
                         {
@@ -105,7 +105,7 @@ namespace WelnoTix
                             {
                                 dataApp.ChList[i].AdmitCriteria = 0;
                             }
-                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems0_en[(int)dataApp.ChList[i].AdmitCriteria];
+                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems0_en[dataApp.ChList[i].AdmitCriteria];
                         }
                         else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_ANALOG)
                         {
@@ -113,7 +113,7 @@ namespace WelnoTix
                             {
                                 dataApp.ChList[i].AdmitCriteria = 0;
                             }
-                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems1_en[(int)dataApp.ChList[i].AdmitCriteria];
+                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems1_en[dataApp.ChList[i].AdmitCriteria];
                         }
                         else if (dataApp.ChList[i].ChType == CHANNELTYPE.CH_DIGITAL)
                         {
@@ -121,7 +121,7 @@ namespace WelnoTix
                             {
                                 dataApp.ChList[i].AdmitCriteria = 0;
                             }
-                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems2_en[(int)dataApp.ChList[i].AdmitCriteria];
+                            dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_TX_ADMIT].Value = CH_TX_AdmitItems2_en[dataApp.ChList[i].AdmitCriteria];
                         }
                         dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MORE].Value = "More";
                     }
@@ -513,9 +513,9 @@ namespace WelnoTix
             // 组数据
             if (('D' == strDat[0]) && ((strDat.Length == 5)))
             {
-                int dcsDigit1 = (int)int.Parse(strDat[1].ToString());
-                int dcsDigit2 = (int)int.Parse(strDat[2].ToString());
-                int dcsDigit3 = (int)int.Parse(strDat[3].ToString());
+                int dcsDigit1 = int.Parse(strDat[1].ToString());
+                int dcsDigit2 = int.Parse(strDat[2].ToString());
+                int dcsDigit3 = int.Parse(strDat[3].ToString());
 
                 // Packs the three DCS digits into one value at nibble offsets 8, 4 and 0. For
                 // example, "D123N" gives 0x123. Only the top nibble (dcsDigit1) lands in strByte[0]
@@ -526,12 +526,12 @@ namespace WelnoTix
                 {
                     // In the 'N' form only bit[7] is set, so bit[6] stays clear. For example,
                     // "D123N" gives { 0x81, 0x23 }, and "D123I" gives { 0xC1, 0x23 }.
-                    strByte[0] = (byte)(((byte)((dcsCode >> 8) | 0)) | 0x80);      // bit[7]=1
+                    strByte[0] = (byte)((dcsCode >> 8) | 0x80);        // bit[7]=1
                     strByte[1] = (byte)(dcsCode);
                 }
                 else
                 {
-                    strByte[0] = (byte)(((byte)((dcsCode >> 8) | 0x80)) | (0x40)); // bit[7]=1, bit[6]=1
+                    strByte[0] = (byte)((dcsCode >> 8) | 0x80 | 0x40); // bit[7]=1, bit[6]=1
                     strByte[1] = (byte)(dcsCode);
                 }
             }
@@ -543,8 +543,7 @@ namespace WelnoTix
                     // Removes the second-to-last character, which is taken to be the separator, so
                     // the remaining digits parse as one integer. For example, "67.0" becomes "670"
                     // and then 670.
-                    int tmp3 = strDat.Length-2; 
-                    strDat = strDat.Remove(tmp3,1);
+                    strDat = strDat.Remove(strDat.Length - 2, 1);
                     // ushort.Parse throws on a non-digit or on a value above 65535. The packing
                     // below only keeps four decimal digits, because temp3 is uFreq / 1000 shifted
                     // into one nibble.
@@ -576,8 +575,7 @@ namespace WelnoTix
             // Reads the decimal digits of data as hexadecimal. For example, 25 becomes 0x25, which
             // is 37. A negative input gives "-" plus digits, and Convert.ToInt32 with base 16
             // throws on that.
-            int hex = Convert.ToInt32(data.ToString(), 16);
-            return hex;
+            return Convert.ToInt32(data.ToString(), 16);
         }
         /**
         * @brief         更新组界面信息
