@@ -80,7 +80,7 @@ namespace WelnoTix
             InitProtocolCmdTab();
             isWriteAlgorithmList = true;
             bool isnonzero = false;
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < (int)EncryptionAlg.ARC4_COUNT; i++)
             {
                 if (dataApp.ARCAlgorithmList[i].Id.Contains("∅"))
                 {
@@ -91,7 +91,7 @@ namespace WelnoTix
                     isnonzero = true;
                 }
             }
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < (int)EncryptionAlg.AES128_COUNT; i++)
             {
                 if (dataApp.AES128AlgorithmList[i].Id.Contains("∅"))
                 {
@@ -103,7 +103,7 @@ namespace WelnoTix
 
                 }
             }
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < (int)EncryptionAlg.AES256_COUNT; i++)
             {
                 if (dataApp.AES256AlgorithmList[i].Id.Contains("∅"))
                 {
@@ -117,7 +117,7 @@ namespace WelnoTix
             }
             if ((isWriteAlgorithmList == false) && (isnonzero == true))
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[50], LanguageInfo.MARKEDWORDS_TABLE[20], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[50], LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.INFO], MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -125,7 +125,7 @@ namespace WelnoTix
                 // data is packed and sent.
                 if (!GeneralFunction.SearchPort())
                 {
-                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
                 }
                 else
                 {
@@ -221,7 +221,7 @@ namespace WelnoTix
             // Only column 10 opens the channel detail dialog. The header row (index -1) is
             // ignored. The indexes are stored before the dialog opens so it can tell which channel
             // it is editing.
-            if (e.ColumnIndex == 10 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)CHANNEL_LIST_CLN.CH_MORE && e.RowIndex >= 0)
             {
                 CHOptionInfoData.CurrentIdx = e.RowIndex;
                 current_dgvCh_Row = e.RowIndex;
@@ -274,7 +274,7 @@ namespace WelnoTix
             }
             else
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[9]);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MarkedWordsInfo.REPEATERNAME]);
                 textBox_ZoneName.Text = dataApp.ZoneList[Current_ZoneIdx].ZoneAlias;
             }
         }
@@ -588,7 +588,7 @@ namespace WelnoTix
                 }
                 else
                 {
-                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
                 }
             }
 
@@ -781,7 +781,7 @@ namespace WelnoTix
                     if (FormProgressBar.Result == PROGRAM_RESULT.SUCCESS)
                     {
                         FormProgressBar.Result = PROGRAM_RESULT.FAILURE;
-                        ReadDataProcess(Protocol.AppDataStringBufArray, (int)READFLAG.READPRO_ALL);
+                        ReadDataProcess(Protocol.AppDataStringBufArray, MODULE_KGD668A.APPBASE_RADIO_INFO);
                         FormControlInit();
                         RadioInfobingDing();
                         dataGridView_CHDataRefresh();
@@ -789,7 +789,7 @@ namespace WelnoTix
                 }
                 else
                 {
-                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
                 }
             }
         }
@@ -842,7 +842,7 @@ namespace WelnoTix
             MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[36]);
             if (!GeneralFunction.SearchPort())
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
             }
             else
             {
@@ -877,7 +877,7 @@ namespace WelnoTix
             MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[35]);
             if (!GeneralFunction.SearchPort())
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
             }
             else
             {

@@ -14,8 +14,8 @@ namespace WelnoTix
         private int current_dgvCh_Row, current_dgvCh_col;
 
         /// <summary>
-        /// Columns of dataGridView_CH; CH_MORE must stay 10, the column dataGridView_CH_CellClick
-        /// opens the channel dialog from.
+        /// Columns of dataGridView_CH, in the grid's column order; dataGridView_CH_CellClick opens
+        /// the channel dialog from CH_MORE.
         /// </summary>
         enum CHANNEL_LIST_CLN
         {

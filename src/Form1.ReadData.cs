@@ -314,7 +314,7 @@ namespace WelnoTix
                                         // Type 3 marks an unused slot. After the loop, zone
                                         // entries that point at a channel of type 3 or higher are
                                         // cleared.
-                                        data1.ChList[cco].ChType = 3;
+                                        data1.ChList[cco].ChType = CHANNELTYPE.CH_NONE;
                                     }
                                     cco++;
                                 }
@@ -682,7 +682,7 @@ namespace WelnoTix
                                 // slots follow, each with a two-byte little-endian length and a
                                 // 288-byte UTF-16 text area.
                                 phase = 128;
-                                for (int j = 0; j < 50; j++)
+                                for (int j = 0; j < DataApplicationInfo.MAX_MESSAGE_LIST_CNT; j++)
                                 {
                                     MessageInfoData MsgInfo = new MessageInfoData();
 
@@ -988,7 +988,7 @@ namespace WelnoTix
                                     arr1[j] = Convert.ToByte(ss[j], 16);
                                 }
                                 //ARC4 key length + id
-                                for (int j = 0; j < 16; j++)
+                                for (int j = 0; j < (int)EncryptionAlg.ARC4_COUNT; j++)
                                 {
                                     // There are 16 slots of 8 bytes each. The length is capped at
                                     // 10.
@@ -1029,7 +1029,7 @@ namespace WelnoTix
                                 }
 
                                 //AES128 key length + id
-                                for (int j = 0; j < 16; j++)
+                                for (int j = 0; j < (int)EncryptionAlg.AES128_COUNT; j++)
                                 {
                                     // The 16 slots here start at byte 256 and are 18 bytes each,
                                     // with the length capped at 32.
@@ -1049,7 +1049,7 @@ namespace WelnoTix
                                 }
 
                                 //AES256 key length + id
-                                for (int j = 0; j < 16; j++)
+                                for (int j = 0; j < (int)EncryptionAlg.AES256_COUNT; j++)
                                 {
                                     // The 16 slots here start at byte 544 and are 34 bytes each,
                                     // with the length capped at 64.
@@ -1099,7 +1099,7 @@ namespace WelnoTix
                 {
                     // Every slot must be non-null here. That is the case only when CHANNELINFO
                     // filled the whole array.
-                    if (data1.ChList[i].ChType == 0 || data1.ChList[i].ChType == 2)
+                    if (data1.ChList[i].ChType == CHANNELTYPE.CH_MIXED || data1.ChList[i].ChType == CHANNELTYPE.CH_DIGITAL)
                     {
                         if (data1.ChList[i].ContactIdx > data1.ContactsList.Count)
                         {
@@ -1123,7 +1123,7 @@ namespace WelnoTix
                         int validCh_temp = data1.ZoneList[i].ChInfo[j];
                         try
                         {
-                            if (data1.ChList[validCh_temp].ChType >= 3)//ch invalid
+                            if (data1.ChList[validCh_temp].ChType >= CHANNELTYPE.CH_NONE)//ch invalid
                             {
                                 data1.ZoneList[i].ChInfo[j] = 0xFFFF;
                             }

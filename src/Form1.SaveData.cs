@@ -392,7 +392,7 @@ namespace WelnoTix
             emergencyDataBufList.Add(0x00);
             // Always 32 emergency slots of 16 bytes each: an 8-byte ASCII name, 6 single bytes,
             // then a 2-byte revert channel. Slots past the list's count are all zero.
-            for (i = 0; i < 32; i++)
+            for (i = 0; i < DataApplicationInfo.MAX_DIGITALEMERGENCYLIST_LIST_CNT; i++)
             {
                 if (i < dataApp.DigitalEmergencySysBaseInfo.EmergencySysList.Count) //有效数据
                 {
@@ -490,7 +490,7 @@ namespace WelnoTix
 
                 // There are always 32 member slots of 2 bytes, low byte first. Unused slots are FF
                 // FF, so a group record is 35 + 1 + 64 = 100 bytes.
-                for (k = 0; k < 32; k++)
+                for (k = 0; k < DataApplicationInfo.MAX_RXGROUP_CONTACT_LIST_CNT; k++)
                 {
                     if (k < dataApp.RxGroupList[i].ContactInfo.Count)
                     {
@@ -542,7 +542,7 @@ namespace WelnoTix
                 List<int> delIdx = new List<int>();
                 for (j = 0; j < dataApp.ScanList[i].ChInfo.Count; j++)
                 {
-                    if (dataApp.ScanList[i].ChInfo[j] >= dataApp.ChList.Length || ((dataApp.ChList[dataApp.ScanList[i].ChInfo[j]].ChType != 1) && (dataApp.ChList[dataApp.ScanList[i].ChInfo[j]].ChType != 2)))
+                    if (dataApp.ScanList[i].ChInfo[j] >= dataApp.ChList.Length || ((dataApp.ChList[dataApp.ScanList[i].ChInfo[j]].ChType != CHANNELTYPE.CH_ANALOG) && (dataApp.ChList[dataApp.ScanList[i].ChInfo[j]].ChType != CHANNELTYPE.CH_DIGITAL)))
                     {
                         delIdx.Add(dataApp.ScanList[i].ChInfo[j]);
                     }
@@ -1039,7 +1039,7 @@ namespace WelnoTix
             // 320 bytes, for 16128 bytes in all.
             messageDataBufList.AddRange(new byte[128]);
 
-            for (i = 0; i < 50; i++)
+            for (i = 0; i < DataApplicationInfo.MAX_MESSAGE_LIST_CNT; i++)
             {
                 if (i < dataApp.MessageInfoList.Count)  //I实际有效短信
                 {
@@ -1102,7 +1102,7 @@ namespace WelnoTix
 
             // Each key table has exactly 16 entries, so each list must hold at least 16. An ARC
             // entry is 8 bytes: the length byte, 5 key bytes and 2 zeros.
-            for (i = 0; i < 16; i++)
+            for (i = 0; i < (int)EncryptionAlg.ARC4_COUNT; i++)
             {
                 arcId = dataApp.ARCAlgorithmList[i].Id;
                 algorithmDataBufList.Add(dataApp.ARCAlgorithmList[i].Length);
@@ -1155,7 +1155,7 @@ namespace WelnoTix
             }
             // An AES128 entry is 18 bytes: the length byte, a zero, and 16 key bytes from the last
             // 32 hex digits.
-            for (i = 0; i < 16; i++)
+            for (i = 0; i < (int)EncryptionAlg.AES128_COUNT; i++)
             {
                 aes128Id = dataApp.AES128AlgorithmList[i].Id;
                 algorithmDataBufList.Add(dataApp.AES128AlgorithmList[i].Length);
@@ -1178,7 +1178,7 @@ namespace WelnoTix
             }
             // An AES256 entry is 34 bytes: the length byte, a zero, and 32 key bytes from the last
             // 64 hex digits.
-            for (i = 0; i < 16; i++)
+            for (i = 0; i < (int)EncryptionAlg.AES256_COUNT; i++)
             {
                 aes256Id = dataApp.AES256AlgorithmList[i].Id;
                 algorithmDataBufList.Add(dataApp.AES256AlgorithmList[i].Length);

@@ -352,7 +352,7 @@ namespace WelnoTix
             // Always writes 32 system slots of 16 bytes each (8 name bytes + 8 fields), giving 4 +
             // 512 = 516 bytes while names fit. Slots beyond the list are zero-filled, and systems
             // beyond the 32nd are not written.
-            while (itemIdx < 0x20)
+            while (itemIdx < DataApplicationInfo.MAX_DIGITALEMERGENCYLIST_LIST_CNT)
             {
                 if (itemIdx < this.dataApp.DigitalEmergencySysBaseInfo.EmergencySysList.Count)
                 {
@@ -469,7 +469,7 @@ namespace WelnoTix
                 // Exactly 32 member slots of 2 bytes each, little-endian. Unused slots are 0xFFFF
                 // rather than 0, and members beyond the 32nd are dropped. A record is 35 + 1 + 64
                 // = 100 bytes.
-                while (pos < 0x20)
+                while (pos < DataApplicationInfo.MAX_RXGROUP_CONTACT_LIST_CNT)
                 {
                     if (pos < this.dataApp.RxGroupList[itemIdx].ContactInfo.Count)
                     {
@@ -523,7 +523,7 @@ namespace WelnoTix
                 List<int> invalidChannels = new List<int>();
                 for (int k = 0; k < this.dataApp.ScanList[itemIdx].ChInfo.Count; k++)
                 {
-                    if ((this.dataApp.ScanList[itemIdx].ChInfo[k] >= this.dataApp.ChList.Length) || ((this.dataApp.ChList[this.dataApp.ScanList[itemIdx].ChInfo[k]].ChType != 1) && (this.dataApp.ChList[this.dataApp.ScanList[itemIdx].ChInfo[k]].ChType != 2)))
+                    if ((this.dataApp.ScanList[itemIdx].ChInfo[k] >= this.dataApp.ChList.Length) || ((this.dataApp.ChList[this.dataApp.ScanList[itemIdx].ChInfo[k]].ChType != CHANNELTYPE.CH_ANALOG) && (this.dataApp.ChList[this.dataApp.ScanList[itemIdx].ChInfo[k]].ChType != CHANNELTYPE.CH_DIGITAL)))
                     {
                         invalidChannels.Add(this.dataApp.ScanList[itemIdx].ChInfo[k]);
                     }
@@ -1038,7 +1038,7 @@ namespace WelnoTix
             // Always 50 slots of 320 bytes each: a 2-byte length, 288 (0x120) bytes of UTF-16LE
             // text and 30 zero bytes. Empty slots are 320 zeros, so both branches give the same
             // size while the text fits. Messages past the 50th are not written.
-            while (pos < 50)
+            while (pos < DataApplicationInfo.MAX_MESSAGE_LIST_CNT)
             {
                 if (pos < this.dataApp.MessageInfoList.Count)
                 {
@@ -1097,7 +1097,7 @@ namespace WelnoTix
                 itemIdx = 0;
                 // Each of the 16 ARC entries is 8 bytes: a length byte, 5 key bytes and 2 zero
                 // bytes. Each of the four key lists must hold at least 16 items.
-                while (itemIdx < 0x10)
+                while (itemIdx < (int)EncryptionAlg.ARC4_COUNT)
                 {
                     arcId = this.dataApp.ARCAlgorithmList[itemIdx].Id;
                     algorithmBytes.Add(this.dataApp.ARCAlgorithmList[itemIdx].Length);
@@ -1146,7 +1146,7 @@ namespace WelnoTix
                     itemIdx++;
                 }
                 itemIdx = 0;
-                while (itemIdx < 0x10)
+                while (itemIdx < (int)EncryptionAlg.AES128_COUNT)
                 {
                     // Each AES-128 entry is 18 bytes: a length byte, a zero byte and 16 key bytes
                     // (32 hex digits), right-aligned.
@@ -1169,7 +1169,7 @@ namespace WelnoTix
                     itemIdx++;
                 }
                 itemIdx = 0;
-                while (itemIdx < 0x10)
+                while (itemIdx < (int)EncryptionAlg.AES256_COUNT)
                 {
                     // Each AES-256 entry is 34 bytes: a length byte, a zero byte and 32 key bytes
                     // (64 hex digits), right-aligned.

@@ -131,12 +131,12 @@ namespace WelnoTix
                     dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_NO].Value = i + 1;
                     if(LanguageFlg == 0)
                     {
-                        // Index 3 of the mode item lists is the text shown for an empty slot.
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = CH_Mode_Items_ch[3];
+                        // The CH_NONE entry of the mode item lists is the text shown for an empty slot.
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = CH_Mode_Items_ch[CHANNELTYPE.CH_NONE];
                     }
                     else
                     {
-                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = CH_Mode_Items_en[3];
+                        dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_MODE].Value = CH_Mode_Items_en[CHANNELTYPE.CH_NONE];
                     }
                     dataGridView_CH.Rows[i].Cells[(int)CHANNEL_LIST_CLN.CH_BANDWIDE].Value = "";
                     // 别名
@@ -262,7 +262,7 @@ namespace WelnoTix
                     return;
                 }
             }
-            for (int i = 0; i < 16; i++){
+            for (int i = 0; i < (int)EncryptionAlg.AES128_COUNT; i++){
                 if (dataApp.AES128AlgorithmList[i].Id.Contains("∅"))
                 {
                     if (LanguageFlg == 0){
@@ -273,7 +273,7 @@ namespace WelnoTix
                     return;
                 }
             }
-            for (int i = 0; i < 16; i++){
+            for (int i = 0; i < (int)EncryptionAlg.AES256_COUNT; i++){
                 if (dataApp.AES256AlgorithmList[i].Id.Contains("∅"))
                 {
                     if (LanguageFlg == 0){
@@ -344,7 +344,7 @@ namespace WelnoTix
             InitProtocolCmdTab();
              // Unlike the Save button, this path does not blank the keys for format 'N' before
              // checking them.
-             for (int i = 0; i < 16; i++)
+             for (int i = 0; i < (int)EncryptionAlg.ARC4_COUNT; i++)
              {
                  if (dataApp.ARCAlgorithmList[i].Id.Contains("∅"))
                  {
@@ -357,7 +357,7 @@ namespace WelnoTix
                      return;
                  }
              }
-             for (int i = 0; i < 16; i++)
+             for (int i = 0; i < (int)EncryptionAlg.AES128_COUNT; i++)
              {
                  if (dataApp.AES128AlgorithmList[i].Id.Contains("∅"))
                  {
@@ -370,7 +370,7 @@ namespace WelnoTix
                      return;
                  }
              }
-             for (int i = 0; i < 16; i++)
+             for (int i = 0; i < (int)EncryptionAlg.AES256_COUNT; i++)
              {
                  if (dataApp.AES256AlgorithmList[i].Id.Contains("∅"))
                  {
