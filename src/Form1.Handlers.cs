@@ -40,8 +40,8 @@ namespace WelnoTix
         {
             for (int i = 0; i < data.ScanList.Count; i++)
             {
-                // A priority channel must exist and be receive-capable (RX or RXTX). Otherwise it
-                // is reset to 0.
+                // A priority channel must exist and be analog or digital (CH_ANALOG or
+                // CH_DIGITAL). Otherwise it is reset to 0.
                 if (data.ScanList[i].PriorityCh1 > 2)
                 {
                     if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != CHANNELTYPE.CH_ANALOG) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != CHANNELTYPE.CH_DIGITAL)))
@@ -56,7 +56,7 @@ namespace WelnoTix
                         data.ScanList[i].PriorityCh2 = 0;
                     }
                 }
-                // The designated TX channel only has to exist and have a type below CHTYPE_SCAN.
+                // The designated TX channel only has to exist and have a type below CH_NONE.
                 // Otherwise it is reset to 0.
                 if (data.ScanList[i].TxDesignatedChannel > 2)
                 {
@@ -280,8 +280,8 @@ namespace WelnoTix
         }
 
         /// <summary>
-        /// 0xFFFF marks an empty zone slot. Scan-type channels are not allowed in a zone, so they
-        /// are blanked in place here. Their positions are left as gaps and are not compacted.
+        /// 0xFFFF marks an empty zone slot. Empty (CH_NONE) channels are not allowed in a zone, so
+        /// they are blanked in place here. Their positions are left as gaps and are not compacted.
         /// </summary>
         private void DGVZoneInit()
         {
@@ -319,9 +319,9 @@ namespace WelnoTix
         }
 
         /// <summary>
-        /// Unlike DGVZoneInit, removing a scan channel shifts the later members up one place and
-        /// puts 0xFFFF in the last slot. i is stepped back, so a scan channel that moves into
-        /// slot i is checked again.
+        /// Unlike DGVZoneInit, removing an empty (CH_NONE) channel shifts the later members up one
+        /// place and puts 0xFFFF in the last slot. i is stepped back, so an empty channel that
+        /// moves into slot i is checked again.
         /// </summary>
         private void DGVZoneRefresh()
         {
@@ -395,9 +395,9 @@ namespace WelnoTix
                             else
                             {
                                 // The edit is accepted only if the number is within
-                                // MAX_CHANNEL_LIST_CNT, is not already in this zone, and is not a
-                                // scan channel. Entering 0 gives index -1, and the ChList lookup
-                                // throws, which the catch below handles.
+                                // MAX_CHANNEL_LIST_CNT, is not already in this zone, and is not an
+                                // empty (CH_NONE) channel. Entering 0 gives index -1, and the
+                                // ChList lookup throws, which the catch below handles.
                                 if (Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) <= MAX_CHANNEL_LIST_CNT && (!dataApp.ZoneList[Current_ZoneIdx].ChInfo.Contains((Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1))) && dataApp.ChList[(Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1)].ChType != CHANNELTYPE.CH_NONE)
                                 {
                                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[e.RowIndex] = Convert.ToInt32(this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) - 1;
