@@ -28,10 +28,8 @@ namespace WelnoTix
         /// </summary>
         private decimal ByteToFreq(byte[] freq)
         {
-            decimal freqnum;
             int freq1 = (freq[3] << 24 | freq[2] << 16 | freq[1] << 8 | freq[0]);
-            freqnum = freq1;
-            return freqnum / 1000000;
+            return freq1 / 1000000m;
         }
         /// <summary>
         /// Clears scan-list channel references that do not point at a usable channel before a
@@ -42,27 +40,27 @@ namespace WelnoTix
         {
             for (int i = 0; i < data.ScanList.Count; i++)
             {
-                // A priority channel must exist and be receive-capable (RX or RXTX). Otherwise it
-                // is reset to 0.
+                // A priority channel must exist and be analog or digital (CH_ANALOG or
+                // CH_DIGITAL). Otherwise it is reset to 0.
                 if (data.ScanList[i].PriorityCh1 > 2)
                 {
-                    if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_ANALOG)) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != ((int)CHANNELTYPE.CH_DIGITAL))))
+                    if ((data.ScanList[i].PriorityCh1 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != CHANNELTYPE.CH_ANALOG) && (data.ChList[data.ScanList[i].PriorityCh1 - 2].ChType != CHANNELTYPE.CH_DIGITAL)))
                     {
                         data.ScanList[i].PriorityCh1 = 0;
                     }
                 }
                 if (data.ScanList[i].PriorityCh2 > 2)
                 {
-                    if ((data.ScanList[i].PriorityCh2 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_ANALOG)) && (data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != ((int)CHANNELTYPE.CH_DIGITAL))))
+                    if ((data.ScanList[i].PriorityCh2 - 2 >= data.ChList.Length) || ((data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != CHANNELTYPE.CH_ANALOG) && (data.ChList[data.ScanList[i].PriorityCh2 - 2].ChType != CHANNELTYPE.CH_DIGITAL)))
                     {
                         data.ScanList[i].PriorityCh2 = 0;
                     }
                 }
-                // The designated TX channel only has to exist and have a type below CHTYPE_SCAN.
+                // The designated TX channel only has to exist and have a type below CH_NONE.
                 // Otherwise it is reset to 0.
                 if (data.ScanList[i].TxDesignatedChannel > 2)
                 {
-                    if ((data.ScanList[i].TxDesignatedChannel - 2 >= data.ChList.Length) || (!(data.ChList[data.ScanList[i].TxDesignatedChannel - 2].ChType < (int)(CHANNELTYPE.CH_NONE))))
+                    if ((data.ScanList[i].TxDesignatedChannel - 2 >= data.ChList.Length) || (!(data.ChList[data.ScanList[i].TxDesignatedChannel - 2].ChType < CHANNELTYPE.CH_NONE)))
                     {
                         data.ScanList[i].TxDesignatedChannel = 0;
                     }
@@ -82,7 +80,7 @@ namespace WelnoTix
             InitProtocolCmdTab();
             isWriteAlgorithmList = true;
             bool isnonzero = false;
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < (int)EncryptionAlg.ARC4_COUNT; i++)
             {
                 if (dataApp.ARCAlgorithmList[i].Id.Contains("∅"))
                 {
@@ -93,7 +91,7 @@ namespace WelnoTix
                     isnonzero = true;
                 }
             }
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < (int)EncryptionAlg.AES128_COUNT; i++)
             {
                 if (dataApp.AES128AlgorithmList[i].Id.Contains("∅"))
                 {
@@ -105,7 +103,7 @@ namespace WelnoTix
 
                 }
             }
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < (int)EncryptionAlg.AES256_COUNT; i++)
             {
                 if (dataApp.AES256AlgorithmList[i].Id.Contains("∅"))
                 {
@@ -119,7 +117,7 @@ namespace WelnoTix
             }
             if ((isWriteAlgorithmList == false) && (isnonzero == true))
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[50], LanguageInfo.MARKEDWORDS_TABLE[20], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[50], LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.INFO], MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -127,7 +125,7 @@ namespace WelnoTix
                 // data is packed and sent.
                 if (!GeneralFunction.SearchPort())
                 {
-                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
                 }
                 else
                 {
@@ -223,7 +221,7 @@ namespace WelnoTix
             // Only column 10 opens the channel detail dialog. The header row (index -1) is
             // ignored. The indexes are stored before the dialog opens so it can tell which channel
             // it is editing.
-            if (e.ColumnIndex == 10 && e.RowIndex >= 0)
+            if (e.ColumnIndex == (int)CHANNEL_LIST_CLN.CH_MORE && e.RowIndex >= 0)
             {
                 CHOptionInfoData.CurrentIdx = e.RowIndex;
                 current_dgvCh_Row = e.RowIndex;
@@ -276,21 +274,21 @@ namespace WelnoTix
             }
             else
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[9]);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MarkedWordsInfo.REPEATERNAME]);
                 textBox_ZoneName.Text = dataApp.ZoneList[Current_ZoneIdx].ZoneAlias;
             }
         }
 
         /// <summary>
-        /// 0xFFFF marks an empty zone slot. Scan-type channels are not allowed in a zone, so they
-        /// are blanked in place here. Their positions are left as gaps and are not compacted.
+        /// 0xFFFF marks an empty zone slot. Empty (CH_NONE) channels are not allowed in a zone, so
+        /// they are blanked in place here. Their positions are left as gaps and are not compacted.
         /// </summary>
         private void DGVZoneInit()
         {
             int i;
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == (int)CHANNELTYPE.CH_NONE)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == CHANNELTYPE.CH_NONE)
                 {
                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] = 0xFFFF;
                 }
@@ -300,7 +298,7 @@ namespace WelnoTix
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
                 dataGridView_Zone_ChMember.Rows[i].Cells[0].Value = i + 1;
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != (int)CHANNELTYPE.CH_NONE)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != CHANNELTYPE.CH_NONE)
                 {
                     // A stored index outside ChList throws here, and the slot is then cleared
                     // rather than shown. The condition above it indexes ChList too, outside the
@@ -321,9 +319,9 @@ namespace WelnoTix
         }
 
         /// <summary>
-        /// Unlike DGVZoneInit, removing a scan channel shifts the later members up one place and
-        /// puts 0xFFFF in the last slot. i is stepped back, so a scan channel that moves into
-        /// slot i is checked again.
+        /// Unlike DGVZoneInit, removing an empty (CH_NONE) channel shifts the later members up one
+        /// place and puts 0xFFFF in the last slot. i is stepped back, so an empty channel that
+        /// moves into slot i is checked again.
         /// </summary>
         private void DGVZoneRefresh()
         {
@@ -331,7 +329,7 @@ namespace WelnoTix
             int j;
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == (int)CHANNELTYPE.CH_NONE)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType == CHANNELTYPE.CH_NONE)
                 {
                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] = 0xFFFF;
                     for (j = i; j < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; j++)
@@ -354,7 +352,7 @@ namespace WelnoTix
             for (i = 0; i < dataApp.ZoneList[Current_ZoneIdx].ChInfo.Length; i++)
             {
                 dataGridView_Zone_ChMember.Rows[i].Cells[0].Value = i + 1;
-                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != (int)CHANNELTYPE.CH_NONE)
+                if (dataApp.ZoneList[Current_ZoneIdx].ChInfo[i] != 0xFFFF && dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[i]].ChType != CHANNELTYPE.CH_NONE)
                 {
                     try
                     {
@@ -397,10 +395,10 @@ namespace WelnoTix
                             else
                             {
                                 // The edit is accepted only if the number is within
-                                // MAX_CHANNEL_LIST_CNT, is not already in this zone, and is not a
-                                // scan channel. Entering 0 gives index -1, and the ChList lookup
-                                // throws, which the catch below handles.
-                                if (Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) <= MAX_CHANNEL_LIST_CNT && (!dataApp.ZoneList[Current_ZoneIdx].ChInfo.Contains((Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1))) && dataApp.ChList[(Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1)].ChType != (int)CHANNELTYPE.CH_NONE)
+                                // MAX_CHANNEL_LIST_CNT, is not already in this zone, and is not an
+                                // empty (CH_NONE) channel. Entering 0 gives index -1, and the
+                                // ChList lookup throws, which the catch below handles.
+                                if (Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) <= MAX_CHANNEL_LIST_CNT && (!dataApp.ZoneList[Current_ZoneIdx].ChInfo.Contains((Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1))) && dataApp.ChList[(Convert.ToInt32((this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) - 1)].ChType != CHANNELTYPE.CH_NONE)
                                 {
                                     dataApp.ZoneList[Current_ZoneIdx].ChInfo[e.RowIndex] = Convert.ToInt32(this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) - 1;
                                     this.dataGridView_Zone_ChMember.Rows[e.RowIndex].Cells[2].Value = dataApp.ChList[dataApp.ZoneList[Current_ZoneIdx].ChInfo[e.RowIndex]].ChAlias;
@@ -590,7 +588,7 @@ namespace WelnoTix
                 }
                 else
                 {
-                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
                 }
             }
 
@@ -783,7 +781,7 @@ namespace WelnoTix
                     if (FormProgressBar.Result == PROGRAM_RESULT.SUCCESS)
                     {
                         FormProgressBar.Result = PROGRAM_RESULT.FAILURE;
-                        ReadDataProcess(Protocol.AppDataStringBufArray, (int)READFLAG.READPRO_ALL);
+                        ReadDataProcess(Protocol.AppDataStringBufArray, MODULE_KGD668A.APPBASE_RADIO_INFO);
                         FormControlInit();
                         RadioInfobingDing();
                         dataGridView_CHDataRefresh();
@@ -791,7 +789,7 @@ namespace WelnoTix
                 }
                 else
                 {
-                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                    MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
                 }
             }
         }
@@ -844,7 +842,7 @@ namespace WelnoTix
             MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[36]);
             if (!GeneralFunction.SearchPort())
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
             }
             else
             {
@@ -879,7 +877,7 @@ namespace WelnoTix
             MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[35]);
             if (!GeneralFunction.SearchPort())
             {
-                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[10]);
+                MessageBox.Show(LanguageInfo.MARKEDWORDS_TABLE[(int)MARKEDWORDS_TABLE_INDEX.ErrorConnection]);
             }
             else
             {
@@ -939,22 +937,22 @@ namespace WelnoTix
         private byte[] DecConvertBCD()
         {
             byte[] data = new byte[8];
-            int fia0 = (int)(DataApplicationInfo.MIN_FREQ / 100) % 10;
-            int fib0 = (int)(DataApplicationInfo.MAX_FREQ / 100) % 10;
+            int minHundreds = (int)(DataApplicationInfo.MIN_FREQ / 100) % 10;
+            int maxHundreds = (int)(DataApplicationInfo.MAX_FREQ / 100) % 10;
             // The remainder is written as decimal text and then parsed as hex, which produces the
             // BCD byte ("70" becomes 0x70). A fractional frequency makes this text unparsable as
             // hex, and Convert.ToByte then throws.
-            string fic0 = (DataApplicationInfo.MIN_FREQ % 100).ToString();
-            string fid0 = (DataApplicationInfo.MAX_FREQ % 100).ToString();
+            string minTensText = (DataApplicationInfo.MIN_FREQ % 100).ToString();
+            string maxTensText = (DataApplicationInfo.MAX_FREQ % 100).ToString();
             int i = 0;
-            data[i++] = Convert.ToByte(fic0, 16);
-            data[i++] = Convert.ToByte(fia0);
-            data[i++] = Convert.ToByte(fid0, 16);
-            data[i++] = Convert.ToByte(fib0);
-            data[i++] = Convert.ToByte(fic0, 16);
-            data[i++] = Convert.ToByte(fia0);
-            data[i++] = Convert.ToByte(fid0, 16);
-            data[i] = Convert.ToByte(fib0);
+            data[i++] = Convert.ToByte(minTensText, 16);
+            data[i++] = Convert.ToByte(minHundreds);
+            data[i++] = Convert.ToByte(maxTensText, 16);
+            data[i++] = Convert.ToByte(maxHundreds);
+            data[i++] = Convert.ToByte(minTensText, 16);
+            data[i++] = Convert.ToByte(minHundreds);
+            data[i++] = Convert.ToByte(maxTensText, 16);
+            data[i] = Convert.ToByte(maxHundreds);
 
             return data;
         }

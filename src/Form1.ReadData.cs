@@ -29,7 +29,7 @@ namespace WelnoTix
 
             int cco, 
                 scanlistOffset,
-                ccsysOffset,
+                memberCh,
                 phase;
 
             byte[] temp = new byte[4];
@@ -314,7 +314,7 @@ namespace WelnoTix
                                         // Type 3 marks an unused slot. After the loop, zone
                                         // entries that point at a channel of type 3 or higher are
                                         // cleared.
-                                        data1.ChList[cco].ChType = 3;
+                                        data1.ChList[cco].ChType = CHANNELTYPE.CH_NONE;
                                     }
                                     cco++;
                                 }
@@ -450,7 +450,7 @@ namespace WelnoTix
                                     data1.FunctionKeyInfo.OneKeyFunckeyList[j].CallMode = (byte)((rb[OKCOFFSET + DATAHEADOFFSET + 4 * j] & 0xf0) >> 4);
                                     data1.FunctionKeyInfo.OneKeyFunckeyList[j].CallType = (byte)(rb[OKCOFFSET + DATAHEADOFFSET + 4 * j] & 0x0f);
                                     data1.FunctionKeyInfo.OneKeyFunckeyList[j].ContactIdx = (ushort)((rb[OKCOFFSET + DATAHEADOFFSET + 2 + 4 * j] << 8) | rb[OKCOFFSET + DATAHEADOFFSET + 1 + 4 * j]);
-                                    data1.FunctionKeyInfo.OneKeyFunckeyList[j].MsgIdx = (byte)(rb[OKCOFFSET + DATAHEADOFFSET + 3 + 4 * j]);
+                                    data1.FunctionKeyInfo.OneKeyFunckeyList[j].MsgIdx = rb[OKCOFFSET + DATAHEADOFFSET + 3 + 4 * j];
                                 }
                                 #endregion
 
@@ -586,17 +586,17 @@ namespace WelnoTix
                                 data1.GeneralSetInfo.MenuItem_LEDIndicator = (byte)((rb[DATAHEADOFFSET + phase] & 0x02) >> 1);
                                 data1.GeneralSetInfo.MenuItem_Squelch = (byte)(rb[DATAHEADOFFSET + phase++] & 0x01);
                                 //-- New Backlight control options
-                                byte backlightColorTime = (byte)(rb[DATAHEADOFFSET + phase++]);
+                                byte backlightTimeCode = rb[DATAHEADOFFSET + phase++];
                                 // The backlight byte maps 0 to 0, 1 to 65, and n ≥ 2 to (n − 1) ×
                                 // 5; for example, 3 gives 10 and 14 gives 65. A stored 1 and a
                                 // stored 14 both become 65, so this mapping cannot be reversed
                                 // exactly.
-                                if (backlightColorTime == 0)
+                                if (backlightTimeCode == 0)
                                     data1.GeneralSetInfo.MenuItem_BacklightTime = 0;
-                                else if (backlightColorTime == 1)
+                                else if (backlightTimeCode == 1)
                                     data1.GeneralSetInfo.MenuItem_BacklightTime = 65;
                                 else
-                                    data1.GeneralSetInfo.MenuItem_BacklightTime = (byte)((backlightColorTime - 1) * 5);
+                                    data1.GeneralSetInfo.MenuItem_BacklightTime = (byte)((backlightTimeCode - 1) * 5);
                                 //--
                                 data1.GeneralSetInfo.MenuItem_powerupDisplay = (byte)((rb[DATAHEADOFFSET + phase] & 0x80) >> 7);
                                 // Only bits 7 and 6 of this byte are read. After it come eight
@@ -653,9 +653,9 @@ namespace WelnoTix
                                     data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].AlarmType = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 12 + 16 * j];
                                     data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].AlarmMode = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 13 + 16 * j];
                                     // Offset 14 of each record is not read.
-                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].ImpoliteRetries = (byte)(rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 15 + 16 * j]);
-                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].PoliteRetries = (byte)(rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 16 + 16 * j]);
-                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].HotMicDuration = (byte)(rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 17 + 16 * j]);
+                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].ImpoliteRetries = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 15 + 16 * j];
+                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].PoliteRetries = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 16 + 16 * j];
+                                    data1.DigitalEmergencySysBaseInfo.EmergencySysList[j].HotMicDuration = rb[DIGISYSTEMINFOOFFSET + DATAHEADOFFSET + 17 + 16 * j];
                                     // The revert channel is little-endian. A value above CHcnt + 2
                                     // is reset to 0, so a larger value cannot point past the
                                     // channels that are in use.
@@ -682,7 +682,7 @@ namespace WelnoTix
                                 // slots follow, each with a two-byte little-endian length and a
                                 // 288-byte UTF-16 text area.
                                 phase = 128;
-                                for (int j = 0; j < 50; j++)
+                                for (int j = 0; j < DataApplicationInfo.MAX_MESSAGE_LIST_CNT; j++)
                                 {
                                     MessageInfoData MsgInfo = new MessageInfoData();
 
@@ -797,14 +797,14 @@ namespace WelnoTix
                                         // index 5.
                                         if ((arr1[SCANINFOOFFSET + DATAHEADOFFSET + 9 + 2 * jj + scanlistOffset * j] << 8 | arr1[SCANINFOOFFSET + DATAHEADOFFSET + 8 + 2 * jj + scanlistOffset * j]) > 1)
                                         {
-                                            ccsysOffset = (ushort)(arr1[SCANINFOOFFSET + DATAHEADOFFSET + 9 + 2 * jj + scanlistOffset * j] << 8 | arr1[SCANINFOOFFSET + DATAHEADOFFSET + 8 + 2 * jj + scanlistOffset * j]) - 2;
+                                            memberCh = (ushort)(arr1[SCANINFOOFFSET + DATAHEADOFFSET + 9 + 2 * jj + scanlistOffset * j] << 8 | arr1[SCANINFOOFFSET + DATAHEADOFFSET + 8 + 2 * jj + scanlistOffset * j]) - 2;
                                             // An index above CHcnt + 2 becomes 0 instead of being
                                             // dropped, so it stays in the list as channel 0.
-                                            if (ccsysOffset > GeneralSetInfoData.CHcnt + 2)
+                                            if (memberCh > GeneralSetInfoData.CHcnt + 2)
                                             {
-                                                ccsysOffset = 0;
+                                                memberCh = 0;
                                             }
-                                            data1.ScanList[data1.ScanList.Count - 1].ChInfo.Add((ushort)(ccsysOffset));
+                                            data1.ScanList[data1.ScanList.Count - 1].ChInfo.Add((ushort)(memberCh));
                                         }
                                     }
 
@@ -897,7 +897,7 @@ namespace WelnoTix
                                     }
                                     data1.DTMFSystemList[j].KeyDownEncode = str;
                                     // The stored byte is in tenths; for example, 25 gives 2.5.
-                                    data1.DTMFSystemList[j].NextSequenceDecode = (decimal)((decimal)rb[DTMFSYSOFFSET + DATAHEADOFFSET + 63 + 72 * j] / 10);
+                                    data1.DTMFSystemList[j].NextSequenceDecode = (decimal)rb[DTMFSYSOFFSET + DATAHEADOFFSET + 63 + 72 * j] / 10;
                                     data1.DTMFSystemList[j].DTMFSideTone = (byte)((rb[DTMFSYSOFFSET + DATAHEADOFFSET + 64 + 72 * j] & 0x80) >> 7);
                                     data1.DTMFSystemList[j].PTTIDType = (byte)((rb[DTMFSYSOFFSET + DATAHEADOFFSET + 64 + 72 * j] & 0x60) >> 5);
                                     data1.DTMFSystemList[j].GroupCode = (byte)((rb[DTMFSYSOFFSET + DATAHEADOFFSET + 64 + 72 * j] & 0x1c) >> 2);
@@ -988,7 +988,7 @@ namespace WelnoTix
                                     arr1[j] = Convert.ToByte(ss[j], 16);
                                 }
                                 //ARC4 key length + id
-                                for (int j = 0; j < 16; j++)
+                                for (int j = 0; j < (int)EncryptionAlg.ARC4_COUNT; j++)
                                 {
                                     // There are 16 slots of 8 bytes each. The length is capped at
                                     // 10.
@@ -1029,7 +1029,7 @@ namespace WelnoTix
                                 }
 
                                 //AES128 key length + id
-                                for (int j = 0; j < 16; j++)
+                                for (int j = 0; j < (int)EncryptionAlg.AES128_COUNT; j++)
                                 {
                                     // The 16 slots here start at byte 256 and are 18 bytes each,
                                     // with the length capped at 32.
@@ -1049,7 +1049,7 @@ namespace WelnoTix
                                 }
 
                                 //AES256 key length + id
-                                for (int j = 0; j < 16; j++)
+                                for (int j = 0; j < (int)EncryptionAlg.AES256_COUNT; j++)
                                 {
                                     // The 16 slots here start at byte 544 and are 34 bytes each,
                                     // with the length capped at 64.
@@ -1099,7 +1099,7 @@ namespace WelnoTix
                 {
                     // Every slot must be non-null here. That is the case only when CHANNELINFO
                     // filled the whole array.
-                    if (data1.ChList[i].ChType == 0 || data1.ChList[i].ChType == 2)
+                    if (data1.ChList[i].ChType == CHANNELTYPE.CH_MIXED || data1.ChList[i].ChType == CHANNELTYPE.CH_DIGITAL)
                     {
                         if (data1.ChList[i].ContactIdx > data1.ContactsList.Count)
                         {
@@ -1123,7 +1123,7 @@ namespace WelnoTix
                         int validCh_temp = data1.ZoneList[i].ChInfo[j];
                         try
                         {
-                            if (data1.ChList[validCh_temp].ChType >= 3)//ch invalid
+                            if (data1.ChList[validCh_temp].ChType >= CHANNELTYPE.CH_NONE)//ch invalid
                             {
                                 data1.ZoneList[i].ChInfo[j] = 0xFFFF;
                             }
