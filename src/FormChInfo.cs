@@ -17,7 +17,7 @@ namespace WelnoTix
         private string[] comboBoxBandWidthItems1 = { "12.5 kHz", "25 kHz" };
         private string[] comboBoxBandWidthNXDN = { "6.25 kHz", "12.5 kHz" };
         /// <summary>
-        /// Single-item bandwidth list used for TYPE_OVERCAST channels.
+        /// Single-item bandwidth list used for CH_DIGITAL channels.
         /// </summary>
         private string[] comboBoxBandWidthItems2 = { "12.5 kHz" };
 
@@ -134,8 +134,8 @@ namespace WelnoTix
                 // ChList[3].
                 if (bufEmergencySystemReCHList[i] > 1)
                 {
-                    // A revert channel is kept only when the referenced channel is TYPE_ANALOG or
-                    // TYPE_OVERCAST, has a contact, and that contact's Type is 0. Any other case
+                    // A revert channel is kept only when the referenced channel is CH_MIXED or
+                    // CH_DIGITAL, has a contact, and that contact's Type is 0. Any other case
                     // resets it to 0.
                     if (dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_MIXED &&
                         dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_DIGITAL)
@@ -168,7 +168,7 @@ namespace WelnoTix
             {
                 // Members to drop are collected first and removed in a second pass, because
                 // removing from ChInfo while this loop walks it by index would skip entries. A
-                // member is dropped when its channel is neither TYPE_DIGITAL nor TYPE_OVERCAST.
+                // member is dropped when its channel is neither CH_ANALOG nor CH_DIGITAL.
                 List<Int32> bufchInfo = new List<int>();
                 for (int j = 0; j < bufScanCHList[i].ChInfo.Count; j++)
                 {
@@ -205,7 +205,7 @@ namespace WelnoTix
                 }
 
                 // The transmit-designated channel uses the same offset of two. It is reset to 0
-                // when the referenced channel has type TYPE_NONE.
+                // when the referenced channel has type CH_NONE.
                 if (bufScanCHList[i].TxDesignatedChannel > 1) 
                 {
                     if (dataApp.ChList[bufScanCHList[i].TxDesignatedChannel - 2].ChType == (int)CHANNELTYPE.CH_NONE ||
@@ -365,7 +365,7 @@ namespace WelnoTix
             // rebuilds those two lists. That handler only runs when the index changes.
             comboBox_CHMode.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ChType - chMode;
             // Bandwidth index 1 is valid in the two-item lists but not in the single-item
-            // TYPE_OVERCAST list, hence the reset to 0.
+            // CH_DIGITAL list, hence the reset to 0.
             if (CHData[CHOptionInfoData.CurrentIdx].Bandwidth >= comboBox_BandWidth.Items.Count)
             {
                 CHData[CHOptionInfoData.CurrentIdx].Bandwidth = 0;
@@ -516,7 +516,7 @@ namespace WelnoTix
             // has removed one item, so in that layout index 0 maps to type 1.
             if (CHOptionInfoData.CurrentIdx == 0)
             {
-                // Channel index 0 cannot be switched to TYPE_NONE here. The selection is put back
+                // Channel index 0 cannot be switched to CH_NONE here. The selection is put back
                 // to the stored type, and setting the index re-enters this handler with the
                 // restored value before the rest runs.
                 if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_NONE)
@@ -667,7 +667,7 @@ namespace WelnoTix
             }
             else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_NONE)
             {
-                // TYPE_NONE disables editing but leaves the admit and bandwidth lists from the
+                // CH_NONE disables editing but leaves the admit and bandwidth lists from the
                 // previous type.
                 groupBox_AnaData.Enabled = false;
                 groupBox_DigitalData.Enabled = false;
