@@ -1101,7 +1101,7 @@ namespace WelnoTix
                     {
                         break;
                     }
-                    if (this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value.ToString() == Column_QCS_CallMode.Items[0].ToString())    //bug_145 
+                    if (this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value.ToString() == Column_QCS_CallMode.Items[0].ToString())
                     {
                         this.DisableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[2]);
                         this.DisableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3]);
