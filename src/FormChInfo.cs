@@ -47,7 +47,7 @@ namespace WelnoTix
         /// <summary>
         /// Added to the mode combo index to get the channel type; set in DealNXDNData.
         /// </summary>
-        private int chMode = 0;
+        private int chTypeOffset = 0;
         /// <summary>
         /// First item of the scan, emergency, contact and group combos, which makes a stored index
         /// of 0 mean none.
@@ -169,20 +169,20 @@ namespace WelnoTix
                 // Members to drop are collected first and removed in a second pass, because
                 // removing from ChInfo while this loop walks it by index would skip entries. A
                 // member is dropped when its channel is neither CH_ANALOG nor CH_DIGITAL.
-                List<Int32> bufchInfo = new List<int>();
+                List<Int32> membersToRemove = new List<int>();
                 for (int j = 0; j < bufScanCHList[i].ChInfo.Count; j++)
                 {
                     if (dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_ANALOG && 
                         dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_DIGITAL)
                     {
-                        bufchInfo.Add(bufScanCHList[i].ChInfo[j]);
+                        membersToRemove.Add(bufScanCHList[i].ChInfo[j]);
                     }
                 }
-                for (int j = 0; j < bufchInfo.Count; j++)
+                for (int j = 0; j < membersToRemove.Count; j++)
                 {
                     // Remove takes the first match. A duplicate member is collected once per
                     // occurrence, so every copy goes.
-                    bufScanCHList[i].ChInfo.Remove(bufchInfo[j]);
+                    bufScanCHList[i].ChInfo.Remove(membersToRemove[j]);
                 }
 
                 // Priority checks run after pruning, so a priority channel that was just removed
@@ -363,7 +363,7 @@ namespace WelnoTix
             comboBox_CHNo.SelectedIndex = CHOptionInfoData.CurrentIdx;
             // Mode is selected before bandwidth and admit criteria because the mode handler
             // rebuilds those two lists. That handler only runs when the index changes.
-            comboBox_CHMode.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ChType - chMode;
+            comboBox_CHMode.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ChType - chTypeOffset;
             // Bandwidth index 1 is valid in the two-item lists but not in the single-item
             // CH_DIGITAL list, hence the reset to 0.
             if (CHData[CHOptionInfoData.CurrentIdx].Bandwidth >= comboBox_BandWidth.Items.Count)
@@ -512,16 +512,16 @@ namespace WelnoTix
         /// </summary>        
         private void comboBox_CHMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The combo index plus chMode gives the channel type. chMode is 1 when the NXDN layout
-            // has removed one item, so in that layout index 0 maps to type 1.
+            // The combo index plus chTypeOffset gives the channel type. chTypeOffset is 1 when the
+            // NXDN layout has removed one item, so in that layout index 0 maps to type 1.
             if (CHOptionInfoData.CurrentIdx == 0)
             {
                 // Channel index 0 cannot be switched to CH_NONE here. The selection is put back
                 // to the stored type, and setting the index re-enters this handler with the
                 // restored value before the rest runs.
-                if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_NONE)
+                if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_NONE)
                 {
-                    comboBox_CHMode.SelectedIndex = CHData[CHOptionInfoData.CurrentIdx].ChType - chMode;
+                    comboBox_CHMode.SelectedIndex = CHData[CHOptionInfoData.CurrentIdx].ChType - chTypeOffset;
                 }
             }
             // This check uses > 0, so a typed encode code outside the list (index -1) disables
@@ -537,7 +537,7 @@ namespace WelnoTix
                 checkBox_ReverseBurst.Enabled = false;
             }
             
-            if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_MIXED)
+            if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_MIXED)
             {
                 groupBox_AnaData.Enabled = true;
                 groupBox_DigitalData.Enabled = true;
@@ -583,7 +583,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = true;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_ANALOG)
+            else if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_ANALOG)
             {
                 groupBox_AnaData.Enabled = true;
                 groupBox_DigitalData.Enabled = false;
@@ -623,7 +623,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = false;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_DIGITAL)
+            else if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_DIGITAL)
             {
                 groupBox_AnaData.Enabled = false;
                 groupBox_DigitalData.Enabled = true;
@@ -665,7 +665,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = true;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_NONE)
+            else if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_NONE)
             {
                 // CH_NONE disables editing but leaves the admit and bandwidth lists from the
                 // previous type.
@@ -714,7 +714,7 @@ namespace WelnoTix
             comboBox_BandWidth.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].Bandwidth;
 
             // The type is written last, from the index as possibly restored above.
-            CHData[CHOptionInfoData.CurrentIdx].ChType = (byte)(comboBox_CHMode.SelectedIndex + chMode);
+            CHData[CHOptionInfoData.CurrentIdx].ChType = (byte)(comboBox_CHMode.SelectedIndex + chTypeOffset);
         }
 
         /// <summary>
@@ -1298,18 +1298,18 @@ namespace WelnoTix
         }
         private void button_Help_Click(object sender, EventArgs e)
         {
-            String windowText = "";
+            String helpFilePath = "";
             if (Form1.LanguageFlg == (int)LanguageChangeInfo.CHINESE) 
             {
                 // The help file path comes from the startup folder plus the language-specific file
                 // name. The topic path is relative to that help file.
-                windowText = Application.StartupPath + "/" + Form1.HelpFilePathch;
-                Help.ShowHelp(this, windowText, "编辑\\信道信息.htm");
+                helpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathch;
+                Help.ShowHelp(this, helpFilePath, "编辑\\信道信息.htm");
             }
             else
             {
-                windowText = Application.StartupPath + "/" + Form1.HelpFilePathen;
-                Help.ShowHelp(this, windowText, "Edit\\Channel Information.htm");
+                helpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathen;
+                Help.ShowHelp(this, helpFilePath, "Edit\\Channel Information.htm");
             }
         }
 
@@ -1458,7 +1458,7 @@ namespace WelnoTix
 			if (Form1.LanguageFlg == (int)LanguageChangeInfo.CHINESE)
 			{
 				{
-					// NXDN ('N') relabels mode item 2, removes the Auto item and sets chMode to 1
+					// NXDN ('N') relabels mode item 2, removes the Auto item and sets chTypeOffset to 1
 					// so combo indexes still map to channel types. The code limit becomes 63
 					// instead of 15, and encryption is hidden.
 					if (dataApp.GeneralSetInfo.DigFormat == 'N')
@@ -1470,7 +1470,7 @@ namespace WelnoTix
                         numericUpDown_CC.KeyValueRulers = new Dictionary<decimal, string>() { {numericUpDown_CC.Minimum,"无"} };
                       	Form1.colorCodeNum = 63;
 						grp_Encryption.Visible	= false;		
-						chMode = 1;
+						chTypeOffset = 1;
 					}
 					else
 					{
@@ -1478,7 +1478,7 @@ namespace WelnoTix
 						label_CC.Text			= "彩色码";
 						Form1.colorCodeNum = 15;
 						grp_Encryption.Visible = true;
-						chMode = 0;
+						chTypeOffset = 0;
 					}
 				}
 			}
@@ -1493,7 +1493,7 @@ namespace WelnoTix
                         numericUpDown_CC.KeyValueRulers = new Dictionary<decimal, string>() { { numericUpDown_CC.Minimum, "None" } };
                       	Form1.colorCodeNum = 63;
 						grp_Encryption.Visible = false;
-						chMode = 1;
+						chTypeOffset = 1;
 					}
 					else
 					{
@@ -1501,7 +1501,7 @@ namespace WelnoTix
 						label_CC.Text		= "Color Code";
 						Form1.colorCodeNum = 15;
 						grp_Encryption.Visible = true;
-						chMode = 0;
+						chTypeOffset = 0;
 					}
 				}
 			}
