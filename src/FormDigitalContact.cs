@@ -18,7 +18,7 @@ namespace WelnoTix
         //------------------------------------------------------------------
         public  FormDigitalContact(DataApplicationInfo data)
         {
-            ContactListInfo = data;
+            dataApp = data;
             InitializeComponent();
             // The type names must be picked before FormInit, which loads them into the type
             // column.
@@ -164,12 +164,12 @@ namespace WelnoTix
         private void FormInit()
         {
             bufList = new List<ContactInfoData>();
-            for (int i = 0; i < ContactListInfo.ContactsList.Count; i++)
+            for (int i = 0; i < dataApp.ContactsList.Count; i++)
             {
-                // Each contact is copied into a new object, so edits stay out of ContactListInfo
+                // Each contact is copied into a new object, so edits stay out of dataApp
                 // until FormDataSave.
                 bufList.Add(new ContactInfoData());
-                GeneralFunction.TypePropertyCopy(ContactListInfo.ContactsList[i], bufList[i]);
+                GeneralFunction.TypePropertyCopy(dataApp.ContactsList[i], bufList[i]);
             }
             this.DGVInit();
         }
@@ -212,7 +212,7 @@ namespace WelnoTix
         private void FormDataSave()
         {
             // The new list holds the buffered contact objects themselves, not copies of them.
-            ContactListInfo.ContactsList = new List<ContactInfoData>(bufList.ToArray());
+            dataApp.ContactsList = new List<ContactInfoData>(bufList.ToArray());
         }
 
         #region 按钮控件的方法：保存 取消 添加 移除
@@ -252,26 +252,26 @@ namespace WelnoTix
                 }
             }
 
-            for (int i = 0; i < ContactListInfo.RxGroupList.Count; i++)
+            for (int i = 0; i < dataApp.RxGroupList.Count; i++)
             {
                 // The buffer list itself is handed over, not a copy.
-                ContactListInfo.RxGroupList[i].ContactInfo = bufRxGroupList[i].ContactInfo;
+                dataApp.RxGroupList[i].ContactInfo = bufRxGroupList[i].ContactInfo;
             }
-            for (int i = 0; i < ContactListInfo.ChList.Length; i++)
+            for (int i = 0; i < dataApp.ChList.Length; i++)
             {
-                ContactListInfo.ChList[i].ContactIdx = (ushort)bufChlistContact[i];
+                dataApp.ChList[i].ContactIdx = (ushort)bufChlistContact[i];
             }
-            for (int i = 0; i < ContactListInfo.DigitalEmergencySysBaseInfo.EmergencySysList.Count; i++)
+            for (int i = 0; i < dataApp.DigitalEmergencySysBaseInfo.EmergencySysList.Count; i++)
             {
-                ContactListInfo.DigitalEmergencySysBaseInfo.EmergencySysList[i].RevertCh = bufEmergencySystemReCHList[i];
+                dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].RevertCh = bufEmergencySystemReCHList[i];
             }
-            for (int i = 0; i < ContactListInfo.GeneralSetInfo.MenuItem_KeyNumberContacts.Length; i++)
+            for (int i = 0; i < dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts.Length; i++)
             {
-                ContactListInfo.GeneralSetInfo.MenuItem_KeyNumberContacts[i] = bufKeyNumberList[i];
+                dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] = bufKeyNumberList[i];
             }
-            for (int i = 0; i < ContactListInfo.FunctionKeyInfo.OneKeyFunckeyList.Length; i++)
+            for (int i = 0; i < dataApp.FunctionKeyInfo.OneKeyFunckeyList.Length; i++)
             {
-                ContactListInfo.FunctionKeyInfo.OneKeyFunckeyList[i].ContactIdx = bufOKFList[i].ContactIdx;
+                dataApp.FunctionKeyInfo.OneKeyFunckeyList[i].ContactIdx = bufOKFList[i].ContactIdx;
             }
             Close();
         }
@@ -413,15 +413,15 @@ namespace WelnoTix
             // Picks the lowest ID from 1 to 1000 not held by any contact of the same type as
             // contact idx, including idx itself. The same number may repeat across types. If all
             // 1000 are taken, 1000 is returned.
-            int kk = 1;
+            int newId = 1;
             for (int j = 0; j < 1000; j++)
             {
                 int kkk = j + 1;
-                kk = kkk;
+                newId = kkk;
                 int i;
                 for (i = 0; i < ContactList.Count; i++)
                 {
-                    if (kk == ContactList[i].Id || kk == AllCallID)                       //如果新增后数据有重复现象 得到联系人ID +1
+                    if (newId == ContactList[i].Id || newId == AllCallID)                       //如果新增后数据有重复现象 得到联系人ID +1
                     {
                         if (ContactList[i].Type == ContactList[idx].Type)
                         {
@@ -435,7 +435,7 @@ namespace WelnoTix
                 }
             }
 
-            return kk;
+            return newId;
         }
 
         //---------------------------------------------------------------
@@ -481,7 +481,7 @@ namespace WelnoTix
         //---------------------------------------------------------------
         //功能说明：统计汉字字符
         //------------------------------------------------------------------
-        public static bool EqualsLength(char[] data, int length)
+        public static bool ExceedsLength(char[] data, int length)
         {
             // Characters in U+4E00 to U+9FBB count as two units, all others as one. Returns true
             // when the text exceeds length. Example: with 16, eight such characters fit and nine
@@ -530,7 +530,7 @@ namespace WelnoTix
                             break;
                         }
                         //check for length
-                        bool detactlen = EqualsLength(buffer, 16);
+                        bool detactlen = ExceedsLength(buffer, 16);
                         // MaxInputLength caps the cell at 16 characters, but wide characters count
                         // double here.
                         if (detactlen)
@@ -747,28 +747,28 @@ namespace WelnoTix
                         }
                     }
                 }
-                for (int i = 0; i < ContactListInfo.RxGroupList.Count; i++)
+                for (int i = 0; i < dataApp.RxGroupList.Count; i++)
                 {
                     // The buffer list itself is handed over, not a copy.
-                    ContactListInfo.RxGroupList[i].ContactInfo = bufRxGroupList[i].ContactInfo;
+                    dataApp.RxGroupList[i].ContactInfo = bufRxGroupList[i].ContactInfo;
                 }
-                for (int i = 0; i < ContactListInfo.ChList.Length; i++)
+                for (int i = 0; i < dataApp.ChList.Length; i++)
                 {
                     // These values come from ushort fields and are only lowered or zeroed in this
                     // form, so the cast keeps them intact.
-                    ContactListInfo.ChList[i].ContactIdx = (ushort)bufChlistContact[i];
+                    dataApp.ChList[i].ContactIdx = (ushort)bufChlistContact[i];
                 }
-                for (int i = 0; i < ContactListInfo.DigitalEmergencySysBaseInfo.EmergencySysList.Count; i++)
+                for (int i = 0; i < dataApp.DigitalEmergencySysBaseInfo.EmergencySysList.Count; i++)
                 {
-                    ContactListInfo.DigitalEmergencySysBaseInfo.EmergencySysList[i].RevertCh = bufEmergencySystemReCHList[i];
+                    dataApp.DigitalEmergencySysBaseInfo.EmergencySysList[i].RevertCh = bufEmergencySystemReCHList[i];
                 }
-                for (int i = 0; i < ContactListInfo.GeneralSetInfo.MenuItem_KeyNumberContacts.Length; i++)
+                for (int i = 0; i < dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts.Length; i++)
                 {
-                    ContactListInfo.GeneralSetInfo.MenuItem_KeyNumberContacts[i] = bufKeyNumberList[i];
+                    dataApp.GeneralSetInfo.MenuItem_KeyNumberContacts[i] = bufKeyNumberList[i];
                 }
-                for (int i = 0; i < ContactListInfo.FunctionKeyInfo.OneKeyFunckeyList.Length; i++)
+                for (int i = 0; i < dataApp.FunctionKeyInfo.OneKeyFunckeyList.Length; i++)
                 {
-                    ContactListInfo.FunctionKeyInfo.OneKeyFunckeyList[i].ContactIdx = bufOKFList[i].ContactIdx;
+                    dataApp.FunctionKeyInfo.OneKeyFunckeyList[i].ContactIdx = bufOKFList[i].ContactIdx;
                 }
                 Close();
             }
@@ -944,7 +944,7 @@ namespace WelnoTix
         #endregion
 
         #region //变量声明
-        private DataApplicationInfo ContactListInfo = null;            //联系人数据
+        private DataApplicationInfo dataApp = null;                    //联系人数据
         private List<ContactInfoData> bufList = null;         		   //缓冲联系人
         private RxGroupInfoData[] bufRxGroupList = null;          //集合呼叫            
         private int[] bufChlistContact = null;              //频道联系人
