@@ -1525,7 +1525,7 @@ namespace WelnoTix
 
 			// Value is set to 1 before Maximum changes, and 1 lies within both limits (15 and 63).
 			numericUpDown_CC.Value = 1;
-						numericUpDown_CC.Maximum = (decimal)Form1.colorCodeNum;
+						numericUpDown_CC.Maximum = Form1.colorCodeNum;
 		}
 
     }

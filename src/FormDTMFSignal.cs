@@ -108,7 +108,7 @@ namespace WelnoTix
             textBox_KeyUpEncode.Text = bufSys[CurrentSysTabPageIdx].KeyUpEncode;
             textBox_KeyDownEncode.Text = bufSys[CurrentSysTabPageIdx].KeyDownEncode;
             // The value has one decimal place; the designer range is 0.1 to 25.6 in steps of 0.1.
-            numericUpDown_NextSequenceDeceode.Value = (decimal)bufSys[CurrentSysTabPageIdx].NextSequenceDecode;
+            numericUpDown_NextSequenceDeceode.Value = bufSys[CurrentSysTabPageIdx].NextSequenceDecode;
             numericUpDown_AutoResetTime.Value = bufSys[CurrentSysTabPageIdx].AutoResetTime;
             numericUpDown_FirstDigitDelay.Value = bufSys[CurrentSysTabPageIdx].FirstDigitDelay;
             numericUpDown_FirstDigitTime.Value = bufSys[CurrentSysTabPageIdx].FirstDigitTime;
@@ -544,7 +544,7 @@ namespace WelnoTix
                 // Rounds down to a multiple of Increment. With Increment 10, typing 127 gives 127
                 // / 10 = 12.7, truncated to 12, which becomes 120. Empty or out-of-range text
                 // throws and falls to the catch.
-                textBox_DKeyAssignment.Text = ((decimal)((int)(Convert.ToInt32(textBox_DKeyAssignment.Text) / numericUpDown_DKeyAssignment.Increment)) * numericUpDown_DKeyAssignment.Increment).ToString();
+                textBox_DKeyAssignment.Text = ((int)(Convert.ToInt32(textBox_DKeyAssignment.Text) / numericUpDown_DKeyAssignment.Increment) * numericUpDown_DKeyAssignment.Increment).ToString();
                 numericUpDown_DKeyAssignment.Value = Convert.ToInt32(textBox_DKeyAssignment.Text);
                 // With the designer values (Minimum 80, Increment 10), anything up to 90 becomes
                 // 100. The value 90 can therefore be reached from the spinner but never by typing.
@@ -674,12 +674,12 @@ namespace WelnoTix
         {
             // Each Maximum is the limit plus one Increment. With Increment 10, 2000 becomes 2010
             // and 1000 becomes 1010. These replace the designer's 2560.
-            numericUpDown_FirstDigitDelay.Maximum = 2000 + (decimal)numericUpDown_FirstDigitDelay.Increment;
-            numericUpDown_FirstDigitTime.Maximum = 1000 + (decimal)numericUpDown_FirstDigitTime.Increment;
-            numericUpDown_DigitDurationTime.Maximum = 1000 + (decimal)numericUpDown_DigitDurationTime.Increment;
-            numericUpDown_DigitIntervalTime.Maximum = 1000 + (decimal)numericUpDown_DigitIntervalTime.Increment;
-            numericUpDown_DigitTime.Maximum = 1000 + (decimal)numericUpDown_DigitTime.Increment;
-            numericUpDown_DKeyAssignment.Maximum = 1000 + (decimal)numericUpDown_DKeyAssignment.Increment;
+            numericUpDown_FirstDigitDelay.Maximum = 2000 + numericUpDown_FirstDigitDelay.Increment;
+            numericUpDown_FirstDigitTime.Maximum = 1000 + numericUpDown_FirstDigitTime.Increment;
+            numericUpDown_DigitDurationTime.Maximum = 1000 + numericUpDown_DigitDurationTime.Increment;
+            numericUpDown_DigitIntervalTime.Maximum = 1000 + numericUpDown_DigitIntervalTime.Increment;
+            numericUpDown_DigitTime.Maximum = 1000 + numericUpDown_DigitTime.Increment;
+            numericUpDown_DKeyAssignment.Maximum = 1000 + numericUpDown_DKeyAssignment.Increment;
 
             // Clamps only the current tab's buffer, and only from above. Other tabs are clamped
             // when they are selected.
