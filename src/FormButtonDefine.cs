@@ -103,12 +103,8 @@ namespace WelnoTix
             else
             {
                 ChangePFKeyControlState(false);
-                int nButtonBak_Width = this.groupBox_Key.Width;
-                int nButtonBak_Height = 255;
-                this.groupBox_Key.Height = nButtonBak_Height;
-                int x = this.groupBox_OneTouchAccess.Location.X;
-                int y = this.groupBox_OneTouchAccess.Location.Y;
-                this.groupBox_OneTouchAccess.Location = new Point(x, this.groupBox_OneTouchAccess.Location.Y + 100);
+                this.groupBox_Key.Height = 255;
+                this.groupBox_OneTouchAccess.Location = new Point(this.groupBox_OneTouchAccess.Location.X, this.groupBox_OneTouchAccess.Location.Y + 100);
                 this.button_Help.Location = new Point(this.button_Help.Location.X, this.button_Help.Location.Y - 100);
                 this.button_OK.Location = new Point(this.button_OK.Location.X, this.button_OK.Location.Y - 100);
                 this.button_Cancel.Location = new Point(this.button_Cancel.Location.X, this.button_Cancel.Location.Y - 100);

@@ -386,8 +386,7 @@ namespace WelnoTix
             // Contact3 taken, it returns Contact2. If all are taken, Contact1000 is returned.
             for (int j = 0; j < 1000; j++)
             {
-                int kkk = j + 1;
-                rename = "Contact" + kkk.ToString();
+                rename = "Contact" + (j + 1).ToString();
                 int i;
                 for (i = 0; i < ContactList.Count; i++)
                 {
@@ -416,8 +415,7 @@ namespace WelnoTix
             int newId = 1;
             for (int j = 0; j < 1000; j++)
             {
-                int kkk = j + 1;
-                newId = kkk;
+                newId = j + 1;
                 int i;
                 for (i = 0; i < ContactList.Count; i++)
                 {
@@ -530,10 +528,9 @@ namespace WelnoTix
                             break;
                         }
                         //check for length
-                        bool detactlen = ExceedsLength(buffer, 16);
                         // MaxInputLength caps the cell at 16 characters, but wide characters count
                         // double here.
-                        if (detactlen)
+                        if (ExceedsLength(buffer, 16))
                         {
                             MessageBox.Show("联系人名称长度超出范围！");
                             dataGridView_ContactsList.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
@@ -666,7 +663,6 @@ namespace WelnoTix
             // KeyPreview is on, so the form sees keys typed into grid cells first.
             if (dataGridView_ContactsList.CurrentCell != null)
             {
-                int row = dataGridView_ContactsList.CurrentCell.RowIndex;
                 int column = dataGridView_ContactsList.CurrentCell.ColumnIndex;
                 switch (column)
                 {
