@@ -866,11 +866,11 @@ namespace WelnoTix
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[3];
                     // Contact Type 1 gets CallTypeItems1_Ind, Type 2 gets CallTypeItems1_All, and
                     // any other Type gets CallTypeItems1_Grp.
-                    if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 1)
+                    if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == (byte)ContactType.PrivateCall)
                     {
                         SetCellItems(cbb, CallTypeItems1_Ind);
                     }
-                    else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 2)
+                    else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == (byte)ContactType.AllCall)
                     {
                         SetCellItems(cbb, CallTypeItems1_All);
                     }
@@ -893,11 +893,11 @@ namespace WelnoTix
                     SetCellItems(cbb, ContactItems);
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[3];
-                    if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 1)
+                    if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == (byte)ContactType.PrivateCall)
                     {
                         SetCellItems(cbb, CallTypeItems1_Ind);
                     }
-                    else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 2)
+                    else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == (byte)ContactType.AllCall)
                     {
                         SetCellItems(cbb, CallTypeItems1_All);
                     }
@@ -1117,11 +1117,11 @@ namespace WelnoTix
                         cbb.Value = cbb.Items[0];
                         this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx = 0;
                         cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3];
-                        if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == 1)
+                        if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == (byte)ContactType.PrivateCall)
                         {
                             SetCellItems(cbb, CallTypeItems1_Ind);
                         }
-                        else if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == 2)
+                        else if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == (byte)ContactType.AllCall)
                         {
                             SetCellItems(cbb, CallTypeItems1_All);
                         }
@@ -1178,11 +1178,11 @@ namespace WelnoTix
                     {
                         bufOneKeyFunckeyInfoList[idx_R].ContactIdx = (UInt16)cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value);
                         DataGridViewComboBoxCell tempCell = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3];
-                        if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == 1)
+                        if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == (byte)ContactType.PrivateCall)
                         {
                             SetCellItems(tempCell, CallTypeItems1_Ind);
                         }
-                        else if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == 2)
+                        else if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == (byte)ContactType.AllCall)
                         {
                             SetCellItems(tempCell, CallTypeItems1_All);
                         }

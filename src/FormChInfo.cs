@@ -153,7 +153,7 @@ namespace WelnoTix
                            // ContactIdx is one-based, with 0 meaning none, to match the none item
                            // at index 0 of the contact combo. Hence the -1. Example: ContactIdx 3
                            // reads ContactsList[2].
-                           if (dataApp.ContactsList[dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ContactIdx-1].Type != 0)
+                           if (dataApp.ContactsList[dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ContactIdx-1].Type != (byte)ContactType.GroupCall)
                             {
                                     bufEmergencySystemReCHList[i] = 0;
                            }
@@ -387,7 +387,7 @@ namespace WelnoTix
             // reset to 0.
             if (CHData[CHOptionInfoData.CurrentIdx].AdmitCriteria >= comboBox_TxAdmit.Items.Count)
             {
-                CHData[CHOptionInfoData.CurrentIdx].AdmitCriteria = 0;
+                CHData[CHOptionInfoData.CurrentIdx].AdmitCriteria = (int)TxAdmitType.ALWAYS;
             }
             comboBox_TxAdmit.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].AdmitCriteria;
             comboBox_TxPowerLv.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].Power;

@@ -188,7 +188,7 @@ namespace WelnoTix
                 dataGridView_ContactsList.Rows[i].Cells[1].Value = bufList[i].Name;
                 if (bufList[i].Type >= Column_DMR_ContactList_Type.Items.Count)
                 {
-                    bufList[i].Type = 0;
+                    bufList[i].Type = (Byte)ContactType.GroupCall;
                 }
                 // Type is used directly as an index into the combo items, so callTypeItem must
                 // list the types in ContactType order.
@@ -290,7 +290,7 @@ namespace WelnoTix
         private void button_ListAdd_Click(object sender, EventArgs e)
         {
             // Upper limit of 1000 contacts, matching RefreshButtonState.
-            if (bufList.Count < 1000)
+            if (bufList.Count < DataApplicationInfo.MAX_CONTACT_LIST_CNT)
             {
                 int idx = bufList.Count;
 
@@ -299,7 +299,7 @@ namespace WelnoTix
                 bufList[idx].Name = GetNewContactAlias(bufList);
                 // Type is set before GetNewContactID because ID uniqueness is only checked among
                 // contacts of the same type.
-                bufList[idx].Type = 0;
+                bufList[idx].Type = (Byte)ContactType.GroupCall;
                 bufList[idx].Id = GetNewContactID(bufList, idx);
 
                 dataGridView_ContactsList.Rows.Add(1);
@@ -361,7 +361,7 @@ namespace WelnoTix
                 button_ListDelete.Enabled = false;
                 button_ListAdd.Enabled = true;
             }
-            else if (bufList.Count == 1000)
+            else if (bufList.Count == DataApplicationInfo.MAX_CONTACT_LIST_CNT)
             {
                 button_ListDelete.Enabled = true;
                 button_ListAdd.Enabled = false;
