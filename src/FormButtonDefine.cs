@@ -103,12 +103,8 @@ namespace WelnoTix
             else
             {
                 ChangePFKeyControlState(false);
-                int nButtonBak_Width = this.groupBox_Key.Width;
-                int nButtonBak_Height = 255;
-                this.groupBox_Key.Height = nButtonBak_Height;
-                int x = this.groupBox_OneTouchAccess.Location.X;
-                int y = this.groupBox_OneTouchAccess.Location.Y;
-                this.groupBox_OneTouchAccess.Location = new Point(x, this.groupBox_OneTouchAccess.Location.Y + 100);
+                this.groupBox_Key.Height = 255;
+                this.groupBox_OneTouchAccess.Location = new Point(this.groupBox_OneTouchAccess.Location.X, this.groupBox_OneTouchAccess.Location.Y + 100);
                 this.button_Help.Location = new Point(this.button_Help.Location.X, this.button_Help.Location.Y - 100);
                 this.button_OK.Location = new Point(this.button_OK.Location.X, this.button_OK.Location.Y - 100);
                 this.button_Cancel.Location = new Point(this.button_Cancel.Location.X, this.button_Cancel.Location.Y - 100);
@@ -870,11 +866,11 @@ namespace WelnoTix
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[3];
                     // Contact Type 1 gets CallTypeItems1_Ind, Type 2 gets CallTypeItems1_All, and
                     // any other Type gets CallTypeItems1_Grp.
-                    if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 1)
+                    if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == (byte)ContactType.PrivateCall)
                     {
                         SetCellItems(cbb, CallTypeItems1_Ind);
                     }
-                    else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 2)
+                    else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == (byte)ContactType.AllCall)
                     {
                         SetCellItems(cbb, CallTypeItems1_All);
                     }
@@ -897,11 +893,11 @@ namespace WelnoTix
                     SetCellItems(cbb, ContactItems);
 
                     cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[i].Cells[3];
-                    if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 1)
+                    if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == (byte)ContactType.PrivateCall)
                     {
                         SetCellItems(cbb, CallTypeItems1_Ind);
                     }
-                    else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == 2)
+                    else if (dataApp.ContactsList[bufOneKeyFunckeyInfoList[i].ContactIdx].Type == (byte)ContactType.AllCall)
                     {
                         SetCellItems(cbb, CallTypeItems1_All);
                     }
@@ -1101,7 +1097,7 @@ namespace WelnoTix
                     {
                         break;
                     }
-                    if (this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value.ToString() == Column_QCS_CallMode.Items[0].ToString())    //bug_145 
+                    if (this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value.ToString() == Column_QCS_CallMode.Items[0].ToString())
                     {
                         this.DisableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[2]);
                         this.DisableStateCellSet(this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3]);
@@ -1121,11 +1117,11 @@ namespace WelnoTix
                         cbb.Value = cbb.Items[0];
                         this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx = 0;
                         cbb = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3];
-                        if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == 1)
+                        if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == (byte)ContactType.PrivateCall)
                         {
                             SetCellItems(cbb, CallTypeItems1_Ind);
                         }
-                        else if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == 2)
+                        else if (dataApp.ContactsList[this.bufOneKeyFunckeyInfoList[idx_R].ContactIdx].Type == (byte)ContactType.AllCall)
                         {
                             SetCellItems(cbb, CallTypeItems1_All);
                         }
@@ -1182,11 +1178,11 @@ namespace WelnoTix
                     {
                         bufOneKeyFunckeyInfoList[idx_R].ContactIdx = (UInt16)cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value);
                         DataGridViewComboBoxCell tempCell = (DataGridViewComboBoxCell)this.dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[3];
-                        if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == 1)
+                        if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == (byte)ContactType.PrivateCall)
                         {
                             SetCellItems(tempCell, CallTypeItems1_Ind);
                         }
-                        else if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == 2)
+                        else if (dataApp.ContactsList[cbb.Items.IndexOf(dataGridView_QuicklyCallSetting.Rows[idx_R].Cells[idx_C].Value)].Type == (byte)ContactType.AllCall)
                         {
                             SetCellItems(tempCell, CallTypeItems1_All);
                         }

@@ -17,7 +17,7 @@ namespace WelnoTix
         private string[] comboBoxBandWidthItems1 = { "12.5 kHz", "25 kHz" };
         private string[] comboBoxBandWidthNXDN = { "6.25 kHz", "12.5 kHz" };
         /// <summary>
-        /// Single-item bandwidth list used for TYPE_OVERCAST channels.
+        /// Single-item bandwidth list used for CH_DIGITAL channels.
         /// </summary>
         private string[] comboBoxBandWidthItems2 = { "12.5 kHz" };
 
@@ -47,7 +47,7 @@ namespace WelnoTix
         /// <summary>
         /// Added to the mode combo index to get the channel type; set in DealNXDNData.
         /// </summary>
-        private int chMode = 0;
+        private int chTypeOffset = 0;
         /// <summary>
         /// First item of the scan, emergency, contact and group combos, which makes a stored index
         /// of 0 mean none.
@@ -134,8 +134,8 @@ namespace WelnoTix
                 // ChList[3].
                 if (bufEmergencySystemReCHList[i] > 1)
                 {
-                    // A revert channel is kept only when the referenced channel is TYPE_ANALOG or
-                    // TYPE_OVERCAST, has a contact, and that contact's Type is 0. Any other case
+                    // A revert channel is kept only when the referenced channel is CH_MIXED or
+                    // CH_DIGITAL, has a contact, and that contact's Type is 0. Any other case
                     // resets it to 0.
                     if (dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_MIXED &&
                         dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ChType != (int)CHANNELTYPE.CH_DIGITAL)
@@ -153,7 +153,7 @@ namespace WelnoTix
                            // ContactIdx is one-based, with 0 meaning none, to match the none item
                            // at index 0 of the contact combo. Hence the -1. Example: ContactIdx 3
                            // reads ContactsList[2].
-                           if (dataApp.ContactsList[dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ContactIdx-1].Type != 0)
+                           if (dataApp.ContactsList[dataApp.ChList[bufEmergencySystemReCHList[i] - 2].ContactIdx-1].Type != (byte)ContactType.GroupCall)
                             {
                                     bufEmergencySystemReCHList[i] = 0;
                            }
@@ -168,21 +168,21 @@ namespace WelnoTix
             {
                 // Members to drop are collected first and removed in a second pass, because
                 // removing from ChInfo while this loop walks it by index would skip entries. A
-                // member is dropped when its channel is neither TYPE_DIGITAL nor TYPE_OVERCAST.
-                List<Int32> bufchInfo = new List<int>();
+                // member is dropped when its channel is neither CH_ANALOG nor CH_DIGITAL.
+                List<Int32> membersToRemove = new List<int>();
                 for (int j = 0; j < bufScanCHList[i].ChInfo.Count; j++)
                 {
                     if (dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_ANALOG && 
                         dataApp.ChList[bufScanCHList[i].ChInfo[j]].ChType != (int)CHANNELTYPE.CH_DIGITAL)
                     {
-                        bufchInfo.Add(bufScanCHList[i].ChInfo[j]);
+                        membersToRemove.Add(bufScanCHList[i].ChInfo[j]);
                     }
                 }
-                for (int j = 0; j < bufchInfo.Count; j++)
+                for (int j = 0; j < membersToRemove.Count; j++)
                 {
                     // Remove takes the first match. A duplicate member is collected once per
                     // occurrence, so every copy goes.
-                    bufScanCHList[i].ChInfo.Remove(bufchInfo[j]);
+                    bufScanCHList[i].ChInfo.Remove(membersToRemove[j]);
                 }
 
                 // Priority checks run after pruning, so a priority channel that was just removed
@@ -205,7 +205,7 @@ namespace WelnoTix
                 }
 
                 // The transmit-designated channel uses the same offset of two. It is reset to 0
-                // when the referenced channel has type TYPE_NONE.
+                // when the referenced channel has type CH_NONE.
                 if (bufScanCHList[i].TxDesignatedChannel > 1) 
                 {
                     if (dataApp.ChList[bufScanCHList[i].TxDesignatedChannel - 2].ChType == (int)CHANNELTYPE.CH_NONE ||
@@ -363,9 +363,9 @@ namespace WelnoTix
             comboBox_CHNo.SelectedIndex = CHOptionInfoData.CurrentIdx;
             // Mode is selected before bandwidth and admit criteria because the mode handler
             // rebuilds those two lists. That handler only runs when the index changes.
-            comboBox_CHMode.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ChType - chMode;
+            comboBox_CHMode.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].ChType - chTypeOffset;
             // Bandwidth index 1 is valid in the two-item lists but not in the single-item
-            // TYPE_OVERCAST list, hence the reset to 0.
+            // CH_DIGITAL list, hence the reset to 0.
             if (CHData[CHOptionInfoData.CurrentIdx].Bandwidth >= comboBox_BandWidth.Items.Count)
             {
                 CHData[CHOptionInfoData.CurrentIdx].Bandwidth = 0;
@@ -387,7 +387,7 @@ namespace WelnoTix
             // reset to 0.
             if (CHData[CHOptionInfoData.CurrentIdx].AdmitCriteria >= comboBox_TxAdmit.Items.Count)
             {
-                CHData[CHOptionInfoData.CurrentIdx].AdmitCriteria = 0;
+                CHData[CHOptionInfoData.CurrentIdx].AdmitCriteria = (int)TxAdmitType.ALWAYS;
             }
             comboBox_TxAdmit.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].AdmitCriteria;
             comboBox_TxPowerLv.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].Power;
@@ -512,16 +512,16 @@ namespace WelnoTix
         /// </summary>        
         private void comboBox_CHMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The combo index plus chMode gives the channel type. chMode is 1 when the NXDN layout
-            // has removed one item, so in that layout index 0 maps to type 1.
+            // The combo index plus chTypeOffset gives the channel type. chTypeOffset is 1 when the
+            // NXDN layout has removed one item, so in that layout index 0 maps to type 1.
             if (CHOptionInfoData.CurrentIdx == 0)
             {
-                // Channel index 0 cannot be switched to TYPE_NONE here. The selection is put back
+                // Channel index 0 cannot be switched to CH_NONE here. The selection is put back
                 // to the stored type, and setting the index re-enters this handler with the
                 // restored value before the rest runs.
-                if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_NONE)
+                if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_NONE)
                 {
-                    comboBox_CHMode.SelectedIndex = CHData[CHOptionInfoData.CurrentIdx].ChType - chMode;
+                    comboBox_CHMode.SelectedIndex = CHData[CHOptionInfoData.CurrentIdx].ChType - chTypeOffset;
                 }
             }
             // This check uses > 0, so a typed encode code outside the list (index -1) disables
@@ -537,7 +537,7 @@ namespace WelnoTix
                 checkBox_ReverseBurst.Enabled = false;
             }
             
-            if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_MIXED)
+            if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_MIXED)
             {
                 groupBox_AnaData.Enabled = true;
                 groupBox_DigitalData.Enabled = true;
@@ -583,7 +583,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = true;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_ANALOG)
+            else if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_ANALOG)
             {
                 groupBox_AnaData.Enabled = true;
                 groupBox_DigitalData.Enabled = false;
@@ -623,7 +623,7 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = false;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_DIGITAL)
+            else if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_DIGITAL)
             {
                 groupBox_AnaData.Enabled = false;
                 groupBox_DigitalData.Enabled = true;
@@ -665,9 +665,9 @@ namespace WelnoTix
                 }
                 grp_Encryption.Enabled = true;
             }
-            else if ((comboBox_CHMode.SelectedIndex + chMode) == (int)CHANNELTYPE.CH_NONE)
+            else if ((comboBox_CHMode.SelectedIndex + chTypeOffset) == (int)CHANNELTYPE.CH_NONE)
             {
-                // TYPE_NONE disables editing but leaves the admit and bandwidth lists from the
+                // CH_NONE disables editing but leaves the admit and bandwidth lists from the
                 // previous type.
                 groupBox_AnaData.Enabled = false;
                 groupBox_DigitalData.Enabled = false;
@@ -714,7 +714,7 @@ namespace WelnoTix
             comboBox_BandWidth.SelectedIndex = (int)CHData[CHOptionInfoData.CurrentIdx].Bandwidth;
 
             // The type is written last, from the index as possibly restored above.
-            CHData[CHOptionInfoData.CurrentIdx].ChType = (byte)(comboBox_CHMode.SelectedIndex + chMode);
+            CHData[CHOptionInfoData.CurrentIdx].ChType = (byte)(comboBox_CHMode.SelectedIndex + chTypeOffset);
         }
 
         /// <summary>
@@ -1298,18 +1298,18 @@ namespace WelnoTix
         }
         private void button_Help_Click(object sender, EventArgs e)
         {
-            String windowText = "";
+            String helpFilePath = "";
             if (Form1.LanguageFlg == (int)LanguageChangeInfo.CHINESE) 
             {
                 // The help file path comes from the startup folder plus the language-specific file
                 // name. The topic path is relative to that help file.
-                windowText = Application.StartupPath + "/" + Form1.HelpFilePathch;
-                Help.ShowHelp(this, windowText, "编辑\\信道信息.htm");
+                helpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathch;
+                Help.ShowHelp(this, helpFilePath, "编辑\\信道信息.htm");
             }
             else
             {
-                windowText = Application.StartupPath + "/" + Form1.HelpFilePathen;
-                Help.ShowHelp(this, windowText, "Edit\\Channel Information.htm");
+                helpFilePath = Application.StartupPath + "/" + Form1.HelpFilePathen;
+                Help.ShowHelp(this, helpFilePath, "Edit\\Channel Information.htm");
             }
         }
 
@@ -1458,7 +1458,7 @@ namespace WelnoTix
 			if (Form1.LanguageFlg == (int)LanguageChangeInfo.CHINESE)
 			{
 				{
-					// NXDN ('N') relabels mode item 2, removes the Auto item and sets chMode to 1
+					// NXDN ('N') relabels mode item 2, removes the Auto item and sets chTypeOffset to 1
 					// so combo indexes still map to channel types. The code limit becomes 63
 					// instead of 15, and encryption is hidden.
 					if (dataApp.GeneralSetInfo.DigFormat == 'N')
@@ -1470,7 +1470,7 @@ namespace WelnoTix
                         numericUpDown_CC.KeyValueRulers = new Dictionary<decimal, string>() { {numericUpDown_CC.Minimum,"无"} };
                       	Form1.colorCodeNum = 63;
 						grp_Encryption.Visible	= false;		
-						chMode = 1;
+						chTypeOffset = 1;
 					}
 					else
 					{
@@ -1478,7 +1478,7 @@ namespace WelnoTix
 						label_CC.Text			= "彩色码";
 						Form1.colorCodeNum = 15;
 						grp_Encryption.Visible = true;
-						chMode = 0;
+						chTypeOffset = 0;
 					}
 				}
 			}
@@ -1493,7 +1493,7 @@ namespace WelnoTix
                         numericUpDown_CC.KeyValueRulers = new Dictionary<decimal, string>() { { numericUpDown_CC.Minimum, "None" } };
                       	Form1.colorCodeNum = 63;
 						grp_Encryption.Visible = false;
-						chMode = 1;
+						chTypeOffset = 1;
 					}
 					else
 					{
@@ -1501,7 +1501,7 @@ namespace WelnoTix
 						label_CC.Text		= "Color Code";
 						Form1.colorCodeNum = 15;
 						grp_Encryption.Visible = true;
-						chMode = 0;
+						chTypeOffset = 0;
 					}
 				}
 			}
@@ -1525,7 +1525,7 @@ namespace WelnoTix
 
 			// Value is set to 1 before Maximum changes, and 1 lies within both limits (15 and 63).
 			numericUpDown_CC.Value = 1;
-						numericUpDown_CC.Maximum = (decimal)Form1.colorCodeNum;
+						numericUpDown_CC.Maximum = Form1.colorCodeNum;
 		}
 
     }
