@@ -79,11 +79,6 @@ namespace WelnoTix
         public const int APPBASE_RADIO_INFO = 5;
     }
 
-    public enum READFLAG
-    {
-        READPRO_ALL = MODULE_KGD668A.APPBASE_RADIO_INFO
-    }
-
     /// <summary>
     /// The DFU GETSTATUS reply: only bState is read.
     /// </summary>
